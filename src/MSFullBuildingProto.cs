@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using UnityEngine;
+using com.lorvolin.proto;
+using Google.ProtocolBuffers;
+
+/// <summary>
+/// Two buildings count as duplicates when id, level, predecessor and successor all match; every
+/// other field is ignored.
+/// </summary>
+internal class DistinctBuildingComparer:EqualityComparer<MSFullBuildingProto>{
+	
+	public DistinctBuildingComparer(){}
+
+	public override bool Equals(MSFullBuildingProto x, MSFullBuildingProto y){
+		return x.structInfo.StructId == y.structInfo.StructId &&
+			x.structInfo.Level == y.structInfo.Level &&
+			x.structInfo.PredecessorStructId == y.structInfo.PredecessorStructId &&
+			x.structInfo.SuccessorStructId == y.structInfo.SuccessorStructId;
+	}
+
+	/// <summary>
+	/// Hashes exactly the fields Equals compares, so items treated as equal always get the same
+	/// hash.
+	/// </summary>
+	public override int GetHashCode(MSFullBuildingProto obj){
+		return 
+			obj.structInfo.StructId.GetHashCode()^
+			obj.structInfo.Level.GetHashCode()^
+			obj.structInfo.PredecessorStructId.GetHashCode()^
+			obj.structInfo.SuccessorStructId.GetHashCode();
+	}
+}
+
+
+
+/// <summary>
+/// Same duplicate rule as the building comparer, applied to the structure info directly.
+/// </summary>
+internal class DistinctStructInfoComparer:EqualityComparer<StructureInfoProto>{
+	public DistinctStructInfoComparer(){}
+
+	public override bool Equals(StructureInfoProto x, StructureInfoProto y){
+		return x.StructId == y.StructId &&
+			x.Level == y.Level &&
+			x.PredecessorStructId == y.PredecessorStructId &&
+			x.SuccessorStructId == y.SuccessorStructId;
+	}
+
+	public override int GetHashCode(StructureInfoProto obj){
+		return 
+			obj.StructId.GetHashCode()^
+			obj.Level.GetHashCode()^
+			obj.PredecessorStructId.GetHashCode()^
+			obj.SuccessorStructId.GetHashCode();
+	}
+}

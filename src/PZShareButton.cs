@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PZShareButton : MonoBehaviour 
+{
+	/// <summary>
+	/// NGUI delivers OnClick by message, so private access is enough.
+	/// </summary>
+	private void OnClick()
+	{
+	}
+}
