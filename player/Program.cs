@@ -1,0 +1,113 @@
+// The start: builds SplashScene on the engine stand-in and runs frames at 60 a second, while standard
+// input, one command a line, acts as the player's hands and eyes between frames:
+//   tap <object path>          a tap on that object
+//   type <object path> <text>  text typed into the input field there
+//   wait <seconds>             frames for that long
+//   screen                     the active objects, indented by depth
+//   quit                       OnApplicationQuit, then the end (so does the end of input)
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Globalization;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+static class Program
+{
+    static readonly Stopwatch clock = Stopwatch.StartNew();
+    static TimeSpan nextFrame;
+
+    static void Main()
+    {
+        var input = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null) input.Add(line);
+            input.CompleteAdding();
+        }) { IsBackground = true }.Start();
+
+        Scenes.Register();
+        SceneManager.LoadScene("SplashScene");
+        Frame();
+        while (!EngineHost.QuitRequested)
+        {
+            if (input.TryTake(out string line)) { if (!Run(line.Trim())) break; }
+            else if (input.IsCompleted) break;
+            else Frame();
+        }
+        EngineHost.Quit();
+        Environment.Exit(0);
+    }
+
+    /// <summary>One frame, paced to real time.</summary>
+    static void Frame()
+    {
+        EngineHost.RunFrame();
+        nextFrame += TimeSpan.FromSeconds(1.0 / 60);
+        TimeSpan ahead = nextFrame - clock.Elapsed;
+        if (ahead > TimeSpan.Zero) Thread.Sleep(ahead);
+        else if (ahead < TimeSpan.FromSeconds(-0.25)) nextFrame = clock.Elapsed;
+    }
+
+    /// <summary>Runs one command; false for quit.</summary>
+    static bool Run(string line)
+    {
+        string[] words = line.Split(' ', 2);
+        string rest = words.Length > 1 ? words[1].Trim() : "";
+        switch (words[0])
+        {
+            case "": return true;
+            case "quit": return false;
+            case "screen": PrintScreen(); break;
+            case "tap": Tap(rest); break;
+            case "type":
+                string[] parts = rest.Split(' ', 2);
+                TypeText(parts[0], parts.Length > 1 ? parts[1] : "");
+                break;
+            case "wait":
+                if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+                    for (int i = (int)Math.Ceiling(seconds * 60 - 0.001); i > 0 && !EngineHost.QuitRequested; i--) Frame();
+                else Console.WriteLine("wait: not a number of seconds: " + rest);
+                break;
+            default: Console.WriteLine("unknown command: " + line); break;
+        }
+        Console.Out.Flush();
+        return true;
+    }
+
+    /// <summary>A tap as NGUI's UICamera delivers one: press, release, click.</summary>
+    static void Tap(string path)
+    {
+        GameObject go = EngineHost.FindByPath(path);
+        if (go == null || !go.activeInHierarchy) { Console.WriteLine("tap: no active object at " + path); return; }
+        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+    }
+
+    static void TypeText(string path, string text)
+    {
+        Console.WriteLine("type: no input field at " + path);
+    }
+
+    /// <summary>The renderer's stand-in: each active object, roots down, indented by depth.</summary>
+    static void PrintScreen()
+    {
+        foreach (GameObject root in EngineHost.RootObjects()) PrintObject(root, 0);
+    }
+
+    static void PrintObject(GameObject go, int depth)
+    {
+        if (!go.activeInHierarchy || (go.hideFlags & HideFlags.HideInHierarchy) != 0) return;
+        Console.WriteLine(new string(' ', depth * 2) + Describe(go));
+        foreach (Transform child in go.transform) PrintObject(child.gameObject, depth + 1);
+    }
+
+    /// <summary>One object's line on the screen.</summary>
+    static string Describe(GameObject go)
+    {
+        return go.name;
+    }
+}
