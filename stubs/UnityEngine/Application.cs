@@ -10,8 +10,8 @@ namespace UnityEngine
     {
         const float Frame = 1f / 60f;
         public static float timeScale { get; set; } = 1f;
-        public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
+        public static float deltaTime { get { return Frame * timeScale; } }
+        public static float unscaledDeltaTime { get { return Frame; } }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
@@ -20,8 +20,6 @@ namespace UnityEngine
         internal static void Advance()
         {
             frameCount++;
-            unscaledDeltaTime = Frame;
-            deltaTime = Frame * timeScale;
             time += deltaTime;
             unscaledTime += Frame;
             realtimeSinceStartup += Frame;
@@ -30,7 +28,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             timeScale = 1f;
-            deltaTime = unscaledDeltaTime = time = unscaledTime = realtimeSinceStartup = 0f;
+            time = unscaledTime = realtimeSinceStartup = 0f;
             frameCount = 0;
         }
     }

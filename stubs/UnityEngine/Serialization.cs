@@ -180,7 +180,14 @@ namespace UnityEngine
                     w.WriteEndArray();
                     return;
             }
-            if (type.IsPrimitive) { w.WriteNumberValue(Convert.ToDecimal(value)); return; }
+            if (type.IsPrimitive) w.WriteNumberValue(Convert.ToDecimal(value));
+            else WriteFields(w, value, nesting);
+        }
+
+        /// <summary>An object's serialized fields; the whole of what ToJson writes.</summary>
+        internal static void WriteFields(Utf8JsonWriter w, object value, int nesting)
+        {
+            Type type = value.GetType();
             w.WriteStartObject();
             if (nesting < MaxNesting)
                 foreach (FieldInfo f in IsEngineType(type) ? type.GetFields(BindingFlags.Instance | BindingFlags.Public) : Fields(type))
@@ -242,7 +249,7 @@ namespace UnityEngine
             if (obj == null) return "";
             var stream = new MemoryStream();
             using (var w = new Utf8JsonWriter(stream, new JsonWriterOptions { Indented = prettyPrint }))
-                Serialization.Write(w, obj, obj.GetType(), 0);
+                Serialization.WriteFields(w, obj, 0);
             return Encoding.UTF8.GetString(stream.ToArray());
         }
 
