@@ -105,26 +105,33 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The method a message calls: one taking the argument where there is one, else one with no parameters.</summary>
+        static MethodInfo Pick(MonoBehaviour mb, string name, object arg)
+        {
+            MethodInfo[] found = Methods(mb.GetType(), name);
+            return found.FirstOrDefault(m => arg != null && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(arg))
+                ?? found.FirstOrDefault(m => m.GetParameters().Length == 0);
+        }
+
         /// <summary>Sends a message; a method that returns IEnumerator runs as a coroutine.</summary>
         internal static bool Call(MonoBehaviour mb, string name, object arg = null)
         {
-            if (Methods(mb.GetType(), name).Length == 0) return false;
-            object result = Invoke(mb, name, arg);
-            if (result is IEnumerator routine && mb.gameObject.activeInHierarchy) mb.StartCoroutine(routine);
+            MethodInfo m = Pick(mb, name, arg);
+            if (m == null) return false;
+            if (Invoke(mb, m, arg) is IEnumerator routine && mb.gameObject.activeInHierarchy) mb.StartCoroutine(routine);
             return true;
         }
 
-        /// <summary>Calls the script's method as a message does: with the argument where it takes one.
-        /// An exception is logged, as the engine logs it, and the frame goes on.</summary>
         internal static object Invoke(MonoBehaviour mb, string name, object arg)
         {
-            MethodInfo[] found = Methods(mb.GetType(), name);
-            MethodInfo m = found.FirstOrDefault(x => x.GetParameters().Length == 1 && arg != null && x.GetParameters()[0].ParameterType.IsInstanceOfType(arg))
-                ?? found.FirstOrDefault(x => x.GetParameters().Length == 0) ?? found.FirstOrDefault();
-            if (m == null) return null;
-            object[] args = m.GetParameters().Length == 0 ? null : new[] { arg };
-            if (args != null && arg == null && m.GetParameters()[0].ParameterType.IsValueType) args[0] = Activator.CreateInstance(m.GetParameters()[0].ParameterType);
-            try { return m.Invoke(mb, args); }
+            MethodInfo m = Pick(mb, name, arg);
+            return m == null ? null : Invoke(mb, m, arg);
+        }
+
+        /// <summary>An exception is logged, as the engine logs it, and the frame goes on.</summary>
+        static object Invoke(MonoBehaviour mb, MethodInfo m, object arg)
+        {
+            try { return m.Invoke(mb, m.GetParameters().Length == 0 ? null : new[] { arg }); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
             return null;
         }

@@ -38,6 +38,8 @@ namespace UnityEngine
             Random.Reseed();
             PlayerPrefs.Forget();
             Resources.Forget();
+            Application.targetFrameRate = -1;
+            TouchScreenKeyboard.hideInput = false;
         }
 
         /// <summary>What the engine does on exit: OnApplicationQuit to every script, the scenes unloaded, PlayerPrefs saved.</summary>
