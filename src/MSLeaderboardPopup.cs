@@ -216,7 +216,7 @@ public class MSLeaderboardPopup : MonoBehaviour
 		
 		// The response arrives asynchronously. The loop below polls the response dictionary every
 		// frame under the returned tag.
-		string tagString = UWSNetworkManager.Instance.SendRequest (_request.ToByteString(), (int)EventProtocolRequest.C_STRENGTH_LEADER_BOARD_EVENT, null, false);
+		string tagString = UWSNetworkManager.Instance.SendRequest (_request.ToByteString(), (int)EventProtocolRequest.C_RETRIEVE_STRENGTH_LEADER_BOARD_EVENT, null, false);
 		
 		// Your own score comes from the local exp bar, not from the server response.
 		_ownScore = MSExpBar.Instance.MyStrength;
