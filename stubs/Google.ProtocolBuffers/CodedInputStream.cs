@@ -24,18 +24,11 @@ namespace Google.ProtocolBuffers {
     void ReadMessage(IBuilderLite builder, ExtensionRegistry extensionRegistry);
     void ReadMessageArray<T>(uint fieldTag, string fieldName, ICollection<T> list, T messageType, ExtensionRegistry registry) where T : IMessage;
     void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list);
-    void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list);
-    void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list);
-    void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list);
-    void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list);
-    void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list);
     void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
-    void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list);
-    void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list);
     void ReadEnumArray<T>(uint fieldTag, string fieldName, ICollection<T> list, out ICollection<object> unknown) where T : struct, Enum;
   }
 
-  public sealed class CodedInputStream : ICodedInputStream {
+  internal sealed class CodedInputStream : ICodedInputStream {
     private readonly byte[] buffer;
     private int pos;
     private int limit;
@@ -178,47 +171,21 @@ namespace Google.ProtocolBuffers {
       list.Add((T) builder.WeakBuildPartial());
     }
 
+    public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list) {
+      string value = null;
+      ReadString(ref value);
+      list.Add(value);
+    }
+
     /// <summary>Reads one element, or a packed run of them when the tag is length-delimited.</summary>
-    private void ReadArray<T>(uint fieldTag, ICollection<T> list, Func<T> read, bool packable = true) {
-      if (packable && WireFormat.GetTagWireType(fieldTag) == WireFormat.LengthDelimited) {
-        ReadLengthDelimited(() => { while (pos < limit) list.Add(read()); });
+    public void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list) {
+      if (WireFormat.GetTagWireType(fieldTag) == WireFormat.LengthDelimited) {
+        ReadLengthDelimited(() => { while (pos < limit) list.Add((int) ReadRawVarint64()); });
       } else {
-        list.Add(read());
+        list.Add((int) ReadRawVarint64());
       }
     }
 
-    public void ReadStringArray(uint fieldTag, string fieldName, ICollection<string> list) {
-      string value = null;
-      ReadArray(fieldTag, list, () => { ReadString(ref value); return value; }, false);
-    }
-    public void ReadBytesArray(uint fieldTag, string fieldName, ICollection<ByteString> list) {
-      ByteString value = null;
-      ReadArray(fieldTag, list, () => { ReadBytes(ref value); return value; }, false);
-    }
-    public void ReadDoubleArray(uint fieldTag, string fieldName, ICollection<double> list) {
-      double value = 0;
-      ReadArray(fieldTag, list, () => { ReadDouble(ref value); return value; });
-    }
-    public void ReadFloatArray(uint fieldTag, string fieldName, ICollection<float> list) {
-      float value = 0;
-      ReadArray(fieldTag, list, () => { ReadFloat(ref value); return value; });
-    }
-    public void ReadUInt64Array(uint fieldTag, string fieldName, ICollection<ulong> list) {
-      ReadArray(fieldTag, list, ReadRawVarint64);
-    }
-    public void ReadInt64Array(uint fieldTag, string fieldName, ICollection<long> list) {
-      ReadArray(fieldTag, list, () => (long) ReadRawVarint64());
-    }
-    public void ReadInt32Array(uint fieldTag, string fieldName, ICollection<int> list) {
-      ReadArray(fieldTag, list, () => (int) ReadRawVarint64());
-    }
-    public void ReadSInt32Array(uint fieldTag, string fieldName, ICollection<int> list) {
-      int value = 0;
-      ReadArray(fieldTag, list, () => { ReadSInt32(ref value); return value; });
-    }
-    public void ReadBoolArray(uint fieldTag, string fieldName, ICollection<bool> list) {
-      ReadArray(fieldTag, list, () => ReadRawVarint64() != 0);
-    }
     public void ReadEnumArray<T>(uint fieldTag, string fieldName, ICollection<T> list, out ICollection<object> unknown) where T : struct, Enum {
       var numbers = new List<int>();
       ReadInt32Array(fieldTag, fieldName, numbers);

@@ -20,14 +20,7 @@ namespace Google.ProtocolBuffers {
     void WriteMessage(int fieldNumber, string fieldName, IMessage value);
     void WriteMessageArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : IMessage;
     void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list);
-    void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list);
-    void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list);
-    void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list);
-    void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list);
-    void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list);
     void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-    void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list);
-    void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list);
     void WriteEnumArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : struct, Enum;
   }
 
@@ -102,29 +95,8 @@ namespace Google.ProtocolBuffers {
     public void WriteStringArray(int fieldNumber, string fieldName, IEnumerable<string> list) {
       foreach (string value in list) WriteString(fieldNumber, fieldName, value);
     }
-    public void WriteBytesArray(int fieldNumber, string fieldName, IEnumerable<ByteString> list) {
-      foreach (ByteString value in list) WriteBytes(fieldNumber, fieldName, value);
-    }
-    public void WriteDoubleArray(int fieldNumber, string fieldName, IEnumerable<double> list) {
-      foreach (double value in list) WriteDouble(fieldNumber, fieldName, value);
-    }
-    public void WriteFloatArray(int fieldNumber, string fieldName, IEnumerable<float> list) {
-      foreach (float value in list) WriteFloat(fieldNumber, fieldName, value);
-    }
-    public void WriteUInt64Array(int fieldNumber, string fieldName, IEnumerable<ulong> list) {
-      foreach (ulong value in list) WriteUInt64(fieldNumber, fieldName, value);
-    }
-    public void WriteInt64Array(int fieldNumber, string fieldName, IEnumerable<long> list) {
-      foreach (long value in list) WriteInt64(fieldNumber, fieldName, value);
-    }
     public void WriteInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list) {
       foreach (int value in list) WriteInt32(fieldNumber, fieldName, value);
-    }
-    public void WriteSInt32Array(int fieldNumber, string fieldName, IEnumerable<int> list) {
-      foreach (int value in list) WriteSInt32(fieldNumber, fieldName, value);
-    }
-    public void WriteBoolArray(int fieldNumber, string fieldName, IEnumerable<bool> list) {
-      foreach (bool value in list) WriteBool(fieldNumber, fieldName, value);
     }
     public void WriteEnumArray<T>(int fieldNumber, string fieldName, IEnumerable<T> list) where T : struct, Enum {
       foreach (T value in list) WriteInt32(fieldNumber, fieldName, Convert.ToInt32(value));
@@ -138,27 +110,21 @@ namespace Google.ProtocolBuffers {
     private static int ComputeTagSize(int fieldNumber) { return ComputeRawVarint64Size(WireFormat.MakeTag(fieldNumber, 0)); }
     private static int ComputeLengthDelimitedSize(int length) { return ComputeRawVarint64Size((uint) length) + length; }
 
-    public static int ComputeDoubleSizeNoTag(double value) { return 8; }
-    public static int ComputeFloatSizeNoTag(float value) { return 4; }
-    public static int ComputeUInt64SizeNoTag(ulong value) { return ComputeRawVarint64Size(value); }
-    public static int ComputeInt64SizeNoTag(long value) { return ComputeRawVarint64Size((ulong) value); }
+    private static int ComputeSInt32SizeNoTag(int value) { return ComputeRawVarint64Size((uint) ((value << 1) ^ (value >> 31))); }
+    private static int ComputeMessageSizeNoTag(IMessage value) { return ComputeLengthDelimitedSize(value.SerializedSize); }
     public static int ComputeInt32SizeNoTag(int value) { return ComputeRawVarint64Size((ulong) (long) value); }
-    public static int ComputeSInt32SizeNoTag(int value) { return ComputeRawVarint64Size((uint) ((value << 1) ^ (value >> 31))); }
-    public static int ComputeBoolSizeNoTag(bool value) { return 1; }
     public static int ComputeStringSizeNoTag(string value) { return ComputeLengthDelimitedSize(Encoding.UTF8.GetByteCount(value)); }
-    public static int ComputeBytesSizeNoTag(ByteString value) { return ComputeLengthDelimitedSize(value.Length); }
     public static int ComputeEnumSizeNoTag(int value) { return ComputeInt32SizeNoTag(value); }
-    public static int ComputeMessageSizeNoTag(IMessage value) { return ComputeLengthDelimitedSize(value.SerializedSize); }
 
     public static int ComputeDoubleSize(int fieldNumber, double value) { return ComputeTagSize(fieldNumber) + 8; }
     public static int ComputeFloatSize(int fieldNumber, float value) { return ComputeTagSize(fieldNumber) + 4; }
-    public static int ComputeUInt64Size(int fieldNumber, ulong value) { return ComputeTagSize(fieldNumber) + ComputeUInt64SizeNoTag(value); }
-    public static int ComputeInt64Size(int fieldNumber, long value) { return ComputeTagSize(fieldNumber) + ComputeInt64SizeNoTag(value); }
+    public static int ComputeUInt64Size(int fieldNumber, ulong value) { return ComputeTagSize(fieldNumber) + ComputeRawVarint64Size(value); }
+    public static int ComputeInt64Size(int fieldNumber, long value) { return ComputeTagSize(fieldNumber) + ComputeRawVarint64Size((ulong) value); }
     public static int ComputeInt32Size(int fieldNumber, int value) { return ComputeTagSize(fieldNumber) + ComputeInt32SizeNoTag(value); }
     public static int ComputeSInt32Size(int fieldNumber, int value) { return ComputeTagSize(fieldNumber) + ComputeSInt32SizeNoTag(value); }
     public static int ComputeBoolSize(int fieldNumber, bool value) { return ComputeTagSize(fieldNumber) + 1; }
     public static int ComputeStringSize(int fieldNumber, string value) { return ComputeTagSize(fieldNumber) + ComputeStringSizeNoTag(value); }
-    public static int ComputeBytesSize(int fieldNumber, ByteString value) { return ComputeTagSize(fieldNumber) + ComputeBytesSizeNoTag(value); }
+    public static int ComputeBytesSize(int fieldNumber, ByteString value) { return ComputeTagSize(fieldNumber) + ComputeLengthDelimitedSize(value.Length); }
     public static int ComputeEnumSize(int fieldNumber, int value) { return ComputeTagSize(fieldNumber) + ComputeEnumSizeNoTag(value); }
     public static int ComputeMessageSize(int fieldNumber, IMessage value) { return ComputeTagSize(fieldNumber) + ComputeMessageSizeNoTag(value); }
   }

@@ -61,7 +61,7 @@ namespace Google.ProtocolBuffers {
       var text = new StringBuilder();
       foreach (string name in InternalFieldAccessors.PropertyNames) {
         PropertyInfo list = GetType().GetProperty(name + "List");
-        if (list != null && list.PropertyType != typeof(ByteString)) {
+        if (list != null) {
           foreach (object element in (IEnumerable) list.GetValue(this)) Print(text, name, element);
         } else if ((bool) GetType().GetProperty("Has" + name).GetValue(this)) {
           Print(text, name, GetType().GetProperty(name).GetValue(this));

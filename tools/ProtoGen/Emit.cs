@@ -20,6 +20,7 @@ class Field {
   public string Camel => char.ToLowerInvariant(P[0]) + P[1..];
   public string V => Camel + "_";
   public string Has => "has" + P;
+  public bool Repeated => D.Repeated;
   public bool IsMessage => D.Type == Descriptor.MessageType;
   public bool IsEnum => D.Type == Descriptor.EnumType;
   public bool Packable => !IsMessage && D.Type != 9 && D.Type != 12;
@@ -126,7 +127,7 @@ static class Emit {
     }
     foreach (var f in fields) {
       s.Append($"public const int {f.P}FieldNumber = {f.N};\n");
-      if (f.Repeated()) {
+      if (f.Repeated) {
         s.Append($"private pbc::PopsicleList<{f.T}> {f.V} = new pbc::PopsicleList<{f.T}>();\n");
         string list = f.IsMessage ? f.V : $"pbc::Lists.AsReadOnly({f.V})";
         s.Append($$"""
@@ -159,7 +160,7 @@ static class Emit {
     s.Append($"public override void WriteTo(pb::ICodedOutputStream output) {{\nint size = SerializedSize;\nstring[] field_names = {names};\n");
     foreach (var f in fields.OrderBy(f => f.N)) {
       string name = $"field_names[{f.NameIndex}]";
-      if (f.Repeated()) {
+      if (f.Repeated) {
         s.Append($"if ({f.V}.Count > 0) {{\noutput.Write{f.Wire}Array({f.N}, {name}, {f.V});\n}}\n");
       } else {
         string extra = f.IsEnum ? $", {f.P}" : "";
@@ -169,7 +170,7 @@ static class Emit {
     s.Append("UnknownFields.WriteTo(output);\n}\n");
     s.Append("private int memoizedSerializedSize = -1;\npublic override int SerializedSize {\nget {\nint size = memoizedSerializedSize;\nif (size != -1) return size;\nsize = 0;\n");
     foreach (var f in fields.OrderBy(f => f.N)) {
-      if (!f.Repeated()) {
+      if (!f.Repeated) {
         s.Append($"if ({f.Has}) {{\nsize += pb::CodedOutputStream.Compute{f.Wire}Size({f.N}, {f.Num(f.P)});\n}}\n");
       } else if (f.IsMessage) {
         s.Append($"foreach ({f.T} element in {f.P}List) {{\nsize += pb::CodedOutputStream.ComputeMessageSize({f.N}, element);\n}}\n");
@@ -184,7 +185,7 @@ static class Emit {
     }
     s.Append($"public static {X} ParseDelimitedFrom(global::System.IO.Stream input) {{\nreturn CreateBuilder().MergeDelimitedFrom(input).BuildParsed();\n}}\n");
     s.Append($"public static {X} ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {{\nreturn CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();\n}}\n");
-    s.Append($"private {X} MakeReadOnly() {{\n{string.Concat(fields.Where(f => f.Repeated()).Select(f => $"{f.V}.MakeReadOnly();\n"))}return this;\n}}\n");
+    s.Append($"private {X} MakeReadOnly() {{\n{string.Concat(fields.Where(f => f.Repeated).Select(f => $"{f.V}.MakeReadOnly();\n"))}return this;\n}}\n");
     s.Append($$"""
       public static Builder CreateBuilder() { return new Builder(); }
       public override Builder ToBuilder() { return CreateBuilder(this); }
@@ -197,8 +198,6 @@ static class Emit {
     s.Append(Builder(m, X, Full, names, tags, fields));
     return s.Append("}\n").ToString();
   }
-
-  static bool Repeated(this Field f) => f.D.Repeated;
 
   static string Builder(MessageDef m, string X, string Full, string names, string tags, List<Field> fields) {
     var s = new StringBuilder(Attributes);
@@ -271,7 +270,7 @@ static class Emit {
 
       """);
     foreach (var f in fields) {
-      if (f.Repeated()) s.Append($"if (other.{f.V}.Count != 0) {{\nresult.{f.V}.Add(other.{f.V});\n}}\n");
+      if (f.Repeated) s.Append($"if (other.{f.V}.Count != 0) {{\nresult.{f.V}.Add(other.{f.V});\n}}\n");
       else if (f.IsMessage) s.Append($"if (other.Has{f.P}) {{\nMerge{f.P}(other.{f.P});\n}}\n");
       else s.Append($"if (other.Has{f.P}) {{\n{f.P} = other.{f.P};\n}}\n");
     }
@@ -321,13 +320,13 @@ static class Emit {
       """);
     const string NewUnknown = "if (unknownFields == null) {\nunknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);\n}\n";
     foreach (var f in fields.OrderBy(f => f.N)) {
-      string cases = f.Repeated() && f.Packable ? $"case {f.Tag}:\ncase {f.N << 3 | 2}: {{\n" : $"case {f.Tag}: {{\n";
+      string cases = f.Repeated && f.Packable ? $"case {f.Tag}:\ncase {f.N << 3 | 2}: {{\n" : $"case {f.Tag}: {{\n";
       s.Append(cases);
-      if (f.Repeated() && f.IsMessage) {
+      if (f.Repeated && f.IsMessage) {
         s.Append($"input.ReadMessageArray(tag, field_name, result.{f.V}, {f.T}.DefaultInstance, extensionRegistry);\n");
-      } else if (f.Repeated() && f.IsEnum) {
+      } else if (f.Repeated && f.IsEnum) {
         s.Append($"scg::ICollection<object> unknownItems;\ninput.ReadEnumArray<{f.T}>(tag, field_name, result.{f.V}, out unknownItems);\nif (unknownItems != null) {{\n{NewUnknown}foreach (object rawValue in unknownItems)\nif (rawValue is int)\nunknownFields.MergeVarintField({f.N}, (ulong)(int)rawValue);\n}}\n");
-      } else if (f.Repeated()) {
+      } else if (f.Repeated) {
         s.Append($"input.Read{f.Wire}Array(tag, field_name, result.{f.V});\n");
       } else if (f.IsMessage) {
         s.Append($"{f.T}.Builder subBuilder = {f.T}.CreateBuilder();\nif (result.{f.Has}) {{\nsubBuilder.MergeFrom({f.P});\n}}\ninput.ReadMessage(subBuilder, extensionRegistry);\n{f.P} = subBuilder.BuildPartial();\n");
@@ -347,7 +346,7 @@ static class Emit {
     bool check = f.IsMessage || f.D.Type == 9 || f.D.Type == 12;
     string nullCheck = check ? "pb::ThrowHelper.ThrowIfNull(value, \"value\");\n" : "";
     string builderCheck = "pb::ThrowHelper.ThrowIfNull(builderForValue, \"builderForValue\");\n";
-    if (f.Repeated()) {
+    if (f.Repeated) {
       var s = new StringBuilder($$"""
         public pbc::IPopsicleList<{{f.T}}> {{f.P}}List {
         get { return PrepareBuilder().{{f.V}}; }

@@ -11,14 +11,13 @@ namespace Google.ProtocolBuffers.Descriptors {
     private FileDescriptor() { }
 
     public string Name { get; private set; }
-    public IList<FileDescriptor> Dependencies { get; private set; }
     public IList<MessageDescriptor> MessageTypes { get; private set; }
     public IList<EnumDescriptor> EnumTypes { get; private set; }
 
     /// <summary>Builds the file from its serialized schema, checks that the given dependencies
     /// are the schema's imports, in count and order, then hands the file to the assigner.</summary>
     public static FileDescriptor InternalBuildGeneratedFileFrom(byte[] descriptorData, FileDescriptor[] dependencies, InternalDescriptorAssigner descriptorAssigner) {
-      var file = new FileDescriptor { Dependencies = dependencies };
+      var file = new FileDescriptor();
       var imports = new List<string>();
       var messages = new List<MessageDescriptor>();
       var enums = new List<EnumDescriptor>();
