@@ -1,14 +1,16 @@
 // The start: builds SplashScene on the engine stand-in and runs frames at 60 a second, while standard
 // input, one command a line, acts as the player's hands and eyes between frames:
-//   tap <object path>          a tap on that object
-//   type <object path> <text>  text typed into the input field there
+//   tap <object path>          a tap on that object, through NGUI's input (UICamera)
+//   type <object path> <text>  text typed into the input field there (UIInput), then submitted
 //   wait <seconds>             frames for that long
-//   screen                     the active objects, indented by depth
+//   screen                     the active objects, indented by depth, with labels' text and sprites' names
 //   quit                       OnApplicationQuit, then the end (so does the end of input)
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -80,16 +82,18 @@ static class Program
     /// <summary>A tap as NGUI's UICamera delivers one: press, release, click.</summary>
     static void Tap(string path)
     {
-        GameObject go = EngineHost.FindByPath(path);
-        if (go == null || !go.activeInHierarchy) { Console.WriteLine("tap: no active object at " + path); return; }
-        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
-        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        if (!UICamera.Tap(EngineHost.FindByPath(path))) Console.WriteLine("tap: nothing to tap at " + path);
     }
 
+    /// <summary>The input field on the object (or the first below it) gets focus and the text, then return.</summary>
     static void TypeText(string path, string text)
     {
-        Console.WriteLine("type: no input field at " + path);
+        GameObject go = EngineHost.FindByPath(path);
+        UIInput input = go == null ? null : go.GetComponentInChildren<UIInput>();
+        if (input == null) { Console.WriteLine("type: no input field at " + path); return; }
+        UICamera.selectedObject = input.gameObject;
+        input.value = text;
+        input.Submit();
     }
 
     /// <summary>The renderer's stand-in: each active object, roots down, indented by depth.</summary>
@@ -105,9 +109,21 @@ static class Program
         foreach (Transform child in go.transform) PrintObject(child.gameObject, depth + 1);
     }
 
-    /// <summary>One object's line on the screen.</summary>
+    // NGUI's colour and style codes in label text ([ff0000], [-], [b], ...), left out when printed.
+    static readonly Regex textCodes = new Regex(@"\[(?:[0-9A-Fa-f]{6}(?:[0-9A-Fa-f]{2})?|-|/?[bisuc]|/?su[bp]|/?url(?:=[^\]]*)?)\]");
+
+    /// <summary>One object's line on the screen: its name, a label's text, a sprite's name, and
+    /// "(alpha 0)" for a widget faded out by itself or a widget or panel above it.</summary>
     static string Describe(GameObject go)
     {
-        return go.name;
+        string line = go.name;
+        UILabel label = go.GetComponent<UILabel>();
+        if (label != null) line += " \"" + textCodes.Replace(label.text, "").Replace("\n", "\\n") + "\"";
+        UISprite sprite = go.GetComponent<UISprite>();
+        if (sprite != null && sprite.spriteName != "") line += " [sprite: " + sprite.spriteName + "]";
+        UI2DSprite sprite2D = go.GetComponent<UI2DSprite>();
+        if (sprite2D != null && sprite2D.sprite2D != null) line += " [sprite: " + sprite2D.sprite2D.name + "]";
+        if (go.GetComponent<UIWidget>() != null && go.GetComponentsInParent<UIRect>().Any(r => r.alpha <= 0f)) line += " (alpha 0)";
+        return line;
     }
 }
