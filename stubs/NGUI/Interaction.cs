@@ -2,48 +2,27 @@
 // run), UIEventListener, UIButton, UIInput, UIProgressBar, UIPopupList, UIDragDropItem, and UICamera,
 // which here is the input device itself: the host hands it taps on objects and it delivers each as
 // NGUI's camera does, OnPress(true), OnPress(false), then OnClick, sent to the object.
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
-/// <summary>One handler in a list: a callback, or a script and the name of its method (the form a scene
-/// saves), found by reflection when it runs.</summary>
-[Serializable]
+/// <summary>One handler in a list: a callback. (A scene would also save a script and a method name;
+/// there are no scenes here, so nothing makes that form.)</summary>
 public partial class EventDelegate
 {
     public delegate void Callback();
 
-    [SerializeField] MonoBehaviour mTarget;
-    [SerializeField] string mMethodName;
-    [NonSerialized] Callback mCallback;
-    public bool oneShot;
+    readonly Callback mCallback;
 
-    public EventDelegate() { }
     public EventDelegate(Callback call) { mCallback = call; }
-    public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
-    public void Execute()
-    {
-        if (mCallback != null) { mCallback(); return; }
-        if (mTarget == null || string.IsNullOrEmpty(mMethodName)) return;
-        for (Type t = mTarget.GetType(); t != null; t = t.BaseType)
-        {
-            MethodInfo m = t.GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            if (m != null) { m.Invoke(mTarget, null); return; }
-        }
-    }
+    public void Execute() { if (mCallback != null) mCallback(); }
 
-    /// <summary>Runs each handler of the list in order; a one-shot one is taken off after it runs.</summary>
+    /// <summary>Runs each handler of the list in order.</summary>
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
         foreach (EventDelegate del in list.ToArray())
-        {
-            if (del == null) continue;
-            del.Execute();
-            if (del.oneShot) list.Remove(del);
-        }
+            if (del != null) del.Execute();
     }
 
     /// <summary>Runs the list with the sender's static `current` naming it meanwhile, as NGUI's senders do.</summary>
@@ -55,15 +34,13 @@ public partial class EventDelegate
         finally { current = before; }
     }
 
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
-
     /// <summary>Adds the callback unless the list holds it already.</summary>
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         if (list == null) return null;
         foreach (EventDelegate del in list)
-            if (del != null && del.mCallback != null && del.mCallback.Equals(callback)) return del;
-        var added = new EventDelegate(callback) { oneShot = oneShot };
+            if (del != null && Equals(del.mCallback, callback)) return del;
+        var added = new EventDelegate(callback);
         list.Add(added);
         return added;
     }
@@ -73,13 +50,10 @@ public partial class EventDelegate
 public partial class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
-    public delegate void BoolDelegate(GameObject go, bool state);
 
     public VoidDelegate onClick;
-    public BoolDelegate onPress;
 
     void OnClick() { if (onClick != null) onClick(gameObject); }
-    void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
 
     public static UIEventListener Get(GameObject go)
     {
@@ -142,33 +116,25 @@ public partial class UIInput : MonoBehaviour
     public static TouchScreenKeyboard mKeyboard;
 
     public UILabel label;
-    public int characterLimit;
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
-    public List<EventDelegate> onChange = new List<EventDelegate>();
     [HideInInspector] [SerializeField] string mValue = "";
 
-    /// <summary>Cut to characterLimit (when above 0); a change shows in the label and runs onChange.</summary>
+    /// <summary>What is typed; it shows in the label.</summary>
     public string value
     {
         get { return mValue; }
         set
         {
-            string v = value ?? "";
-            if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
-            if (mValue == v) return;
-            mValue = v;
-            if (label != null) label.text = v;
-            EventDelegate.Execute(onChange, ref current, this);
+            mValue = value ?? "";
+            if (label != null) label.text = mValue;
         }
     }
 
-    public bool isSelected
+    void OnSelect(bool isSelected)
     {
-        get { return selection == this; }
-        set { if (value) OnSelectEvent(); else if (selection == this) selection = null; }
+        if (isSelected) OnSelectEvent();
+        else if (selection == this) selection = null;
     }
-
-    void OnSelect(bool isSelected) { this.isSelected = isSelected; }
 
     public void OnSelectEvent() { selection = this; }
 
@@ -236,18 +202,14 @@ public partial class UIDragDropItem : MonoBehaviour
 /// or test) names the object, and Tap delivers the touch to it as the camera would.</summary>
 public partial class UICamera : MonoBehaviour
 {
-    /// <summary>One touch: the object under it, and the one it pressed.</summary>
+    /// <summary>One touch: the object under it.</summary>
     public class MouseOrTouch
     {
         public GameObject current;
-        public GameObject pressed;
     }
 
-    public static UICamera current;
     public static MouseOrTouch currentTouch;
-    public static int currentTouchID = -100;
     public static GameObject hoveredObject;
-    public static bool isDragging;
     static GameObject mSelected;
 
     /// <summary>The object with focus; a change sends OnSelect(false) to the old one and OnSelect(true) to the new.</summary>
@@ -277,9 +239,7 @@ public partial class UICamera : MonoBehaviour
         if (!NGUITools.GetActive(go)) return false;
         Collider col = go.GetComponent<Collider>();
         if (col != null && !col.enabled) return false;
-        current = FindObjectOfType<UICamera>();
-        currentTouchID = 0;
-        currentTouch = new MouseOrTouch { current = go, pressed = go };
+        currentTouch = new MouseOrTouch { current = go };
         hoveredObject = go;
         try
         {
@@ -291,9 +251,7 @@ public partial class UICamera : MonoBehaviour
         finally
         {
             currentTouch = null;
-            currentTouchID = -100;
             hoveredObject = null;
-            current = null;
         }
         return true;
     }

@@ -1,7 +1,7 @@
 // Stands in for NGUI's tweens: UITweener, which moves a factor from 0 to 1 (or back) over its duration
-// in Update, after its delay, and calls its onFinished delegates and eventReceiver at the end; and the
-// tweens that apply that factor to a position, scale, rotation or alpha (TweenPosition, TweenScale,
-// TweenRotation, TweenAlpha).
+// in Update, after its delay, and calls its onFinished delegates at the end; and the tweens that apply
+// that factor to a position, scale, rotation or alpha (TweenPosition, TweenScale, TweenRotation,
+// TweenAlpha).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,20 +12,9 @@ namespace AnimationOrTween
 
 public abstract partial class UITweener : MonoBehaviour
 {
-    public enum Method { Linear, EaseIn, EaseOut, EaseInOut }
-    public enum Style { Once, Loop, PingPong }
-
-    /// <summary>The tween whose finish callbacks are running.</summary>
-    public static UITweener current;
-
-    public Method method = Method.Linear;
-    public Style style = Style.Once;
-    public bool ignoreTimeScale = true;
     public float delay;
     public float duration = 1f;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
-    [HideInInspector] public GameObject eventReceiver;
-    [HideInInspector] public string callWhenFinished;
 
     bool mStarted;
     float mDelayLeft, mFactor;
@@ -34,12 +23,12 @@ public abstract partial class UITweener : MonoBehaviour
     public AnimationOrTween.Direction direction { get { return mDirection; } }
     public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
 
-    /// <summary>The factor's change a second: one over the duration, negative when playing in reverse.</summary>
-    public float amountPerDelta { get { return (duration > 0f ? 1f / duration : 1000f) * (int)mDirection; } }
-
+    /// <summary>Advances the factor by the frame's share of the duration (in real time, as NGUI's tweens
+    /// ignore the time scale), after the delay; at the end the last value is applied, the tween stops
+    /// and onFinished runs.</summary>
     void Update()
     {
-        float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+        float delta = Time.unscaledDeltaTime;
         if (!mStarted)
         {
             mStarted = true;
@@ -51,40 +40,21 @@ public abstract partial class UITweener : MonoBehaviour
             if (mDelayLeft > 0f) return;
             delta = -mDelayLeft;
         }
-        mFactor += amountPerDelta * delta;
-        if (style == Style.Loop && (mFactor > 1f || mFactor < 0f)) mFactor -= (float)System.Math.Floor(mFactor);
-        else if (style == Style.PingPong && (mFactor > 1f || mFactor < 0f))
-        {
-            bool top = mFactor > 1f;
-            mFactor = Mathf.Clamp01(top ? 2f - mFactor : -mFactor);
-            mDirection = top ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward;
-        }
-        if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
+        mFactor += (duration > 0f ? delta / duration : 1f) * (int)mDirection;
+        if (mFactor > 1f || mFactor < 0f || duration <= 0f)
         {
             mFactor = Mathf.Clamp01(mFactor);
             Sample(mFactor, true);
             enabled = false;
-            UITweener before = current;
-            current = this;
             EventDelegate.Execute(onFinished);
-            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
-                eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
-            current = before;
         }
         else Sample(mFactor, false);
     }
 
     public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
 
-    /// <summary>Applies the value at that factor, eased by the method.</summary>
-    public void Sample(float factor, bool isFinished)
-    {
-        float val = Mathf.Clamp01(factor);
-        if (method == Method.EaseIn) val = val * val;
-        else if (method == Method.EaseOut) val = 1f - (1f - val) * (1f - val);
-        else if (method == Method.EaseInOut) val = val < 0.5f ? 2f * val * val : 1f - 2f * (1f - val) * (1f - val);
-        OnUpdate(val, isFinished);
-    }
+    /// <summary>Applies the value at that factor (0 to 1).</summary>
+    public void Sample(float factor, bool isFinished) { OnUpdate(Mathf.Clamp01(factor), isFinished); }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
 
@@ -92,7 +62,7 @@ public abstract partial class UITweener : MonoBehaviour
     public void PlayReverse() { Play(false); }
 
     /// <summary>Plays on from the current factor, forward or back.</summary>
-    public void Play(bool forward)
+    void Play(bool forward)
     {
         mDirection = forward ? AnimationOrTween.Direction.Forward : AnimationOrTween.Direction.Reverse;
         enabled = true;
@@ -115,9 +85,6 @@ public abstract partial class UITweener : MonoBehaviour
         comp.mFactor = 0f;
         comp.mDirection = AnimationOrTween.Direction.Forward;
         comp.duration = duration;
-        comp.style = Style.Once;
-        comp.eventReceiver = null;
-        comp.callWhenFinished = null;
         comp.enabled = true;
         return comp;
     }

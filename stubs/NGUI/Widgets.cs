@@ -142,9 +142,8 @@ public partial class UIPanel : UIRect
         }
     }
 
-    /// <summary>The clip region's size; an unclipped panel covers the screen.</summary>
+    /// <summary>The clip region's width; an unclipped panel covers the screen.</summary>
     public float width { get { return mClipping == UIDrawCall.Clipping.None ? Screen.width : mClipRange.z; } }
-    public float height { get { return mClipping == UIDrawCall.Clipping.None ? Screen.height : mClipRange.w; } }
 
     /// <summary>The active widgets that this panel draws (those with no nearer panel above them).</summary>
     public List<UIWidget> widgets
@@ -157,9 +156,6 @@ public partial class UIPanel : UIRect
             return list;
         }
     }
-
-    /// <summary>Nothing is drawn, so there are no draw calls to rebuild.</summary>
-    public void Refresh() { }
 
     /// <summary>Whether the widget's rectangle lies at least partly inside the clip region.</summary>
     public bool IsVisible(UIWidget w)
