@@ -5,6 +5,8 @@
 //   wait <seconds>             frames for that long
 //   screen                     the active objects, indented by depth
 //   quit                       OnApplicationQuit, then the end (so does the end of input)
+// With --server it first starts the game server's stand-in on a free loopback port, knowing this
+// device's user, and points the client at it (GAME_SERVER_URL).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -18,8 +20,14 @@ static class Program
     static readonly Stopwatch clock = Stopwatch.StartNew();
     static TimeSpan nextFrame;
 
-    static void Main()
+    static void Main(string[] args)
     {
+        if (Array.IndexOf(args, "--server") >= 0)
+        {
+            var server = new GameServer.Server { Udid = SystemInfo.deviceUniqueIdentifier };
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Start(0));
+        }
+
         var input = new BlockingCollection<string>();
         new Thread(() =>
         {

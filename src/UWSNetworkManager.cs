@@ -55,7 +55,7 @@ public class UWSNetworkManager : MonoBehaviour
 
     private const int HEADER_SIZE = 4;
 
-    private string SERVER_URL = "ws://game-server.example/client/connection";
+    private string SERVER_URL = Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "ws://game-server.example/client/connection";
 
     private Thread socketConnectThread;
 
