@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.lorvolin.proto;
 using System;
+using DayOfWeek = com.lorvolin.proto.DayOfWeek;
 
 public class DailyEventElement : MonoBehaviour 
 {

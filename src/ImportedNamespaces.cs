@@ -6,5 +6,4 @@ namespace com.lorvolin.events.response { }
 namespace com.lorvolin.fsm { }
 namespace Lorvolin.Helpers { }
 namespace mytools { }
-namespace TreasureCity { }
 namespace Welnoren.Analytics.ValueProviders { }

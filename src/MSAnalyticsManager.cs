@@ -1755,6 +1755,10 @@ public class MSAnalyticsManager : MonoBehaviour
 			inGameMessage = null;
 		}
 	}
+
+	public void requestInGameMessage () {
+		throw new System.NotImplementedException();
+	}
 	#endregion
 
 	#region IAPProduct Helpers

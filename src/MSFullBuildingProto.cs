@@ -54,3 +54,67 @@ internal class DistinctStructInfoComparer:EqualityComparer<StructureInfoProto>{
 			obj.SuccessorStructId.GetHashCode();
 	}
 }
+
+/// <summary>
+/// One level of a building (its data in BuildingProto) with its prerequisites, linked to its other
+/// levels, and the per-property values that the upgrade screens compare.
+/// </summary>
+public class MSFullBuildingProto : BuildingProto {
+
+	/// <summary>The per-kind values that the upgrade screens compare between levels.</summary>
+	public enum Properties {
+		ProductionRate,
+		Capacity,
+		QueueSize,
+		SecsToFullyHealMultiplier,
+		PointsMultiplier,
+		NumMonsterSlots,
+		PvpQueueCashCost,
+		ResourceCapacity,
+		GeneratedJobLimit,
+		TeamCostLimit,
+		MaxHelpersPerSolicitation,
+		TeamDonationPowerLimit,
+		QualityUnlocked,
+		ResearchSpeedMultiplier,
+		PowerLimit
+	}
+
+	public List<PrereqProto> prereqs = new List<PrereqProto>();
+
+	public MSFullBuildingProto predecessor {
+		get { throw new System.NotImplementedException(); }
+	}
+
+	public MSFullBuildingProto successor {
+		get { throw new System.NotImplementedException(); }
+	}
+
+	public MSFullBuildingProto maxLevel {
+		get { throw new System.NotImplementedException(); }
+	}
+
+	public bool isComplete {
+		get { throw new System.NotImplementedException(); }
+	}
+
+	public List<PrereqProto> incompletePrereqList {
+		get { throw new System.NotImplementedException(); }
+	}
+
+	public string GetPropertyString(Properties property) {
+		throw new System.NotImplementedException();
+	}
+
+	public float PropertySumTillThisUpgrade(Properties property) {
+		throw new System.NotImplementedException();
+	}
+
+	public float GetDifferenceToPredecessor(Properties property) {
+		throw new System.NotImplementedException();
+	}
+
+	public int numResourcesAvailable(long lastRetrieved) {
+		throw new System.NotImplementedException();
+	}
+}

@@ -4,6 +4,7 @@ public class MSTutorialSave  {
 
 	public enum TUT_PHASE{
 		NONE = 0,
+		DO_NOT_SHOW = 0,
 		TERMS_ACCEPTED = 1,
 		PRE_COMBAT = 2,
 		COMBAT = 3,

@@ -375,7 +375,7 @@ public class PZSkillMomentum : PZSkillController
 
         PZCombatUnit unit = SkillOwner == SKillOwnerType.PLAYER ? CurrentPlayer : CurrentEnemy;
         unit.skillSpriteAlpha = 0;
-        unit.spriteScale.Sample(0);
+        unit.spriteScale.Sample(0, false);
         // Sample(0) then PlayReverse shrinks the sprite back from the 1.5x scale that
         // RestoreVisual grows it to.
         unit.spriteScale.to = new Vector3(1.5f, 1.5f, 1.5f);
@@ -954,5 +954,166 @@ public class PZSkillQuickAttack : PZSkillController
         SetUids();
 
         yield return null;
+    }
+}
+
+/// <summary>
+/// Base of every combat skill: who owns it, when it updates, its texts and state (saved as JSON with
+/// the battle), and the hooks that the skill manager runs at each point of a turn.
+/// </summary>
+public class PZSkillController : MonoBehaviour
+{
+    public enum SKillOwnerType
+    {
+        PLAYER,
+        ENEMY
+    }
+
+    [HideInInspector]
+    public SkillProto skillData;
+    [HideInInspector]
+    public PZCombatUnit ownerUnit;
+    [HideInInspector]
+    public PZCombatManager cachedCombatManager;
+    [HideInInspector]
+    public List<PZGem> specialGems = new List<PZGem>();
+
+    public SKillOwnerType SkillOwner;
+    public string ownerUUid;
+    public string opponentUUid;
+    public TurnIconOwner ownerTurnIcon;
+    public SkillTriggerPoint UpdateSkillTriggerPoint;
+    public SkillTriggerPoint DisableSkillTriggerPoint;
+    public bool isActive;
+    public bool shouldPersist;
+    public bool isBuffNerfSkill;
+    public bool shouldBeLocked;
+    public bool isBoardModifySkill;
+    public bool expiresOnDeath;
+    public int EffectDuration;
+    public int stackUps;
+    public int SavedInstanceID;
+    public string SkillApplyText;
+    public string SkillUpdateText;
+    public string Skill_FX_Name;
+
+    public PZCombatUnit CurrentPlayer
+    {
+        get { throw new System.NotImplementedException(); }
+    }
+
+    public PZCombatUnit CurrentEnemy
+    {
+        get { throw new System.NotImplementedException(); }
+    }
+
+    public PZSkillAnimator OwnerSkillAnimator
+    {
+        get { throw new System.NotImplementedException(); }
+    }
+
+    public PZSkillAnimator PlayerSkillAnimator
+    {
+        get { throw new System.NotImplementedException(); }
+    }
+
+    public PZSkillAnimator EnemySkillAnimator
+    {
+        get { throw new System.NotImplementedException(); }
+    }
+
+    public virtual IEnumerator InitSkill(SkillProto data, SKillOwnerType owner, PZCombatUnit unit)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual IEnumerator SkillApply()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual IEnumerator SkillUpdate(SkillTriggerPoint triggerPoint)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual IEnumerator SkillDeactivate()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual IEnumerator UpdateReferences()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual int ModifyDamage(int damage, bool isPlayer)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual void RestoreVisual()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual void GemRemoved(PZGem gem)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public virtual void DoSkillSpecificTasksOnLoad()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void DoTasksBeforeSaving()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void DoTasksAfterLoading()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public float GetSkillPropertyValue(string propertyName)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void SetUids()
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void TogglePlayerSkillLock(bool locked)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void ToggleEnemySkillLock(bool locked)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void ShowSkillApplyFX(PZCombatUnit unit, string fxName)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void HideSkillFX(PZCombatUnit unit)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void DisplaySkillEffectIconsOn(TurnIconOwner owner, int turns)
+    {
+        throw new System.NotImplementedException();
+    }
+
+    public void HideIconEffect(TurnIconOwner owner)
+    {
+        throw new System.NotImplementedException();
     }
 }

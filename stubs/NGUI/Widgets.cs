@@ -110,6 +110,8 @@ public partial class UILabel : UIWidget
     public string text { get { return mText; } set { mText = value ?? ""; } }
     public UIFont bitmapFont { get { return mFont; } set { mFont = value; } }
     public Font trueTypeFont { get { return mTrueTypeFont; } set { mTrueTypeFont = value; } }
+    /// <summary>Nothing is printed, so the printed text takes the label's own size.</summary>
+    public Vector2 printedSize { get { return new Vector2(width, height); } }
 }
 
 /// <summary>Holds its widgets: their alpha multiplies by its own, and a clipping panel shows only what

@@ -1,0 +1,6 @@
+/// <summary>Kind of battle the combat manager runs.</summary>
+public enum BATTLE_MODE {
+	PVE,
+	REVENGE,
+	AVENGE
+}

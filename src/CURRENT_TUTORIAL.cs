@@ -1,0 +1,7 @@
+/// <summary>The mini tutorial running now, if any.</summary>
+public enum CURRENT_TUTORIAL {
+	NONE,
+	BUILDING,
+	ENHANCE,
+	SKILL
+}

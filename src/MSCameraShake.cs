@@ -1,0 +1,5 @@
+using UnityEngine;
+
+/// <summary>Shakes the camera during the tutorial.</summary>
+public class MSCameraShake : MonoBehaviour {
+}

@@ -1,0 +1,3 @@
+/// <summary>A button that checks the team before it opens its popup (attack).</summary>
+public class MSCheckTeamTriggerPopupButton : MSTriggerPopupButton {
+}

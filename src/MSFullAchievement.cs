@@ -1,0 +1,6 @@
+using com.lorvolin.proto;
+
+/// <summary>An achievement together with the player's progress on it.</summary>
+public class MSFullAchievement {
+	public UserAchievementProto userAchievement;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+/// <summary>The popup for using items on a resource.</summary>
+public class MSItemSelectionPopup : MonoBehaviour {
+}

@@ -1,0 +1,3 @@
+/// <summary>A button that opens a gacha (grab) machine.</summary>
+public class MSTriggerGachaButton : MSTriggerPopupButton {
+}

@@ -1,0 +1,5 @@
+/// <summary>Where a HUD notification shows.</summary>
+public enum NotificationLocationType {
+	Top,
+	FullScreen
+}

@@ -1,0 +1,3 @@
+/// <summary>Enemy skill that puts bombs on the board.</summary>
+public class PZSkillBombs : PZSkillController {
+}

@@ -1,0 +1,3 @@
+/// <summary>Enemy skill that drops cake gems on the board.</summary>
+public class PZSkillCakeDrop : PZSkillController {
+}

@@ -1,0 +1,3 @@
+/// <summary>Skill that chills the opponent.</summary>
+public class PZSkillChill : PZSkillController {
+}

@@ -1,0 +1,3 @@
+/// <summary>Skill that confuses the opponent.</summary>
+public class PZSkillConfusion : PZSkillController {
+}

@@ -1,0 +1,6 @@
+/// <summary>How WelnorenWidgetContainer lines up its widgets.</summary>
+public enum Placement {
+	Horizontal,
+	Vertical,
+	Diagonal
+}

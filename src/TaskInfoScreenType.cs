@@ -1,0 +1,6 @@
+/// <summary>What a task info screen describes.</summary>
+public enum TaskInfoScreenType {
+	RESEARCH,
+	UPGRADE,
+	BUILDING
+}

@@ -1,0 +1,6 @@
+/// <summary>Bar colour of a running-timer cell.</summary>
+public enum TimerProgressColor {
+	TimerProgressColorGreen,
+	TimerProgressColorYellow,
+	TimerProgressColorPurple
+}
