@@ -13,13 +13,51 @@ static class Scenes
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
     static void SplashScene()
     {
-        // Still to come, as each builds: UMQLoader, UWSNetworkManager, MSTermsViewPopup, MSPopupManager.
+        Singleton<UWSNetworkManager>();
+        Singleton<MSAnalyticsManager>();
+        Singleton<MSTermsViewPopup>();
+        Singleton<MSPopupManager>();
+        Singleton<UMQLoader>();
     }
 
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>
     static void TownScene()
     {
-        // Still to come, as each builds: the MS*Manager singletons, MSWhiteboard, MSUIManager (the HUD).
+        Singleton<MSUIManager>();
+        Singleton<MSDataManager>();
+        Singleton<MSPoolManager>();
+        Singleton<MSSpriteUtil>();
+        Singleton<MSResourceManager>();
+        Singleton<MSItemManager>();
+        Singleton<MSBuildingManager>();
+        Singleton<MSMonsterManager>();
+        Singleton<MSClanManager>();
+        Singleton<MSChatManager>();
+        Singleton<MSAchievementManager>();
+        Singleton<MSQuestManager>();
+        Singleton<MSRequestManager>();
+        Singleton<MSEnhancementManager>();
+        Singleton<MSEvolutionManager>();
+        Singleton<MSMiniJobManager>();
+        Singleton<MSFacebookManager>();
+        Singleton<MSTutorialManager>();
+        Singleton<MSHudNotificationManager>();
+        Singleton<MSResearchManager>();
+        Singleton<MSBattleItemsManager>();
+        Singleton<MSBoardBuilderManager>();
+        Singleton<MSMiniEventManager>();
+        Singleton<MSEventManager>();
+        Singleton<MSHospitalManager>();
+        Singleton<MSClanEventManager>();
+        Singleton<MSSceneManager>();
+        Singleton<MSSoundManager>();
+        Singleton<MSPrefabList>();
+        Singleton<MSGridManager>();
+        Singleton<MSTownCamera>();
+        Singleton<PZCombatManager>();
+        Singleton<PZCombatScheduler>();
+        Singleton<PZPuzzleManager>();
+        Singleton<PZSkillManagerNew>();
     }
 
     /// <summary>A root object named after the script, carrying it.</summary>
