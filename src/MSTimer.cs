@@ -23,7 +23,6 @@ public class MSTimer {
 		this.duration = duration;
 	}
 
-	/// <summary>Restarts the timer for another task: new start, duration and uuid, no speed-up.</summary>
 	public void Set(long startTime, long duration, string userDataUuid) {
 		this.startTime = startTime;
 		this.duration = duration;
@@ -47,7 +46,6 @@ public class MSTimer {
 		get { return timeLeft <= 0; }
 	}
 
-	/// <summary>Part of the duration that has passed, from 0 to 1.</summary>
 	public float progress {
 		get { return duration <= 0 ? 1f : 1f - (float)timeLeft / duration; }
 	}

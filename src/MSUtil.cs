@@ -19,12 +19,10 @@ public static class MSUtil {
 		Debug.LogError(message);
 	}
 
-	/// <summary>Milliseconds since the Unix epoch, on the server's clock (see MSDate).</summary>
 	public static long timeNowMillis {
 		get { return (long)(MSDate.Date.RelativeDate - new DateTime(1970, 1, 1)).TotalMilliseconds; }
 	}
 
-	/// <summary>Milliseconds from now until the given time in epoch milliseconds.</summary>
 	public static long timeUntil(long timeMillis) {
 		return timeMillis - timeNowMillis;
 	}
@@ -37,23 +35,19 @@ public static class MSUtil {
 		return minutes * 60000L;
 	}
 
-	/// <summary>A random number from 0 up to 1, to compare with a chance.</summary>
 	public static float GetRandom() {
 		return UnityEngine.Random.value;
 	}
 
-	/// <summary>The name without its file extension: "moneystack.png" gives "moneystack".</summary>
 	public static string StripExtensions(this string fileName) {
 		int dot = fileName.IndexOf('.');
 		return dot < 0 ? fileName : fileName.Substring(0, dot);
 	}
 
-	/// <summary>The number with thousands separators: 1234567 gives "1,234,567".</summary>
 	public static string CommafyNumber(long number) {
 		return number.ToString("#,0", CultureInfo.InvariantCulture);
 	}
 
-	/// <summary>The rank with its English suffix: 1st, 2nd, 3rd, 4th, 11th, 22nd.</summary>
 	public static string LeagueRankSuffix(int rank) {
 		if (rank % 100 >= 11 && rank % 100 <= 13) {
 			return rank + "th";
