@@ -2,7 +2,7 @@
 // not part of the scripts): one object for each scene singleton, as the scripts come into the build.
 using UnityEngine;
 
-static class Scenes
+public static class Scenes
 {
     public static void Register()
     {
@@ -23,37 +23,42 @@ static class Scenes
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>
     static void TownScene()
     {
+        // core: HUD, data, pools, popups, tutorial, camera
         Singleton<MSUIManager>();
         Singleton<MSDataManager>();
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
-        Singleton<MSResourceManager>();
-        Singleton<MSItemManager>();
-        Singleton<MSBuildingManager>();
-        Singleton<MSMonsterManager>();
-        Singleton<MSClanManager>();
-        Singleton<MSChatManager>();
-        Singleton<MSAchievementManager>();
-        Singleton<MSQuestManager>();
-        Singleton<MSRequestManager>();
-        Singleton<MSEnhancementManager>();
-        Singleton<MSEvolutionManager>();
-        Singleton<MSMiniJobManager>();
-        Singleton<MSFacebookManager>();
         Singleton<MSTutorialManager>();
         Singleton<MSHudNotificationManager>();
+        Singleton<MSSceneManager>();
+        Singleton<MSSoundManager>();
+        Singleton<MSPrefabList>();
+        Singleton<MSTownCamera>();
+        // town: resources, buildings, research, battle items, events
+        Singleton<MSResourceManager>();
+        Singleton<MSBuildingManager>();
+        Singleton<MSAchievementManager>();
+        Singleton<MSQuestManager>();
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
         Singleton<MSEventManager>();
         Singleton<MSHospitalManager>();
-        Singleton<MSClanEventManager>();
-        Singleton<MSSceneManager>();
-        Singleton<MSSoundManager>();
-        Singleton<MSPrefabList>();
         Singleton<MSGridManager>();
-        Singleton<MSTownCamera>();
+        // monsters and items
+        Singleton<MSItemManager>();
+        Singleton<MSMonsterManager>();
+        Singleton<MSRequestManager>();
+        Singleton<MSEnhancementManager>();
+        Singleton<MSEvolutionManager>();
+        Singleton<MSMiniJobManager>();
+        // clans, chat, sign-in
+        Singleton<MSClanManager>();
+        Singleton<MSChatManager>();
+        Singleton<MSFacebookManager>();
+        Singleton<MSClanEventManager>();
+        // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
         Singleton<PZPuzzleManager>();

@@ -15,9 +15,43 @@ public abstract class EngineTest : IDisposable
         EngineHost.Reset();
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         EngineHost.Reset();
         if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+    }
+}
+
+/// <summary>
+/// A test of the game as the player starts it: the scenes of player/Scenes.cs registered, and the game
+/// server's stand-in running in-process on a free loopback port, knowing this test's device.
+/// </summary>
+public abstract class GameTest : EngineTest
+{
+    protected readonly GameServer.Server server = new GameServer.Server();
+
+    protected GameTest()
+    {
+        server.Udid = SystemInfo.deviceUniqueIdentifier;
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Start(0));
+        Scenes.Register();
+    }
+
+    /// <summary>Runs frames until done, giving the socket threads a little real time between frames.</summary>
+    protected bool WaitFor(Func<bool> done, int maxFrames = 600)
+    {
+        for (int i = 0; i < maxFrames; i++)
+        {
+            if (done()) return true;
+            EngineHost.RunFrame();
+            Thread.Sleep(2);
+        }
+        return done();
+    }
+
+    public override void Dispose()
+    {
+        server.Stop();
+        base.Dispose();
     }
 }

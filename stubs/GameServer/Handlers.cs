@@ -15,8 +15,21 @@ namespace GameServer
 {
     public partial class Server
     {
+        partial void RegisterCoreHandlers();
+        partial void RegisterTownHandlers();
+        partial void RegisterMonsterHandlers();
+        partial void RegisterSocialHandlers();
+        partial void RegisterCombatHandlers();
+
         void RegisterHandlers()
         {
+            // Each area's answers stand in a file of their own (Handlers.<Area>.cs).
+            RegisterCoreHandlers();
+            RegisterTownHandlers();
+            RegisterMonsterHandlers();
+            RegisterSocialHandlers();
+            RegisterCombatHandlers();
+
             On<StartupRequestProto, StartupResponseProto.Builder>(EventProtocolRequest.C_STARTUP_EVENT, (request, response) =>
             {
                 response.MergeFrom(Common);
