@@ -34,18 +34,19 @@ public static class Scenes
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         Singleton<MSTownCamera>();
-        // town: resources, buildings, research, battle items, events
+        // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSBuildingManager>();
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
+        Singleton<MSEventManager>();
+        Singleton<MSHospitalManager>();
+        Singleton<MSGridManager>();
+        // features: research, battle items, PvP board, mini events, leaderboard
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        Singleton<MSEventManager>();
-        Singleton<MSHospitalManager>();
-        Singleton<MSGridManager>();
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();

@@ -20,6 +20,7 @@ namespace GameServer
         partial void RegisterMonsterHandlers();
         partial void RegisterSocialHandlers();
         partial void RegisterCombatHandlers();
+        partial void RegisterFeatureHandlers();
 
         void RegisterHandlers()
         {
@@ -29,6 +30,7 @@ namespace GameServer
             RegisterMonsterHandlers();
             RegisterSocialHandlers();
             RegisterCombatHandlers();
+            RegisterFeatureHandlers();
 
             On<StartupRequestProto, StartupResponseProto.Builder>(EventProtocolRequest.C_STARTUP_EVENT, (request, response) =>
             {
