@@ -1,5 +1,6 @@
 // The game's two scenes, built in code where the engine would load them from scene files (which are
 // not part of the scripts): one object for each scene singleton, as the scripts come into the build.
+using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
@@ -60,10 +61,133 @@ public static class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         // combat
-        Singleton<PZCombatManager>();
+        PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
-        Singleton<PZPuzzleManager>();
-        Singleton<PZSkillManagerNew>();
+        PZPuzzleManager puzzle = Singleton<PZPuzzleManager>();
+        PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
+        BattleScreen(combat, puzzle, skills);
+    }
+
+    /// <summary>
+    /// The battle screen, hidden until a battle starts: the two units, the board (gems "Board/Gem x,y" to
+    /// tap, one then a neighbour, as a finger swipes), the turn display, the skill, item and swap buttons,
+    /// the skill banners and the win/lose popup; and the board's gem and tile prefabs.
+    /// </summary>
+    static void BattleScreen(PZCombatManager combat, PZPuzzleManager puzzle, PZSkillManagerNew skills)
+    {
+        GameObject battle = new GameObject("Battle");
+        battle.SetActive(false);
+        PZSkillVisualManager visuals = battle.AddComponent<PZSkillVisualManager>();
+        combat.battleScreen = Replace(combat.battleScreen, battle);
+        combat.activePlayer = Unit(combat.activePlayer, battle, "Player");
+        combat.activeEnemy = Unit(combat.activeEnemy, battle, "Enemy");
+        Set(visuals, "playerUnit", combat.activePlayer);
+        Set(visuals, "enemyUnit", combat.activeEnemy);
+        combat.enemyCountLabel = Replace(combat.enemyCountLabel, Child(battle, "EnemyCount").AddComponent<UILabel>());
+        combat.messageLabel = Replace(combat.messageLabel, Child(battle, "Message").AddComponent<UILabel>());
+        Child(battle, "TurnDisplay").AddComponent<PZTurnDisplay>();
+        GameObject turnsLeft = Child(battle, "TurnsLeft");
+        PZTurnsLeftCounter counter = turnsLeft.AddComponent<PZTurnsLeftCounter>();
+        Set(counter, "ParentAlphaTween", turnsLeft.AddComponent<TweenAlpha>());
+        Set(counter, "isActivePlayer", true);
+
+        GameObject board = Child(battle, "Board");
+        puzzle.boardPanel = Replace(puzzle.boardPanel, board.AddComponent<UIPanel>());
+        board.AddComponent<PZClearGems>();
+        puzzle.dropIcon = Replace(puzzle.dropIcon, Child(battle, "DropIcon"));
+        puzzle.dropIcon.AddComponent<UISprite>().spriteName = "dropicon";
+        puzzle.dropIcon.SetActive(false);
+        GameObject gem = Child(puzzle.gameObject, "Gem");
+        gem.SetActive(false);
+        PZGem gemPrefab = gem.AddComponent<PZGem>();
+        Set(gemPrefab, "sprite", gem.AddComponent<UISprite>());
+        puzzle.gemPrefab = Replace(puzzle.gemPrefab, gemPrefab);
+        GameObject tile = Child(puzzle.gameObject, "Tile");
+        tile.SetActive(false);
+        PZGemBackground tilePrefab = tile.AddComponent<PZGemBackground>();
+        Set(tilePrefab, "sprite", tile.AddComponent<UISprite>());
+        puzzle.backgroundPrefab = Replace(puzzle.backgroundPrefab, tilePrefab);
+
+        GameObject skillButton = Button(battle, "SkillButton", "skillbutton", go => PZCombatManager.instance.OnPlayerSkillButton());
+        combat.playerSkillLabel = Replace(combat.playerSkillLabel, skillButton.AddComponent<UILabel>());
+        combat.enemySkillLabel = Replace(combat.enemySkillLabel, Child(battle, "EnemySkill").AddComponent<UILabel>());
+        Button(battle, "ItemsButton", "itemsbutton", go => go.GetComponent<PZBattleItemsPopup>().OnClickBattleItem()).AddComponent<PZBattleItemsPopup>();
+        GameObject swap = Button(battle, "SwapButton", "swapbutton", null);
+        combat.swapButton = Replace(combat.swapButton, swap.AddComponent<PZSwapButton>());
+        foreach (PZSkillAnimator banner in new[] { skills.playerSkillAnimator, skills.enemySkillAnimator })
+            SkillBanner(banner, battle);
+        skills.playerSkillAnimator.name = "PlayerSkillBanner";
+        skills.enemySkillAnimator.name = "EnemySkillBanner";
+
+        GameObject popup = Child(battle, "WinLosePopup");
+        PZWinLosePopup winLose = popup.AddComponent<PZWinLosePopup>();
+        winLose.titleLabel.name = "Title";
+        winLose.rewardsLabel.name = "Rewards";
+        Button(popup, "DoneButton", "greenmenuoption", go => winLose.OnDoneButton()).AddComponent<UILabel>().text = "Done";
+        popup.SetActive(false);
+        combat.winLosePopup = Replace(combat.winLosePopup, winLose);
+    }
+
+    static PZCombatUnit Unit(PZCombatUnit placeholder, GameObject battle, string name)
+    {
+        PZCombatUnit unit = Child(battle, name).AddComponent<PZCombatUnit>();
+        unit.nameLabel.name = "Name";
+        unit.healthLabel.name = "Health";
+        unit.skillAnim.gameObject.AddComponent<SpriteRenderer>();
+        return Replace(placeholder, unit);
+    }
+
+    /// <summary>A skill banner on the battle screen, with the tweens that play it in and out.</summary>
+    static void SkillBanner(PZSkillAnimator banner, GameObject battle)
+    {
+        banner.transform.SetParent(battle.transform, false);
+        banner.inAlphaTween = Tween<TweenAlpha>(banner.gameObject);
+        banner.outAlphaTween = Tween<TweenAlpha>(Child(banner.gameObject, "Out"));
+        banner.outPosition = Tween<TweenPosition>(banner.gameObject);
+        banner.BGInTween = Tween<TweenScale>(Child(banner.gameObject, "Background"));
+        banner.CharacterInTween = Tween<TweenPosition>(banner.transform.Find("character").gameObject);
+        banner.TextInScaleTween = Tween<TweenScale>(banner.transform.Find("skillLabel").gameObject);
+        banner.gameObject.SetActive(false);
+    }
+
+    static T Tween<T>(GameObject go) where T : UITweener
+    {
+        T tween = go.AddComponent<T>();
+        tween.duration = 0.25f;
+        tween.enabled = false;
+        return tween;
+    }
+
+    /// <summary>A tappable sprite whose click runs the handler, as a scene wires a button.</summary>
+    static GameObject Button(GameObject parent, string name, string sprite, UIEventListener.VoidDelegate onClick)
+    {
+        GameObject go = Child(parent, name);
+        go.AddComponent<UISprite>().spriteName = sprite;
+        if (onClick != null) UIEventListener.Get(go).onClick += onClick;
+        return go;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    /// <summary>The scene's object in place of the blank placeholder the engine made for an unset field.</summary>
+    static T Replace<T>(T placeholder, T value) where T : Object
+    {
+        GameObject old = placeholder is Component c ? c.gameObject : placeholder as GameObject;
+        if (old != null) Object.Destroy(old);
+        return value;
+    }
+
+    /// <summary>A script's private serialized field, set as the scene file sets it.</summary>
+    static void Set(Component script, string field, object value)
+    {
+        FieldInfo f = script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        if (f.GetValue(script) is Component old && old.gameObject != script.gameObject) Object.Destroy(old.gameObject);
+        f.SetValue(script, value);
     }
 
     /// <summary>A root object named after the script, carrying it.</summary>

@@ -1,15 +1,41 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using com.lorvolin.proto;
 
-/// <summary>Runs a puzzle battle: the two units, turns, attacks and the battle's start and end.</summary>
+/// <summary>
+/// Runs a puzzle battle: a dungeon's stages (from BeginDungeon or a resumed task) or a PvP opponent's
+/// team against the player's team. Turns come from the scheduler; on the player's turn each swap that
+/// clears gems adds damage (the monster's damage for each gem's colour, by element) and charges the
+/// skills, and after the turn's moves the player attacks; on the enemy's turn the enemy uses its skill
+/// when charged and attacks. Every hit goes through the skill manager's damage chain. The battle ends
+/// when every enemy or every team member is down: EndDungeon (or EndPvpBattle) goes to the server, the
+/// win/lose popup shows, and its Done button returns to the city.
+/// </summary>
 public class PZCombatManager : MonoBehaviour {
+
+	/// <summary>Swaps the player makes in one turn.</summary>
+	public const int MOVES_PER_TURN = 3;
+	/// <summary>An enemy's attack deals its damage for its element this many times.</summary>
+	public const int ENEMY_ORBS_PER_ATTACK = 5;
+	const float PAUSE = 0.5f;
 
 	public static PZCombatManager instance;
 
 	public PZCombatUnit activePlayer;
 	public PZCombatUnit activeEnemy;
+	/// <summary>The battle's screen, shown from the start of a battle until the return to the city.</summary>
+	public GameObject battleScreen;
+	public PZWinLosePopup winLosePopup;
+	public PZSwapButton swapButton;
+	/// <summary>"ENEMY 1/2": the enemy fighting and how many the battle has.</summary>
+	public UILabel enemyCountLabel;
+	/// <summary>Whose turn it is, and misses, stuns and shuffles.</summary>
+	public UILabel messageLabel;
+	/// <summary>The player's skill button: the skill's name and its charge ("READY" when it can be used).</summary>
+	public UILabel playerSkillLabel;
+	public UILabel enemySkillLabel;
 
 	[HideInInspector]
 	public bool pvpMode;
@@ -27,67 +53,619 @@ public class PZCombatManager : MonoBehaviour {
 	public List<PZMonster> defeatedEnemies = new List<PZMonster>();
 	public Dictionary<int, int> itemUsedInPvP = new Dictionary<int, int>();
 
+	/// <summary>The enemies in order, each with its damage multiplier and stage.</summary>
+	readonly List<PZMonster> enemies = new List<PZMonster>();
+	readonly List<float> enemyMultipliers = new List<float>();
+	readonly List<int> enemyStages = new List<int>();
+	List<TaskStageProto> stages = new List<TaskStageProto>();
+	int enemyIndex;
+	string userTaskUuid;
+	int taskId;
+	PvpProto pvpEnemy;
+	bool attackerFirst = true;
+	bool resumed;
+
+	int playerSkillPoints, enemySkillPoints;
+	bool playerSkillLocked, enemySkillLocked;
+	bool awaitingMoves;
+	bool battleRunning;
+	float turnDamage;
+	bool won;
+
 	void Awake() {
 		instance = this;
 	}
 
+	void OnEnable() {
+		MSActionManager.Scene.OnCity += OnCity;
+	}
+
+	void OnDisable() {
+		MSActionManager.Scene.OnCity -= OnCity;
+	}
+
+	/// <summary>Back in the city (Done, or leaving a PvP battle): the battle stops and its screen goes.</summary>
+	void OnCity() {
+		StopAllCoroutines();
+		battleRunning = awaitingMoves = false;
+		PZPuzzleManager.instance.ClearBoard();
+		battleScreen.SetActive(false);
+	}
+
+	public string PlayerUuid {
+		get { return activePlayer.monster != null ? activePlayer.monster.userMonster.UserMonsterUuid : ""; }
+	}
+
+	/// <summary>A new battle: the screen shows and nothing is kept from the last one.</summary>
 	public void PreInitTask() {
-		throw new System.NotImplementedException();
+		battleScreen.SetActive(true);
+		winLosePopup.gameObject.SetActive(false);
+		swapButton.gameObject.SetActive(true);
+		defeatedEnemies.Clear();
+		itemUsedInPvP.Clear();
+		enemies.Clear();
+		enemyMultipliers.Clear();
+		enemyStages.Clear();
+		enemyIndex = 0;
+		currTurn = 0;
+		playerTurns = MOVES_PER_TURN;
+		playerSkillPoints = enemySkillPoints = 0;
+		b_CanUpdatePlayerSkillPoints = b_CanUpdateEnemySkillPoints = true;
+		activePlayer.monster = activeEnemy.monster = null;
+		resumed = false;
+		PZSkillManagerNew.Instance.ResetEverything();
 	}
 
+	/// <summary>The dungeon that BeginDungeon answered: its stages' monsters, in order, are the enemies.</summary>
 	public void InitTask() {
-		throw new System.NotImplementedException();
+		BeginDungeonResponseProto dungeon = MSWhiteboard.loadedDungeon;
+		pvpMode = false;
+		userTaskUuid = dungeon.UserTaskUuid;
+		taskId = MSWhiteboard.dungeonToLoad.TaskId;
+		SetStages(dungeon.TspList.ToList());
+		StartCoroutine(RunBattle());
 	}
 
+	/// <summary>A battle left unfinished (the start-up's current task): from its current stage on, the
+	/// skills' saved state restored.</summary>
 	public void RunInitLoadedTask(MinimumUserTaskProto task, List<TaskStageProto> stages) {
-		throw new System.NotImplementedException();
+		MSWhiteboard.currSceneType = MSWhiteboard.SceneType.PUZZLE;
+		CurrentBattleMode = BATTLE_MODE.PVE;
+		pvpMode = false;
+		PZPuzzleManager.instance.InitBoard(MSDataManager.instance.Get<FullTaskProto>(task.TaskId), string.Empty);
+		PreInitTask();
+		userTaskUuid = task.UserTaskUuid;
+		taskId = task.TaskId;
+		int current = Mathf.Max(0, stages.FindIndex(s => s.StageId == task.CurTaskStageId));
+		SetStages(stages.Skip(current).ToList());
+		resumed = true;
+		StartCoroutine(RunBattle());
 	}
 
+	void SetStages(List<TaskStageProto> taskStages) {
+		stages = taskStages;
+		attackerFirst = stages.Count == 0 || !stages[0].HasAttackerAlwaysHitsFirst || stages[0].AttackerAlwaysHitsFirst;
+		foreach (TaskStageProto stage in stages) {
+			foreach (TaskStageMonsterProto enemy in stage.StageMonstersList) {
+				AddEnemy(enemy.TsfuUuid, enemy.MonsterId, enemy.Level, enemy.OffensiveSkillId, enemy.DefensiveSkillId, enemy.DmgMultiplier, stage.StageId);
+			}
+		}
+	}
+
+	void AddEnemy(string uuid, int monsterId, int level, int offensiveSkill, int defensiveSkill, float multiplier, int stageId) {
+		FullUserMonsterProto userMonster = FullUserMonsterProto.CreateBuilder().SetUserMonsterUuid(uuid).SetMonsterId(monsterId)
+			.SetCurrentLvl(Mathf.Max(1, level)).SetOffensiveSkillId(offensiveSkill).SetDefensiveSkillId(defensiveSkill).SetIsComplete(true).Build();
+		PZMonster monster = new PZMonster();
+		monster.monster = MSDataManager.instance.Get<MonsterProto>(monsterId);
+		monster.userMonster = userMonster;
+		monster.currHP = monster.maxHP;
+		enemies.Add(monster);
+		enemyMultipliers.Add(multiplier > 0 ? multiplier : 1f);
+		enemyStages.Add(stageId);
+	}
+
+	/// <summary>A revenge on the player who attacked: their team is fetched and fought.</summary>
 	public void RevengeClicked(string attackerUuid) {
-		throw new System.NotImplementedException();
+		StartCoroutine(BeginPvp(attackerUuid, true));
 	}
 
+	/// <summary>Avenging a clan mate: their attacker's team is fetched and fought.</summary>
 	public void AvengeClicked(string attackerUuid) {
-		throw new System.NotImplementedException();
+		StartCoroutine(BeginPvp(attackerUuid, false));
 	}
 
+	IEnumerator BeginPvp(string enemyUuid, bool revenge) {
+		MSWhiteboard.currSceneType = MSWhiteboard.SceneType.PUZZLE;
+		RetrieveUserMonsterTeamRequestProto request = RetrieveUserMonsterTeamRequestProto.CreateBuilder()
+			.SetSender(MSWhiteboard.localMup).AddUserUuids(enemyUuid).Build();
+		string tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_RETRIEVE_USER_MONSTER_TEAM_EVENT, null);
+		while (!UWSNetworkManager.responseDict.ContainsKey(tag)) {
+			yield return null;
+		}
+		RetrieveUserMonsterTeamResponseProto team = UWSNetworkManager.GetResponse<RetrieveUserMonsterTeamResponseProto>(tag);
+		if (team.Status != ResponseStatus.SUCCESS || team.UserMonsterTeamCount == 0) {
+			if (MSActionManager.Popup.DisplayRedError != null) {
+				MSActionManager.Popup.DisplayRedError("That player could not be found.");
+			}
+			ReturnToCity();
+			yield break;
+		}
+		pvpEnemy = team.GetUserMonsterTeam(0);
+		BeginPvpBattleRequestProto begin = BeginPvpBattleRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
+			.SetAttackStartTime(MSUtil.timeNowMillis).SetEnemy(pvpEnemy).SetExactingRevenge(revenge).Build();
+		UWSNetworkManager.Instance.SendRequest(begin.ToByteString(), (int)EventProtocolRequest.C_BEGIN_PVP_BATTLE_EVENT, null);
+
+		PZPuzzleManager.instance.InitPvpBoard(PZUtil.ConvertUserPvpBoardObstaclesToBoardProperty(pvpEnemy.UserBoardObstaclesList.ToList()));
+		PreInitTask();
+		pvpMode = true;
+		userTaskUuid = "";
+		stages = new List<TaskStageProto>();
+		attackerFirst = true;
+		foreach (PvpMonsterProto defender in pvpEnemy.DefenderMonstersList) {
+			MinimumUserMonsterProto m = defender.DefenderMonster;
+			AddEnemy(System.Guid.NewGuid().ToString(), m.MonsterId, m.MonsterLvl, m.OffensiveSkillId, m.DefensiveSkillId, 1f, 0);
+		}
+		yield return StartCoroutine(RunBattle());
+	}
+
+	/// <summary>Whether the player may swap gems now: during the player's moves, nothing else running.</summary>
+	public bool CanMove() {
+		return battleRunning && awaitingMoves && currTurn < playerTurns;
+	}
+
+	/// <summary>A swap has cleared its gems and the board has settled: one move of the turn is used.</summary>
+	public void MoveDone() {
+		if (!awaitingMoves) {
+			return;
+		}
+		currTurn++;
+		if (MSActionManager.Puzzle.OnTurnChange != null) {
+			MSActionManager.Puzzle.OnTurnChange(playerTurns - currTurn);
+		}
+	}
+
+	/// <summary>The last move of the turn was used by an item: the turn ends.</summary>
+	public void CheckTurnEnd() {
+		if (currTurn >= playerTurns) {
+			awaitingMoves = false;
+		}
+	}
+
+	/// <summary>
+	/// A gem cleared on the player's side: the attack gains the player monster's damage for the gem's
+	/// colour (times that element against the enemy's), and a gem of a monster's element charges its skill.
+	/// </summary>
+	public void GemCleared(PZGem gem) {
+		if (!battleRunning || activePlayer.monster == null || activeEnemy.monster == null) {
+			return;
+		}
+		Element element = (Element)(gem.colorIndex + 1);
+		turnDamage += DamageFor(activePlayer.monster, element) * PZCombatUnit.ElementMultiplier(element, activeEnemy.monster.monster.MonsterElement);
+		if (element == activePlayer.monster.monster.MonsterElement && b_CanUpdatePlayerSkillPoints) {
+			playerSkillPoints++;
+		}
+		if (element == activeEnemy.monster.monster.MonsterElement && b_CanUpdateEnemySkillPoints) {
+			enemySkillPoints++;
+		}
+		UpdateSkillLabels();
+	}
+
+	/// <summary>A monster's damage for an element.</summary>
+	public static int DamageFor(PZMonster monster, Element element) {
+		switch (element) {
+			case Element.FIRE: return monster.fireDamage;
+			case Element.EARTH: return monster.earthDamage;
+			case Element.WATER: return monster.waterDamage;
+			case Element.LIGHT: return monster.lightDamage;
+			case Element.DARK: return monster.nightDamage;
+			case Element.ROCK: return monster.rockDamage;
+		}
+		return 0;
+	}
+
+	IEnumerator RunBattle() {
+		battleRunning = true;
+		won = false;
+		if (!NextPlayer()) {
+			yield return StartCoroutine(EndBattle());
+			yield break;
+		}
+		yield return StartCoroutine(NextEnemy());
+		if (resumed && PZSkillManagerNew.Instance.savedState != null) {
+			PZSkillManagerNew.Instance.Load();
+		}
+		while (true) {
+			bool playerTurn = PZCombatScheduler.instance.PickNext();
+			yield return RunPickNextTurn(false);
+			if (playerTurn) {
+				yield return StartCoroutine(PlayerTurn());
+			} else {
+				yield return StartCoroutine(EnemyTurn());
+			}
+			if (!activeEnemy.alive) {
+				defeatedEnemies.Add(activeEnemy.monster);
+				PZSkillManagerNew.Instance.EnemyDeathReset();
+				enemyIndex++;
+				if (enemyIndex >= enemies.Count) {
+					won = true;
+					break;
+				}
+				yield return StartCoroutine(NextEnemy());
+			}
+			if (!activePlayer.alive) {
+				SaveTeamHealth(false);
+				if (!NextPlayer()) {
+					break;
+				}
+				PZCombatScheduler.instance.Init(activePlayer.monster.speed, activeEnemy.monster.speed, true);
+			}
+		}
+		yield return StartCoroutine(EndBattle());
+	}
+
+	/// <summary>The next team member with health steps in (false when none is left).</summary>
+	bool NextPlayer() {
+		PZMonster next = MSMonsterManager.instance.userTeam.FirstOrDefault(m => m != null && m.monster != null && m.currHP > 0);
+		if (next == null) {
+			return false;
+		}
+		SetPlayer(next);
+		return true;
+	}
+
+	void SetPlayer(PZMonster monster) {
+		if (activePlayer.monster != null) {
+			PZSkillManagerNew.Instance.UpdateReferences();
+		}
+		activePlayer.Init(monster);
+		playerSkillPoints = 0;
+		PZSkillManagerNew.Instance.InitPlayerSkill(monster.offensiveSkill);
+		if (PZSkillManagerNew.Instance.enemyController != null) {
+			PZSkillManagerNew.Instance.enemyController.SetUids();
+		}
+		UpdateSkillLabels();
+	}
+
+	/// <summary>The next enemy comes in (a new stage is told to the server) and gets its skill.</summary>
+	IEnumerator NextEnemy() {
+		PZMonster enemy = enemies[enemyIndex];
+		if (!pvpMode && (enemyIndex == 0 || enemyStages[enemyIndex] != enemyStages[enemyIndex - 1])) {
+			SaveTeamHealth(true);
+		}
+		activeEnemy.Init(enemy, enemyMultipliers[enemyIndex]);
+		enemySkillPoints = 0;
+		enemyCountLabel.text = "ENEMY " + (enemyIndex + 1) + "/" + enemies.Count;
+		PZSkillManagerNew.Instance.InitEnemySkill(enemy.defensiveSkill);
+		if (PZSkillManagerNew.Instance.playerController != null) {
+			PZSkillManagerNew.Instance.playerController.SetUids();
+		}
+		PZCombatScheduler.instance.Init(activePlayer.monster.speed, enemy.speed, attackerFirst);
+		UpdateSkillLabels();
+		yield return new WaitForSeconds(PAUSE);
+		SkillProto skill = enemy.defensiveSkill;
+		if (skill != null && skill.ActivationType == SkillActivationType.PASSIVE) {
+			yield return PZSkillManagerNew.Instance.ActivateEnemySkill();
+		}
+	}
+
+	/// <summary>The team's health (and, with a new stage, the stage reached) to the server.</summary>
+	void SaveTeamHealth(bool newStage) {
+		if (pvpMode || string.IsNullOrEmpty(userTaskUuid)) {
+			return;
+		}
+		UpdateMonsterHealthRequestProto.Builder request = UpdateMonsterHealthRequestProto.CreateBuilder()
+			.SetSender(MSWhiteboard.localMup).SetClientTime(MSUtil.timeNowMillis).SetUserTaskUuid(userTaskUuid);
+		foreach (PZMonster monster in MSMonsterManager.instance.userTeam.Where(m => m != null && m.monster != null)) {
+			request.AddUmchp(UserMonsterCurrentHealthProto.CreateBuilder().SetUserMonsterUuid(monster.userMonster.UserMonsterUuid).SetCurrentHealth(monster.currHP));
+		}
+		if (newStage) {
+			request.SetIsUpdateTaskStageForUser(true).SetNuTaskStageId(enemyStages[enemyIndex]);
+		}
+		UWSNetworkManager.Instance.SendRequest(request.Build().ToByteString(), (int)EventProtocolRequest.C_UPDATE_MONSTER_HEALTH_EVENT, null);
+	}
+
+	/// <summary>
+	/// The player's turn: poison first, then (unless stunned) the turn's moves, then the attack with the
+	/// damage they gathered; the player's status effects tick at its end.
+	/// </summary>
+	IEnumerator PlayerTurn() {
+		string uuid = PlayerUuid;
+		currTurn = 0;
+		turnDamage = 0f;
+		playerTurns = activePlayer.isChill ? MOVES_PER_TURN - 1 : MOVES_PER_TURN;
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_START, uuid);
+		PZPoisonedPlayer poison;
+		if (PZSkillManagerNew.Instance.IsInPoisonedList(uuid, out poison)) {
+			if (MSUtil.GetRandom() <= poison.probability) {
+				yield return activePlayer.TakePoisonDamage(true, poison.TotalDamage);
+			}
+			poison.TickPoison();
+		}
+		PZStunnedPlayer stun;
+		bool stunned = PZSkillManagerNew.Instance.IsInStunnedList(uuid, out stun) && MSUtil.GetRandom() <= stun.probability;
+		if (activePlayer.alive && !stunned) {
+			Message("YOUR TURN");
+			awaitingMoves = true;
+			if (MSActionManager.Puzzle.OnTurnChange != null) {
+				MSActionManager.Puzzle.OnTurnChange(playerTurns - currTurn);
+			}
+			while (awaitingMoves && currTurn < playerTurns && activePlayer.alive && activeEnemy.alive) {
+				yield return null;
+			}
+			awaitingMoves = false;
+			while (PZPuzzleManager.instance.swapLock > 0) {
+				yield return null;
+			}
+			if (MSActionManager.Puzzle.OnTurnChange != null) {
+				MSActionManager.Puzzle.OnTurnChange(0);
+			}
+			if (activePlayer.alive && activeEnemy.alive) {
+				yield return StartCoroutine(PlayerAttack(uuid));
+			}
+		} else if (stunned) {
+			Message("STUNNED");
+			yield return new WaitForSeconds(PAUSE);
+		}
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, uuid);
+		if (stun != null) {
+			stun.TickStunned();
+		}
+		PZConfusedPlayer confusion;
+		if (PZSkillManagerNew.Instance.IsInConfusedList(uuid, out confusion)) {
+			confusion.TickConfusion();
+		}
+	}
+
+	IEnumerator PlayerAttack(string uuid) {
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_ATTACK_BEGIN, uuid);
+		int damage = PZSkillManagerNew.Instance.ModifyDamage(Mathf.RoundToInt(turnDamage), false);
+		turnDamage = 0f;
+		PZConfusedPlayer confusion;
+		if (PZSkillManagerNew.Instance.IsInConfusedList(uuid, out confusion) && MSUtil.GetRandom() <= confusion.probability) {
+			Message("CONFUSED");
+			yield return StartCoroutine(activePlayer.TakeDamage(damage, Element.NO_ELEMENT, false));
+		} else if (activePlayer.shouldMiss || activeEnemy.shouldEvade) {
+			Message(activePlayer.shouldMiss ? "MISS" : "EVADED");
+		} else if (damage > 0) {
+			yield return StartCoroutine(activeEnemy.TakeDamage(damage, Element.NO_ELEMENT, false));
+		}
+		activePlayer.shouldMiss = activeEnemy.shouldEvade = false;
+		yield return new WaitForSeconds(PAUSE);
+	}
+
+	/// <summary>
+	/// The enemy's turn: its poison and stun, its skill when charged, then its attack (its damage for its
+	/// element, times its multiplier and the attack's orbs), which confusion may turn on itself.
+	/// </summary>
+	IEnumerator EnemyTurn() {
+		string uuid = PlayerUuid;
+		Message("ENEMY TURN");
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_START, uuid);
+		if (activeEnemy.isPoisoned) {
+			if (MSUtil.GetRandom() <= activeEnemy.PoisonChance) {
+				int poison = activeEnemy.PoisonDamage < 1 ? Mathf.RoundToInt(activeEnemy.PoisonDamage * activeEnemy.health) : Mathf.RoundToInt(activeEnemy.PoisonDamage);
+				yield return activeEnemy.TakePoisonDamage(true, poison);
+			}
+			activeEnemy.isPoisoned = --activeEnemy.PoisonedForTurns > 0;
+		}
+		bool stunned = activeEnemy.isStunned && MSUtil.GetRandom() <= activeEnemy.StunnedChance;
+		if (activeEnemy.isStunned) {
+			activeEnemy.isStunned = --activeEnemy.StunnedForTurns > 0;
+		}
+		if (activeEnemy.alive && !stunned && !activeEnemy.isChill) {
+			SkillProto skill = activeEnemy.monster.defensiveSkill;
+			if (skill != null && skill.ActivationType != SkillActivationType.PASSIVE && !enemySkillLocked && enemySkillPoints >= skill.OrbCost) {
+				enemySkillPoints = 0;
+				UpdateSkillLabels();
+				yield return PZSkillManagerNew.Instance.ActivateEnemySkill();
+			}
+			if (activeEnemy.alive && activePlayer.alive) {
+				yield return StartCoroutine(EnemyAttack(uuid));
+			}
+		} else if (stunned) {
+			Message("ENEMY STUNNED");
+			yield return new WaitForSeconds(PAUSE);
+		}
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_END, uuid);
+	}
+
+	IEnumerator EnemyAttack(string uuid) {
+		yield return PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_ATTACK_BEGIN, uuid);
+		Element element = activeEnemy.monster.monster.MonsterElement;
+		int damage = Mathf.RoundToInt(DamageFor(activeEnemy.monster, element) * ENEMY_ORBS_PER_ATTACK * activeEnemy.damageMultiplier);
+		damage = PZSkillManagerNew.Instance.ModifyDamage(damage, true);
+		if (activeEnemy.isConfused) {
+			bool selfHit = MSUtil.GetRandom() <= activeEnemy.ConfusionChance;
+			activeEnemy.isConfused = --activeEnemy.ConfusedForTurns > 0;
+			if (selfHit) {
+				Message("ENEMY CONFUSED");
+				yield return StartCoroutine(activeEnemy.TakeDamage(damage, Element.NO_ELEMENT, false));
+				yield break;
+			}
+		}
+		if (activeEnemy.shouldMiss || activePlayer.shouldEvade) {
+			Message(activeEnemy.shouldMiss ? "ENEMY MISSED" : "EVADED");
+		} else {
+			yield return StartCoroutine(activePlayer.TakeDamage(damage, element, false));
+		}
+		activeEnemy.shouldMiss = activePlayer.shouldEvade = false;
+		yield return new WaitForSeconds(PAUSE);
+	}
+
+	/// <summary>The skill button: a charged skill that is not locked is used, once the board is still.</summary>
+	public void OnPlayerSkillButton() {
+		SkillProto skill = activePlayer.monster != null ? activePlayer.monster.offensiveSkill : null;
+		if (skill == null || !CanMove() || playerSkillLocked || playerSkillPoints < skill.OrbCost || PZPuzzleManager.instance.swapLock > 0) {
+			return;
+		}
+		StartCoroutine(UsePlayerSkill());
+	}
+
+	IEnumerator UsePlayerSkill() {
+		playerSkillPoints = 0;
+		UpdateSkillLabels();
+		PZPuzzleManager.instance.swapLock++;
+		yield return PZSkillManagerNew.Instance.ActivatePlayerSkill();
+		PZPuzzleManager.instance.swapLock--;
+	}
+
+	/// <summary>The swap button: during the player's moves, the next team member with health steps in,
+	/// which takes the rest of the turn.</summary>
+	public void SwapPlayer() {
+		if (!CanMove() || PZPuzzleManager.instance.swapLock > 0) {
+			return;
+		}
+		PZMonster[] team = MSMonsterManager.instance.userTeam;
+		int current = System.Array.IndexOf(team, activePlayer.monster);
+		for (int i = 1; i < team.Length; i++) {
+			PZMonster next = team[(current + i) % team.Length];
+			if (next != null && next.monster != null && next.currHP > 0) {
+				SetPlayer(next);
+				turnDamage = 0f;
+				awaitingMoves = false;
+				return;
+			}
+		}
+	}
+
+	IEnumerator EndBattle() {
+		battleRunning = awaitingMoves = false;
+		PZSkillManagerNew.Instance.ResetEverything();
+		string tag;
+		if (pvpMode) {
+			bool revenge = CurrentBattleMode == BATTLE_MODE.REVENGE;
+			EndPvpBattleRequestProto request = EndPvpBattleRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMupWithResources)
+				.SetDefenderUuid(pvpEnemy.Defender.UserUuid).SetUserAttacked(true).SetUserWon(won).SetClientTime(MSUtil.timeNowMillis)
+				.SetCashStolenFromStorage(won ? pvpEnemy.ProspectiveCashStolenFromStorage : 0).SetOilStolenFromStorage(won ? pvpEnemy.ProspectiveOilStolenFromStorage : 0)
+				.SetCashStolenFromGenerator(won ? PvPUtil.CashWinnings(pvpEnemy) - pvpEnemy.ProspectiveCashStolenFromStorage : 0)
+				.SetOilStolenFromGenerator(won ? PvPUtil.OilWinnings(pvpEnemy) - pvpEnemy.ProspectiveOilStolenFromStorage : 0).Build();
+			tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_END_PVP_BATTLE_EVENT, null);
+			MSUtil.Log((revenge ? "Revenge" : "PvP") + " battle ended, won: " + won);
+		} else {
+			SaveTeamHealth(false);
+			bool firstWin = won && !MSWhiteboard.UserTasksCompletedList.Exists(t => t.TaskId == taskId);
+			EndDungeonRequestProto request = EndDungeonRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMupWithResources)
+				.SetUserTaskUuid(userTaskUuid).SetUserWon(won).SetClientTime(MSUtil.timeNowMillis).SetFirstTimeUserWonTask(firstWin).Build();
+			tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_END_DUNGEON_EVENT, null);
+		}
+		while (!UWSNetworkManager.responseDict.ContainsKey(tag)) {
+			yield return null;
+		}
+		int cash = 0, oil = 0, exp = 0;
+		if (pvpMode) {
+			EndPvpBattleResponseProto response = UWSNetworkManager.GetResponse<EndPvpBattleResponseProto>(tag);
+			if (won) {
+				cash = PvPUtil.CashWinnings(pvpEnemy);
+				oil = PvPUtil.OilWinnings(pvpEnemy);
+			}
+			MSMonsterManager.instance.UpdateOrAddAll(response.UpdatedOrNewList.ToList());
+		} else {
+			EndDungeonResponseProto response = UWSNetworkManager.GetResponse<EndDungeonResponseProto>(tag);
+			if (won) {
+				foreach (TaskStageMonsterProto enemy in stages.SelectMany(s => s.StageMonstersList)) {
+					cash += enemy.CashReward;
+					oil += enemy.OilReward;
+					exp += enemy.ExpReward;
+				}
+				if (response.HasUtcp && !MSWhiteboard.UserTasksCompletedList.Exists(t => t.TaskId == taskId)) {
+					MSWhiteboard.UserTasksCompletedList.Add(response.Utcp);
+				}
+			}
+			MSMonsterManager.instance.UpdateOrAddAll(response.UpdatedOrNewList.ToList());
+		}
+		if (cash > 0) {
+			MSResourceManager.instance.ResourceStateUpdate(ResourceType.CASH, cash, true, true);
+		}
+		if (oil > 0) {
+			MSResourceManager.instance.ResourceStateUpdate(ResourceType.OIL, oil, true, true);
+		}
+		Message(won ? "YOU WON" : "YOU LOST");
+		winLosePopup.Show(won, cash, oil, exp);
+	}
+
+	/// <summary>Leaves the battle for the city.</summary>
+	public void ReturnToCity() {
+		MSWhiteboard.currSceneType = MSWhiteboard.SceneType.CITY;
+		if (MSActionManager.Scene.OnCity != null) {
+			MSActionManager.Scene.OnCity();
+		}
+	}
+
+	/// <summary>Refreshes the turn display with the coming turns (after a skill changed speeds too).</summary>
 	public Coroutine RunPickNextTurn(bool skillTriggered) {
-		throw new System.NotImplementedException();
+		return StartCoroutine(ShowNextTurns());
 	}
 
+	IEnumerator ShowNextTurns() {
+		PZTurnDisplay.instance.UpdateTurns(PZCombatScheduler.instance.Upcoming(PZTurnDisplay.TURNS_SHOWN));
+		yield break;
+	}
+
+	/// <summary>A player's skill hits the enemy at once.</summary>
 	public Coroutine InteruptWithPlayerTurn(int damage) {
-		throw new System.NotImplementedException();
+		return StartCoroutine(activeEnemy.TakeDamage(damage, Element.NO_ELEMENT, true));
 	}
 
+	/// <summary>An enemy's skill hits the player at once.</summary>
 	public Coroutine InteruptWithEnemyTurn(int damage) {
-		throw new System.NotImplementedException();
+		return StartCoroutine(activePlayer.TakeDamage(damage, Element.NO_ELEMENT, true));
 	}
 
 	public IEnumerator PlayerQuickAttack(int damage) {
-		throw new System.NotImplementedException();
+		yield return StartCoroutine(activeEnemy.TakeDamage(PZSkillManagerNew.Instance.ModifyDamage(damage, false), activePlayer.monster.monster.MonsterElement, true));
 	}
 
 	public IEnumerator EnemyQuickAttack(int damage) {
-		throw new System.NotImplementedException();
+		yield return StartCoroutine(activePlayer.TakeDamage(PZSkillManagerNew.Instance.ModifyDamage(damage, true), activeEnemy.monster.monster.MonsterElement, true));
 	}
 
+	/// <summary>A raging unit grows to the size multiplier.</summary>
 	public void StartGainRage(PZCombatUnit unit, float damageMultiplier, float sizeMultiplier) {
-		throw new System.NotImplementedException();
+		unit.roiding = true;
+		unit.spriteScale.from = Vector3.one;
+		unit.spriteScale.to = Vector3.one * Mathf.Max(1f, sizeMultiplier);
+		unit.spriteScale.ResetToBeginning();
+		unit.spriteScale.PlayForward();
 	}
 
 	public void TogglePlayerSkillLock(bool locked) {
-		throw new System.NotImplementedException();
+		playerSkillLocked = locked;
+		UpdateSkillLabels();
 	}
 
 	public void ToggleEnemySkillLock(bool locked) {
-		throw new System.NotImplementedException();
+		enemySkillLocked = locked;
+		UpdateSkillLabels();
 	}
 
+	void UpdateSkillLabels() {
+		playerSkillLabel.text = SkillText(activePlayer.monster != null ? activePlayer.monster.offensiveSkill : null, playerSkillPoints, playerSkillLocked);
+		enemySkillLabel.text = SkillText(activeEnemy.monster != null ? activeEnemy.monster.defensiveSkill : null, enemySkillPoints, enemySkillLocked);
+	}
+
+	static string SkillText(SkillProto skill, int points, bool locked) {
+		if (skill == null) {
+			return "";
+		}
+		if (locked) {
+			return skill.Name + " ACTIVE";
+		}
+		return skill.Name + (points >= skill.OrbCost ? " READY" : " " + points + "/" + skill.OrbCost);
+	}
+
+	void Message(string text) {
+		messageLabel.text = text;
+	}
+
+	/// <summary>Going to the background in a battle: the skills' state and the team's health are kept.</summary>
 	public void onApplicationPause(bool paused) {
-		throw new System.NotImplementedException();
+		if (paused && battleRunning) {
+			PZSkillManagerNew.Instance.SaveSkillsState();
+			SaveTeamHealth(false);
+		}
 	}
 
 	public void onApplicationQuit() {
-		throw new System.NotImplementedException();
+		onApplicationPause(true);
 	}
 }

@@ -996,124 +996,192 @@ public class PZSkillController : MonoBehaviour
     public string SkillApplyText;
     public string SkillUpdateText;
     public string Skill_FX_Name;
+    /// <summary>The skill's id, saved with the controller so that a load finds its data again.</summary>
+    public int savedSkillId;
 
     public PZCombatUnit CurrentPlayer
     {
-        get { throw new System.NotImplementedException(); }
+        get { return PZCombatManager.instance.activePlayer; }
     }
 
     public PZCombatUnit CurrentEnemy
     {
-        get { throw new System.NotImplementedException(); }
+        get { return PZCombatManager.instance.activeEnemy; }
     }
 
     public PZSkillAnimator OwnerSkillAnimator
     {
-        get { throw new System.NotImplementedException(); }
+        get { return SkillOwner == SKillOwnerType.PLAYER ? PlayerSkillAnimator : EnemySkillAnimator; }
     }
 
     public PZSkillAnimator PlayerSkillAnimator
     {
-        get { throw new System.NotImplementedException(); }
+        get { return PZSkillManagerNew.Instance.playerSkillAnimator; }
     }
 
     public PZSkillAnimator EnemySkillAnimator
     {
-        get { throw new System.NotImplementedException(); }
+        get { return PZSkillManagerNew.Instance.enemySkillAnimator; }
     }
 
+    /// <summary>
+    /// Binds the skill to its owner: its data, side, unit, texts (the offensive or defensive short text),
+    /// the effect's name ("skill" and the image prefix, which is also its asset bundle) and the two uuids.
+    /// Subclasses then set their flags and trigger points.
+    /// </summary>
     public virtual IEnumerator InitSkill(SkillProto data, SKillOwnerType owner, PZCombatUnit unit)
     {
-        throw new System.NotImplementedException();
+        skillData = data;
+        savedSkillId = data.SkillId;
+        SkillOwner = owner;
+        ownerUnit = unit;
+        cachedCombatManager = PZCombatManager.instance;
+        ownerTurnIcon = owner == SKillOwnerType.PLAYER ? TurnIconOwner.PLAYER : TurnIconOwner.ENEMY;
+        SkillApplyText = SkillUpdateText = owner == SKillOwnerType.PLAYER ? data.ShortOffDesc : data.ShortDefDesc;
+        Skill_FX_Name = "skill" + MSUtil.StripExtensions(data.ImgNamePrefix).ToLower();
+        UpdateSkillTriggerPoint = DisableSkillTriggerPoint = SkillTriggerPoint.NONE;
+        isActive = false;
+        EffectDuration = 0;
+        stackUps = 0;
+        SetUids();
+        yield break;
     }
 
+    /// <summary>Every use of a skill is announced (true for a player's skill).</summary>
     public virtual IEnumerator SkillApply()
     {
-        throw new System.NotImplementedException();
+        if (MSActionManager.Skill.OnSkillApplied != null)
+        {
+            MSActionManager.Skill.OnSkillApplied(SkillOwner == SKillOwnerType.PLAYER);
+        }
+        yield break;
     }
 
+    /// <summary>One turn of the effect has passed.</summary>
     public virtual IEnumerator SkillUpdate(SkillTriggerPoint triggerPoint)
     {
-        throw new System.NotImplementedException();
+        EffectDuration--;
+        yield break;
     }
 
     public virtual IEnumerator SkillDeactivate()
     {
-        throw new System.NotImplementedException();
+        yield break;
     }
 
     public virtual IEnumerator UpdateReferences()
     {
-        throw new System.NotImplementedException();
+        SetUids();
+        yield break;
     }
 
     public virtual int ModifyDamage(int damage, bool isPlayer)
     {
-        throw new System.NotImplementedException();
+        return damage;
     }
 
     public virtual void RestoreVisual()
     {
-        throw new System.NotImplementedException();
     }
 
     public virtual void GemRemoved(PZGem gem)
     {
-        throw new System.NotImplementedException();
     }
 
     public virtual void DoSkillSpecificTasksOnLoad()
     {
-        throw new System.NotImplementedException();
     }
 
+    /// <summary>Before the controller is written as JSON: the id that the manager's save links it by.</summary>
     public void DoTasksBeforeSaving()
     {
-        throw new System.NotImplementedException();
+        SavedInstanceID = GetInstanceID();
     }
 
+    /// <summary>After a load the references JSON cannot hold come back: the skill's data, the battle and
+    /// the owner's unit.</summary>
     public void DoTasksAfterLoading()
     {
-        throw new System.NotImplementedException();
+        skillData = MSDataManager.instance.Get<SkillProto>(savedSkillId);
+        cachedCombatManager = PZCombatManager.instance;
+        ownerUnit = SkillOwner == SKillOwnerType.PLAYER ? CurrentPlayer : CurrentEnemy;
     }
 
+    /// <summary>A property of the skill by name (0 when the skill has none of that name).</summary>
     public float GetSkillPropertyValue(string propertyName)
     {
-        throw new System.NotImplementedException();
+        foreach (SkillPropertyProto property in skillData.PropertiesList)
+        {
+            if (property.Name == propertyName)
+            {
+                return property.SkillValue;
+            }
+        }
+        return 0f;
     }
 
+    /// <summary>
+    /// The uuids of the monsters the skill concerns: a player's skill stays with the monster it was made
+    /// for, an enemy's with the enemy fighting; the opponent is whoever fights the owner now.
+    /// </summary>
     public void SetUids()
     {
-        throw new System.NotImplementedException();
+        PZCombatUnit opponent = SkillOwner == SKillOwnerType.PLAYER ? CurrentEnemy : CurrentPlayer;
+        if (SkillOwner == SKillOwnerType.ENEMY || string.IsNullOrEmpty(ownerUUid))
+        {
+            ownerUUid = ownerUnit.monster.userMonster.UserMonsterUuid;
+        }
+        opponentUUid = opponent.monster != null ? opponent.monster.userMonster.UserMonsterUuid : "";
     }
 
     public void TogglePlayerSkillLock(bool locked)
     {
-        throw new System.NotImplementedException();
+        PZCombatManager.instance.TogglePlayerSkillLock(locked);
     }
 
     public void ToggleEnemySkillLock(bool locked)
     {
-        throw new System.NotImplementedException();
+        PZCombatManager.instance.ToggleEnemySkillLock(locked);
     }
 
+    /// <summary>The skill's effect plays on the unit (its animation from the effect's bundle).</summary>
     public void ShowSkillApplyFX(PZCombatUnit unit, string fxName)
     {
-        throw new System.NotImplementedException();
+        unit.currentAnimName = fxName;
+        unit.skillSpriteAlpha = 1f;
+        if (unit.skillAnim != null)
+        {
+            PZSkillManagerNew.Instance.ShowSKillEffectAnim(fxName, unit.skillAnim);
+        }
     }
 
     public void HideSkillFX(PZCombatUnit unit)
     {
-        throw new System.NotImplementedException();
+        unit.currentAnimName = "";
+        unit.skillSpriteAlpha = 0f;
     }
 
+    /// <summary>The skill's icon with the turns left, on the player's or the enemy's side of the turn display.</summary>
     public void DisplaySkillEffectIconsOn(TurnIconOwner owner, int turns)
     {
-        throw new System.NotImplementedException();
+        if (MSActionManager.Skill.OnSkillShowIconEffect != null)
+        {
+            MSActionManager.Skill.OnSkillShowIconEffect(IconData(owner, turns));
+        }
     }
 
     public void HideIconEffect(TurnIconOwner owner)
     {
-        throw new System.NotImplementedException();
+        if (MSActionManager.Skill.OnSkillHideIconEffect != null)
+        {
+            MSActionManager.Skill.OnSkillHideIconEffect(IconData(owner, 0));
+        }
+    }
+
+    /// <summary>The icon is named as the status effects name theirs: the effect's name without "skill".</summary>
+    PZSkillIconData IconData(TurnIconOwner owner, int turns)
+    {
+        PZCombatUnit unit = owner == TurnIconOwner.PLAYER ? CurrentPlayer : CurrentEnemy;
+        return new PZSkillIconData(owner, turns, Skill_FX_Name.Replace("skill", ""), unit.monster.userMonster.UserMonsterUuid);
     }
 }
