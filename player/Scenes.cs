@@ -14,7 +14,9 @@ public static class Scenes
     static void SplashScene()
     {
         Singleton<UWSNetworkManager>();
-        Singleton<MSAnalyticsManager>();
+        // core state: the analytics manager instantiates its attribution tracker from a prefab
+        // carrying the tracker's component
+        Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
         Singleton<MSTermsViewPopup>();
         Singleton<MSPopupManager>();
         Singleton<UMQLoader>();

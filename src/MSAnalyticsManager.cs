@@ -1756,8 +1756,18 @@ public class MSAnalyticsManager : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Asks the engage service for an in-game message and shows it when one comes (if nothing else is
+	/// in the way then, showGameMessage keeps it for later).
+	/// </summary>
 	public void requestInGameMessage () {
-		throw new System.NotImplementedException();
+		requestImageMessage (InGameMsgDecision, null, (message, engagement) => {
+			if (message != null) {
+				inGameMessage = message;
+				inGameEngagement = engagement;
+				showGameMessage ();
+			}
+		});
 	}
 	#endregion
 

@@ -14,7 +14,8 @@ public static class MSColors {
 	public const string researchAttributeGrey = "[8a8a8a]";
 	public const string researchAttributeGreen = "[3fa535]";
 
-	public static List<string> PlayerLeagueColor {
-		get { throw new System.NotImplementedException(); }
-	}
+	/// <summary>The NGUI colour code put before a league's name, by league id (1 the lowest league).</summary>
+	public static readonly List<string> PlayerLeagueColor = new List<string> {
+		"[ffffff]", "[c87533]", "[c0c0c0]", "[ffd700]", "[7fd3e6]", "[b96cff]", "[ff4a3d]"
+	};
 }

@@ -50,19 +50,24 @@ public class MSTimer {
 		get { return duration <= 0 ? 1f : 1f - (float)timeLeft / duration; }
 	}
 
+	/// <summary>An event's cooldown, and a timer of no task, is never given for free.</summary>
 	public bool canBeFree {
-		get { throw new System.NotImplementedException(); }
+		get { return timerType != GameActionType.ENTER_PERSISTENT_EVENT && timerType != GameActionType.NO_HELP; }
 	}
 
+	/// <summary>Whether what is left is within the free speed-up time of the constants.</summary>
 	public bool isFree {
-		get { throw new System.NotImplementedException(); }
+		get { return MSWhiteboard.constants != null && timeLeft <= MSUtil.MinToMilliseconds(MSWhiteboard.constants.MaxMinutesForFreeSpeedUp); }
 	}
+
+	public bool helpAsked { get; private set; }
 
 	public void SetHelpAsked(bool asked) {
-		throw new System.NotImplementedException();
+		helpAsked = asked;
 	}
 
+	/// <summary>The timer is let go: it calls nobody back any more.</summary>
 	public void Release() {
-		throw new System.NotImplementedException();
+		OnSpeedUp = null;
 	}
 }
