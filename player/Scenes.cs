@@ -2,7 +2,7 @@
 // not part of the scripts): one object for each scene singleton, as the scripts come into the build.
 using UnityEngine;
 
-public static class Scenes
+public static partial class Scenes
 {
     public static void Register()
     {
@@ -24,7 +24,7 @@ public static class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        Singleton<MSUIManager>();
+        MSUIManager hud = Singleton<MSUIManager>();
         Singleton<MSDataManager>();
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
@@ -47,6 +47,7 @@ public static class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
+        FeatureScreens(hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();

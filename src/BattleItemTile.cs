@@ -238,7 +238,7 @@ public class BattleItemTile : MonoBehaviour, MSPoolable
 
                            AddMetoQueue();
                            MSAnalyticsManager.instance.LogQueueItemTransaction(battleItemProto.Name, battleItemProto.CreateResourceType == ResourceType.CASH ? battleItemProto.CreateCost : 0, battleItemProto.CreateResourceType == ResourceType.OIL ? battleItemProto.CreateCost : 0, 0);
-                           MSBattleItemsManager.Instance.SetBattleItemQueueDirty();
+                           MSBattleItemsManager.Instance.StartCoroutine(MSBattleItemsManager.Instance.SetBattleItemQueueDirty());
                        },
                        () =>  // meeded to buy items using gems
                        {

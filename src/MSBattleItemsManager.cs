@@ -622,10 +622,10 @@ public class MSBattleItemsManager : MonoBehaviour {
 						if( existingDef.CreateResourceType == ResourceType.OIL){
 							// Same-resource swap sends only the price difference, e.g. an old item
 							// costing 100 oil replaced by one costing 150 gives an oil change of
-							// 50.
-							currentOilChange = currentDef.CreateCost - existingDef.CreateCost;
+							// -50.
+							currentOilChange += existingDef.CreateCost - currentDef.CreateCost;
 						} else if( existingDef.CreateResourceType == ResourceType.CASH){
-							currentCashChange = currentDef.CreateCost - existingDef.CreateCost; 
+							currentCashChange += existingDef.CreateCost - currentDef.CreateCost; 
 						}
 					} else {
 						// Different-resource swap charges the new item's resource and refunds the
@@ -871,8 +871,8 @@ public class MSBattleItemsManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Equality uses Priority and UserUuid, but the hash uses Priority and BattleItemId, so equal
-	/// entries whose items differ can hash apart and fail to match in Except.
+	/// Equality uses Priority and UserUuid, and the hash Priority alone, so entries at the same place
+	/// match in Except whatever their items.
 	/// </summary>
 	public class MyEqualityComparer : EqualityComparer<BattleItemQueueForUserProto> {
 		public override bool Equals( BattleItemQueueForUserProto x, BattleItemQueueForUserProto y){
@@ -881,7 +881,7 @@ public class MSBattleItemsManager : MonoBehaviour {
 		}
 		
 		public override int GetHashCode( BattleItemQueueForUserProto obj){
-			return (obj.Priority ^ obj.BattleItemId).GetHashCode();
+			return obj.Priority.GetHashCode();
 		}
 		
 	}

@@ -373,8 +373,9 @@ public class MSBoardBuilderScreen : MSFunctionalScreen {
 
 	/// <summary>
 	/// Returns, for each row, the length of every horizontal run of special tiles long enough to
-	/// matter. Each list restarts with the tile that broke the previous run, so a recorded length
-	/// includes that tile too, which is why every caller passes chains[i]-1 to ExtraPowerCost.
+	/// matter. Each list restarts with the tile that broke the previous run (a row starts with its
+	/// first tile in that place), so a recorded length includes that tile too, which is why every
+	/// caller passes chains[i]-1 to ExtraPowerCost.
 	/// </summary>
 	List<int> getAllChains(){
 		List<int> chains = new List<int>();
@@ -382,7 +383,7 @@ public class MSBoardBuilderScreen : MSFunctionalScreen {
 		MSBoardBuilderElement currentTile = null;
 		for(int row = 0; row < BOARD_HEIGHT; row ++){
 			elements.Add(boardElements[0, row]);
-			for(int col = 1; col < BOARD_WIDTH; col++){
+			for(int col = 0; col < BOARD_WIDTH; col++){
 				currentTile = boardElements[col, row];
 				if(elements[0] != null){
 					// A non-special tile ends the run. The length is recorded only at this point
@@ -419,7 +420,7 @@ public class MSBoardBuilderScreen : MSFunctionalScreen {
 		MSBoardBuilderElement currentTile = null;
 		for(int row = 0; row < BOARD_HEIGHT; row ++){
 			elements.Add(boardElements[0, row]);
-			for(int col = 1; col < BOARD_WIDTH; col++){
+			for(int col = 0; col < BOARD_WIDTH; col++){
 				currentTile = boardElements[col, row];
 				bool tileIsSpecial = currentTile.isSpecial;
 				if(col == boardX && row == boardY){

@@ -354,9 +354,7 @@ public class ResearchNodeEntry : MonoBehaviour, MSPoolable
 
 	/// <summary>
 	/// The branch is chosen by the horizontal offset of the child node, matched within 0.1 to the
-	/// tree's half, full and one-and-a-half cell widths. A negative offset picks the left set. The
-	/// eight test compares against cellHalfWidth, the same width as two, so the two branch always
-	/// wins first.
+	/// tree's half, full, one-and-a-half and twice cell widths. A negative offset picks the left set.
 	/// </summary>
 	public void ActivateBranch (ResearchNodeEntry entry){
 		float distance = entry.transform.localPosition.x - transform.localPosition.x;
@@ -365,7 +363,7 @@ public class ResearchNodeEntry : MonoBehaviour, MSPoolable
 		bool two = Mathf.Abs( distanceAbs - ResearchTree.Instance.cellHalfWidth) < 0.1f;
 		bool four = Mathf.Abs( distanceAbs - ResearchTree.Instance.cellWidth) < 0.1f;
 		bool six = Mathf.Abs( distanceAbs - ResearchTree.Instance.cellOneAndHalfWidth) < 0.1f;
-		bool eight = Mathf.Abs( distanceAbs - ResearchTree.Instance.cellHalfWidth) < 0.1f;
+		bool eight = Mathf.Abs( distanceAbs - ResearchTree.Instance.cellTwiceWidth) < 0.1f;
 
 		if (distance >= 0) {
 			if (zero) {

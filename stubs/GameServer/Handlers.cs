@@ -78,10 +78,11 @@ namespace GameServer
             On<FinishNormStructWaittimeWithDiamondsRequestProto, FinishNormStructWaittimeWithDiamondsResponseProto.Builder>(EventProtocolRequest.C_FINISH_NORM_STRUCT_WAITTIME_WITH_DIAMONDS_EVENT, (request, response) =>
                 ChangeStructure(request.UserStructUuid, structure => structure.IsComplete = true));
 
-            // Research: the next rank of a research already owned comes with its uuid and replaces it.
+            // Research: the next rank of a research already owned comes with its uuid and replaces it
+            // (a new one comes with an empty uuid).
             On<PerformResearchRequestProto, PerformResearchResponseProto.Builder>(EventProtocolRequest.C_PERFORM_RESEARCH_EVENT, (request, response) =>
             {
-                string uuid = request.HasUserResearchUuid ? request.UserResearchUuid : NewUuid();
+                string uuid = request.UserResearchUuid != "" ? request.UserResearchUuid : NewUuid();
                 UserResearchProto research = UserResearchProto.CreateBuilder().SetUserResearchUuid(uuid).SetUserUuid(Player.Sender.UserUuid)
                     .SetResearchId(request.ResearchId).SetTimePurchased(request.ClientTime).SetComplete(false).Build();
                 int index = Player.UserResearchsList.ToList().FindIndex(r => r.UserResearchUuid == uuid);
@@ -95,12 +96,12 @@ namespace GameServer
                 if (index >= 0) Player.SetUserResearchs(index, Player.GetUserResearchs(index).ToBuilder().SetComplete(true).Build());
             });
 
-            // The battle item queue: its entries are known by their priority.
+            // The battle item queue: its entries are known by their priority (the last one sent for each).
             On<CreateBattleItemRequestProto, CreateBattleItemResponseProto.Builder>(EventProtocolRequest.C_CREATE_BATTLE_ITEM_EVENT, (request, response) =>
             {
                 List<int> replaced = request.BiqfuDeleteList.Concat(request.BiqfuUpdateList).Select(q => q.Priority).ToList();
                 List<BattleItemQueueForUserProto> queue = Player.BattleItemQueueList.Where(q => !replaced.Contains(q.Priority))
-                    .Concat(request.BiqfuUpdateList).Concat(request.BiqfuNewList).OrderBy(q => q.Priority).ToList();
+                    .Concat(request.BiqfuUpdateList).Concat(request.BiqfuNewList).GroupBy(q => q.Priority).Select(g => g.Last()).OrderBy(q => q.Priority).ToList();
                 Player.ClearBattleItemQueue().AddRangeBattleItemQueue(queue);
             });
             On<CompleteBattleItemRequestProto, CompleteBattleItemResponseProto.Builder>(EventProtocolRequest.C_COMPLETE_BATTLE_ITEM_EVENT, (request, response) =>

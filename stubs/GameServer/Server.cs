@@ -51,12 +51,15 @@ namespace GameServer
         public List<FullUserStructureProto> Structures { get; private set; }
         /// <summary>The stages (with their monsters) of each task, by task id.</summary>
         public Dictionary<int, List<TaskStageProto>> TaskStages { get; private set; }
+        /// <summary>The whole data file, for the answers that read more of it.</summary>
+        public JsonElement Data { get; private set; }
 
         public Server(string dataFile = null)
         {
             using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(dataFile ?? System.IO.Path.Combine(AppContext.BaseDirectory, "data.json"))))
             {
                 JsonElement root = data.RootElement;
+                Data = root.Clone();
                 Udid = root.GetProperty("udid").GetString();
                 Common = (StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("startup"));
                 Player = ((StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("player"))).ToBuilder();
