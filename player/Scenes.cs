@@ -1,5 +1,6 @@
 // The game's two scenes, built in code where the engine would load them from scene files (which are
 // not part of the scripts): one object for each scene singleton, as the scripts come into the build.
+using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
@@ -56,9 +57,10 @@ public static class Scenes
         Singleton<MSMiniJobManager>();
         // clans, chat, sign-in
         Singleton<MSClanManager>();
-        Singleton<MSChatManager>();
+        Chat(Singleton<MSChatManager>());
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
+        Singleton<MSHelpShiftHelper>();
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -66,9 +68,109 @@ public static class Scenes
         Singleton<PZSkillManagerNew>();
     }
 
+    /// <summary>
+    /// The chat as its screen would hold it: a chat button, the chat popup (tabs, messages, input,
+    /// inbox, bubble options, donation request, clan helps, the monster picker), the private chat
+    /// toast with its avatars, and the cells' buttons wired to their scripts; the profile popup's
+    /// message button.
+    /// </summary>
+    static void Chat(MSChatManager chat)
+    {
+        MSChatPopup popup = chat.chatPopup;
+        Button(chat.gameObject, "ChatButton", () => popup.Popup(com.lorvolin.proto.ChatScope.GLOBAL));
+        Button(popup.gameObject, "GlobalTab", popup.ShowGlobal);
+        Button(popup.gameObject, "ClanTab", popup.ShowClan);
+        Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
+        Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
+        new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
+        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
+        popup.monsterSelectPopup.gameObject.SetActive(false);
+
+        MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
+        helps.gameObject.SetActive(false);
+        helps.transform.SetParent(popup.transform, false);
+        helps.helpAllButton.gameObject.AddComponent<MSLoadLock>();
+        helps.helpAllButton.onClick.Add(new EventDelegate(helps.HelpAllClicked));
+        Button(popup.gameObject, "ClanHelpsButton", () => helps.gameObject.SetActive(true));
+        popup.gameObject.SetActive(false);
+
+        MSClanHelpCell helpCell = chat.squadPopupHelpCellPrefab;
+        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
+        helpButton.gameObject.AddComponent<MSLoadLock>();
+        SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
+        SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
+        Prefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = Prefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        SceneButton.Wire(entry.gameObject, entry, "HandleTap");
+        Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+
+        var avatars = new MSChatAvatar[5];
+        for (int i = 0; i < avatars.Length; i++)
+        {
+            avatars[i] = new GameObject("Avatar" + i).AddComponent<MSChatAvatar>();
+            avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
+            avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
+        }
+        Set(chat.privateChatNotification, "avatarList", avatars);
+
+        MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
+        if (profile != null)
+        {
+            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
+            profile.gameObject.SetActive(false);
+        }
+    }
+
+    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
+    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
+    {
+        var button = new GameObject(name).AddComponent<UIButton>();
+        button.transform.SetParent(parent.transform, false);
+        button.onClick.Add(new EventDelegate(handler));
+    }
+
+    /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
+    static T Prefab<T>(Component script, string field, string path) where T : Component
+    {
+        Object.Destroy(((Component)Get(script, field)).gameObject);
+        T prefab = Resources.Load<T>(path);
+        Set(script, field, prefab);
+        return prefab;
+    }
+
+    /// <summary>A script's serialized field, as the scene file holds it.</summary>
+    static object Get(Component script, string field)
+    {
+        return script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
+    }
+
+    static void Set(Component script, string field, object value)
+    {
+        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(script, value);
+    }
+
     /// <summary>A root object named after the script, carrying it.</summary>
     static T Singleton<T>() where T : Component
     {
         return new GameObject(typeof(T).Name).AddComponent<T>();
+    }
+}
+
+/// <summary>
+/// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
+/// click. Unlike a callback, it survives Instantiate: a copy calls its own copy of the script.
+/// </summary>
+public class SceneButton : MonoBehaviour
+{
+    public MonoBehaviour target;
+    public string method;
+
+    void OnClick() { target.SendMessage(method); }
+
+    public static void Wire(GameObject button, MonoBehaviour target, string method)
+    {
+        SceneButton wiring = button.AddComponent<SceneButton>();
+        wiring.target = target;
+        wiring.method = method;
     }
 }

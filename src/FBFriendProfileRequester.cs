@@ -13,7 +13,7 @@ public class FBFriendProfileRequester
 	
 	private void RequestProfile()
 	{
-		Facebook.Unity.FB.API(	"/?fields=installed,name,picture,id" + facebookId,
+		Facebook.Unity.FB.API(	"/" + facebookId + "?fields=installed,name,picture,id",
 								Facebook.Unity.HttpMethod.GET,
 								ProfileCallback );
 	}

@@ -4,7 +4,9 @@ using com.lorvolin.proto;
 /// <summary>Chat cell for a friend's invite to fill one of the player's bonus slots.</summary>
 public class MSChatBonusSlotRequestCell : MonoBehaviour {
 
+	public UILabel inviteLabel;
+
 	public void updateForRequest(UserFacebookInviteForSlotProto invite) {
-		throw new System.NotImplementedException();
+		inviteLabel.text = invite.TimeAccepted > 0 ? "Accepted" : "Waiting for your answer";
 	}
 }

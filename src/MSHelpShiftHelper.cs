@@ -1,6 +1,7 @@
 using UnityEngine;
 
-/// <summary>Opens the help desk window.</summary>
+/// <summary>Opens the help desk window. There is no help desk service here: a plain stand-in that
+/// opens nothing and only logs the request.</summary>
 public class MSHelpShiftHelper : MonoBehaviour {
 
 	public static MSHelpShiftHelper _instance;
@@ -13,6 +14,6 @@ public class MSHelpShiftHelper : MonoBehaviour {
 	}
 
 	public void OpenHelpShiftWindow() {
-		throw new System.NotImplementedException();
+		MSUtil.Log("[MSHelpShiftHelper] No help desk service here: nothing opened");
 	}
 }

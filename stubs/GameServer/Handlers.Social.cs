@@ -1,0 +1,193 @@
+// Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's help
+// requests, donation requests and the private posts are kept in the known user's part of the start-up
+// answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
+// client; a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.lorvolin.proto;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        const string PaidReceiptPrefix = "test-receipt:";
+
+        partial void RegisterSocialHandlers()
+        {
+            // Clan helps: each notice becomes an open request of the asker's clan.
+            On<SolicitClanHelpRequestProto, SolicitClanHelpResponseProto.Builder>(EventProtocolRequest.C_SOLICIT_CLAN_HELP_EVENT, (request, response) =>
+            {
+                foreach (ClanHelpNoticeProto notice in request.NoticeList)
+                {
+                    ClanHelpProto help = ClanHelpProto.CreateBuilder().SetClanHelpUuid(NewUuid()).SetClanUuid(ClanUuid()).SetMup(request.Sender)
+                        .SetTimeRequested(request.ClientTime).SetMaxHelpers(request.MaxHelpers).SetHelpType(notice.HelpType)
+                        .SetUserDataUuid(notice.UserDataUuid).SetStaticDataId(notice.StaticDataId).SetOpen(true).Build();
+                    Player.AddClanHelpings(help);
+                    response.AddHelpProto(help);
+                }
+            });
+            On<GiveClanHelpRequestProto, GiveClanHelpResponseProto.Builder>(EventProtocolRequest.C_GIVE_CLAN_HELP_EVENT, (request, response) =>
+                response.AddRangeClanHelps(ChangeClanHelps(request.ClanHelpUuidsList, help =>
+                {
+                    if (help.Open && !help.HelperUuidsList.Contains(request.Sender.UserUuid) && help.HelperUuidsCount < help.MaxHelpers)
+                        help.AddHelperUuids(request.Sender.UserUuid);
+                })));
+            On<EndClanHelpRequestProto, EndClanHelpResponseProto.Builder>(EventProtocolRequest.C_END_CLAN_HELP_EVENT, (request, response) =>
+                ChangeClanHelps(request.ClanHelpUuidsList, help => help.Open = false));
+
+            // Chat: a group message goes to every client; a private post is kept for its conversation.
+            On<SendGroupChatRequestProto, SendGroupChatResponseProto.Builder>(EventProtocolRequest.C_SEND_GROUP_CHAT_EVENT, (request, response) =>
+            {
+                GroupChatMessageProto message = GroupChatMessageProto.CreateBuilder().SetChatUuid(NewUuid()).SetSender(request.Sender)
+                    .SetTimeOfChat(request.ClientTime).SetContent(request.ChatMessage).SetContentLanguage(request.GlobalLanguage).Build();
+                Push(EventProtocolResponse.S_RECEIVED_GROUP_CHAT_EVENT, ReceivedGroupChatResponseProto.CreateBuilder().SetSender(request.Sender)
+                    .SetScope(request.Scope).SetChatMessage(request.ChatMessage).SetMessage(message).Build());
+            });
+            On<PrivateChatPostRequestProto, PrivateChatPostResponseProto.Builder>(EventProtocolRequest.C_PRIVATE_CHAT_POST_EVENT, (request, response) =>
+            {
+                PrivateChatPostProto post = PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid(NewUuid()).SetPoster(request.Sender)
+                    .SetRecipient(FindUser(request.RecipientUuid)).SetTimeOfPost(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
+                    .SetContent(request.Content).SetOriginalContentLanguage(request.ContentLanguage).Build();
+                Player.AddPcpp(post);
+                response.Post = post;
+            });
+            On<RetrievePrivateChatPostsRequestProto, RetrievePrivateChatPostsResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_PRIVATE_CHAT_POST_EVENT, (request, response) =>
+                response.AddRangePosts(Player.PcppList
+                    .Where(post => post.Poster.UserUuid == request.OtherUserUuid || post.Recipient.UserUuid == request.OtherUserUuid)
+                    .Select(post => GroupChatMessageProto.CreateBuilder().SetChatUuid(post.PrivateChatPostUuid).SetSender(post.Poster)
+                        .SetTimeOfChat(post.TimeOfPost).SetContent(post.Content).Build())));
+            On<RetrieveUsersForUserIdsRequestProto, RetrieveUsersForUserIdsResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_USERS_FOR_USER_IDS_EVENT, (request, response) =>
+            {
+                foreach (string uuid in request.RequestedUserUuidsList)
+                {
+                    if (uuid == Player.Sender.UserUuid) response.AddRequestedUsers(Player.Sender);
+                    else if (FindUser(uuid).HasName)
+                    {
+                        MinimumUserProto user = FindUser(uuid);
+                        FullUserProto.Builder full = FullUserProto.CreateBuilder().SetUserUuid(uuid).SetName(user.Name)
+                            .SetAvatarMonsterId(user.AvatarMonsterId).SetTotalStrength(user.Strength).SetLevel(1);
+                        if (user.HasClan) full.Clan = user.Clan;
+                        response.AddRequestedUsers(full);
+                    }
+                }
+            });
+
+            // Gifts: a collected gift stays, marked collected.
+            On<CollectGiftRequestProto, CollectGiftResponseProto.Builder>(EventProtocolRequest.C_COLLECT_GIFT_EVENT, (request, response) =>
+            {
+                List<UserGiftProto> gifts = Player.UserGiftsList.Select(gift => request.UgUuidsList.Contains(gift.UgUuid)
+                    ? gift.ToBuilder().SetHasBeenCollected(true).Build() : gift).ToList();
+                Player.ClearUserGifts().AddRangeUserGifts(gifts);
+            });
+
+            // Clan avenging: a lost defence becomes a request of the defender's clan.
+            On<BeginClanAvengingRequestProto, BeginClanAvengingResponseProto.Builder>(EventProtocolRequest.C_BEGIN_CLAN_AVENGING_EVENT, (request, response) =>
+            {
+                foreach (PvpHistoryProto battle in request.RecentNBattlesList)
+                    response.AddClanAvengings(PvpClanAvengeProto.CreateBuilder().SetClanAvengeUuid(NewUuid()).SetDefenderClanUuid(ClanUuid())
+                        .SetAttacker(Minimum(battle.Attacker)).SetDefender(request.Sender).SetBattleEndTime(battle.BattleEndTime)
+                        .SetAvengeRequestTime(request.ClientTime).Build());
+            });
+
+            // Team donations: a request of the asker's clan, fulfilled by one monster.
+            On<SolicitTeamDonationRequestProto, SolicitTeamDonationResponseProto.Builder>(EventProtocolRequest.C_SOLICIT_TEAM_DONATION_EVENT, (request, response) =>
+            {
+                ClanMemberTeamDonationProto donation = ClanMemberTeamDonationProto.CreateBuilder().SetDonationUuid(NewUuid()).SetClanUuid(ClanUuid())
+                    .SetSolicitor(request.Sender).SetMsg(request.Msg).SetPowerAvailability(request.PowerLimit).SetIsFulfilled(false)
+                    .SetTimeOfSolicitation(request.ClientTime).Build();
+                ChangeClanData(data => data.AddClanDonationSolicitations(donation));
+                response.Solicitation = donation;
+            });
+            On<FulfillTeamDonationSolicitationRequestProto, FulfillTeamDonationSolicitationResponseProto.Builder>(EventProtocolRequest.C_FULFILL_TEAM_DONATION_SOLICITATION_EVENT, (request, response) =>
+            {
+                FullUserMonsterProto monster = request.Fump;
+                response.Solicitation = request.Solicitation.ToBuilder().SetIsFulfilled(true).AddDonations(UserMonsterSnapshotProto.CreateBuilder()
+                    .SetSnapshotUuid(NewUuid()).SetMonsterForUserUuid(monster.UserMonsterUuid).SetMonsterId(monster.MonsterId)
+                    .SetCurrentLvl(monster.CurrentLvl).SetCurrentHp(monster.CurrentHealth).SetUser(request.Sender)
+                    .SetTimeOfCreation(request.ClientTime)).Build();
+                ChangeClanData(data =>
+                {
+                    List<ClanMemberTeamDonationProto> donations = data.ClanDonationSolicitationsList
+                        .Select(d => d.DonationUuid == response.Solicitation.DonationUuid ? response.Solicitation : d).ToList();
+                    data.ClearClanDonationSolicitations().AddRangeClanDonationSolicitations(donations);
+                });
+            });
+
+            // Purchases: the receipt must be one the store stand-in gave for a paid purchase of a known
+            // gem pack or sale.
+            On<InAppPurchaseRequestProto, InAppPurchaseResponseProto.Builder>(EventProtocolRequest.C_IN_APP_PURCHASE_EVENT, (request, response) =>
+            {
+                string[] receipt = request.Receipt.Split(':');
+                string productId = request.Receipt.StartsWith(PaidReceiptPrefix) && receipt.Length == 3 ? receipt[1] : null;
+                InAppPurchasePackageProto pack = Common.StartupConstants.InAppPurchasePackagesList.FirstOrDefault(p => p.IapPackageId == productId);
+                SalesPackageProto sale = Player.SalesPackagesList.Concat(Common.SalesPackagesList).FirstOrDefault(s => s.SalesProductId == productId);
+                if (pack == null && sale == null)
+                {
+                    response.Status = ResponseStatus.FAIL_OTHER;
+                    return;
+                }
+                response.PackageName = productId;
+                response.Receipt = request.Receipt;
+                if (pack != null)
+                {
+                    Gain(ResourceType.GEMS, pack.CurrencyAmount);
+                    response.DiamondsGained = pack.CurrencyAmount;
+                }
+                else
+                {
+                    response.PurchasedSalesPackage = sale;
+                    response.Rewards = UserRewardProto.DefaultInstance;
+                }
+            });
+        }
+
+        /// <summary>The known user's clan, or null outside one.</summary>
+        string ClanUuid()
+        {
+            FullUserClanProto clan = Player.UserClanInfoList.FirstOrDefault(c => c.Status != UserClanStatus.REQUESTING);
+            return clan == null ? null : clan.ClanUuid;
+        }
+
+        List<ClanHelpProto> ChangeClanHelps(IList<string> uuids, Action<ClanHelpProto.Builder> change)
+        {
+            List<ClanHelpProto> changed = new List<ClanHelpProto>();
+            List<ClanHelpProto> helps = Player.ClanHelpingsList.Select(help =>
+            {
+                if (!uuids.Contains(help.ClanHelpUuid)) return help;
+                ClanHelpProto.Builder builder = help.ToBuilder();
+                change(builder);
+                changed.Add(builder.Build());
+                return changed[changed.Count - 1];
+            }).ToList();
+            Player.ClearClanHelpings().AddRangeClanHelpings(helps);
+            return changed;
+        }
+
+        void ChangeClanData(Action<ClanDataProto.Builder> change)
+        {
+            ClanDataProto.Builder data = Player.ClanData.ToBuilder();
+            change(data);
+            Player.ClanData = data.Build();
+        }
+
+        /// <summary>A player met in the known user's chats, battles or clan helps (only the uuid if none).</summary>
+        MinimumUserProto FindUser(string uuid)
+        {
+            return Player.GlobalChatsList.Concat(Player.ClanChatsList).Select(m => m.Sender)
+                .Concat(Player.PcppList.SelectMany(p => new[] { p.Poster, p.Recipient }))
+                .Concat(Player.RecentNBattlesList.SelectMany(b => new[] { Minimum(b.Attacker), Minimum(b.Defender) }))
+                .Concat(Player.ClanHelpingsList.Select(h => h.Mup))
+                .FirstOrDefault(user => user.UserUuid == uuid && user.HasName)
+                ?? MinimumUserProto.CreateBuilder().SetUserUuid(uuid).Build();
+        }
+
+        static MinimumUserProto Minimum(FullUserProto user)
+        {
+            MinimumUserProto.Builder min = MinimumUserProto.CreateBuilder().SetUserUuid(user.UserUuid).SetName(user.Name)
+                .SetAvatarMonsterId(user.AvatarMonsterId).SetStrength(user.TotalStrength);
+            if (user.HasClan) min.Clan = user.Clan;
+            return min.Build();
+        }
+    }
+}
