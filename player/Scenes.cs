@@ -82,116 +82,87 @@ public static partial class Scenes
         GameObject battle = new GameObject("Battle");
         battle.SetActive(false);
         PZSkillVisualManager visuals = battle.AddComponent<PZSkillVisualManager>();
-        combat.battleScreen = Replace(combat.battleScreen, battle);
-        combat.activePlayer = Unit(combat.activePlayer, battle, "Player");
-        combat.activeEnemy = Unit(combat.activeEnemy, battle, "Enemy");
-        Set(visuals, "playerUnit", combat.activePlayer);
-        Set(visuals, "enemyUnit", combat.activeEnemy);
-        combat.enemyCountLabel = Replace(combat.enemyCountLabel, Child(battle, "EnemyCount").AddComponent<UILabel>());
-        combat.messageLabel = Replace(combat.messageLabel, Child(battle, "Message").AddComponent<UILabel>());
-        Child(battle, "TurnDisplay").AddComponent<PZTurnDisplay>();
-        GameObject turnsLeft = Child(battle, "TurnsLeft");
-        PZTurnsLeftCounter counter = turnsLeft.AddComponent<PZTurnsLeftCounter>();
-        Set(counter, "ParentAlphaTween", turnsLeft.AddComponent<TweenAlpha>());
-        Set(counter, "isActivePlayer", true);
+        Replace(combat, "battleScreen", battle);
+        Replace(combat, "activePlayer", Unit(battle, "Player"));
+        Replace(combat, "activeEnemy", Unit(battle, "Enemy"));
+        Replace(visuals, "playerUnit", combat.activePlayer);
+        Replace(visuals, "enemyUnit", combat.activeEnemy);
+        Replace(combat, "enemyCountLabel", Add<UILabel>(battle, "EnemyCount"));
+        Replace(combat, "messageLabel", Add<UILabel>(battle, "Message"));
+        Add<PZTurnDisplay>(battle, "TurnDisplay");
+        PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle, "TurnsLeft");
+        Replace(counter, "ParentAlphaTween", counter.gameObject.AddComponent<TweenAlpha>());
+        Replace(counter, "isActivePlayer", true);
 
-        GameObject board = Child(battle, "Board");
-        puzzle.boardPanel = Replace(puzzle.boardPanel, board.AddComponent<UIPanel>());
-        board.AddComponent<PZClearGems>();
-        puzzle.dropIcon = Replace(puzzle.dropIcon, Child(battle, "DropIcon"));
-        puzzle.dropIcon.AddComponent<UISprite>().spriteName = "dropicon";
+        UIPanel board = Add<UIPanel>(battle, "Board");
+        board.gameObject.AddComponent<PZClearGems>();
+        Replace(puzzle, "boardPanel", board);
+        Replace(puzzle, "dropIcon", Add<UISprite>(battle, "DropIcon").gameObject);
+        puzzle.dropIcon.GetComponent<UISprite>().spriteName = "dropicon";
         puzzle.dropIcon.SetActive(false);
-        GameObject gem = Child(puzzle.gameObject, "Gem");
-        gem.SetActive(false);
-        PZGem gemPrefab = gem.AddComponent<PZGem>();
-        Set(gemPrefab, "sprite", gem.AddComponent<UISprite>());
-        puzzle.gemPrefab = Replace(puzzle.gemPrefab, gemPrefab);
-        GameObject tile = Child(puzzle.gameObject, "Tile");
-        tile.SetActive(false);
-        PZGemBackground tilePrefab = tile.AddComponent<PZGemBackground>();
-        Set(tilePrefab, "sprite", tile.AddComponent<UISprite>());
-        puzzle.backgroundPrefab = Replace(puzzle.backgroundPrefab, tilePrefab);
+        PZGem gem = Add<PZGem>(puzzle, "Gem");
+        gem.gameObject.SetActive(false);
+        Replace(gem, "sprite", gem.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "gemPrefab", gem);
+        PZGemBackground tile = Add<PZGemBackground>(puzzle, "Tile");
+        tile.gameObject.SetActive(false);
+        Replace(tile, "sprite", tile.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "backgroundPrefab", tile);
 
-        GameObject skillButton = Button(battle, "SkillButton", "skillbutton", go => PZCombatManager.instance.OnPlayerSkillButton());
-        combat.playerSkillLabel = Replace(combat.playerSkillLabel, skillButton.AddComponent<UILabel>());
-        combat.enemySkillLabel = Replace(combat.enemySkillLabel, Child(battle, "EnemySkill").AddComponent<UILabel>());
-        Button(battle, "ItemsButton", "itemsbutton", go => go.GetComponent<PZBattleItemsPopup>().OnClickBattleItem()).AddComponent<PZBattleItemsPopup>();
-        GameObject swap = Button(battle, "SwapButton", "swapbutton", null);
-        combat.swapButton = Replace(combat.swapButton, swap.AddComponent<PZSwapButton>());
-        foreach (PZSkillAnimator banner in new[] { skills.playerSkillAnimator, skills.enemySkillAnimator })
-            SkillBanner(banner, battle);
-        skills.playerSkillAnimator.name = "PlayerSkillBanner";
-        skills.enemySkillAnimator.name = "EnemySkillBanner";
+        UISprite skillButton = Add<UISprite>(battle, "SkillButton");
+        skillButton.spriteName = "skillbutton";
+        Tap(skillButton, combat, "OnPlayerSkillButton");
+        Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
+        Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
+        PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
+        items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
+        Tap(items, "OnClickBattleItem");
+        PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
+        swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
+        Replace(combat, "swapButton", swap);
+        SkillBanner(skills.playerSkillAnimator, battle, "PlayerSkillBanner");
+        SkillBanner(skills.enemySkillAnimator, battle, "EnemySkillBanner");
 
-        GameObject popup = Child(battle, "WinLosePopup");
-        PZWinLosePopup winLose = popup.AddComponent<PZWinLosePopup>();
+        PZWinLosePopup winLose = Add<PZWinLosePopup>(battle, "WinLosePopup");
         winLose.titleLabel.name = "Title";
         winLose.rewardsLabel.name = "Rewards";
-        Button(popup, "DoneButton", "greenmenuoption", go => winLose.OnDoneButton()).AddComponent<UILabel>().text = "Done";
-        popup.SetActive(false);
-        combat.winLosePopup = Replace(combat.winLosePopup, winLose);
+        UILabel done = Add<UILabel>(winLose, "DoneButton");
+        done.text = "Done";
+        Tap(done, winLose, "OnDoneButton");
+        winLose.gameObject.SetActive(false);
+        Replace(combat, "winLosePopup", winLose);
     }
 
-    static PZCombatUnit Unit(PZCombatUnit placeholder, GameObject battle, string name)
+    static PZCombatUnit Unit(GameObject battle, string name)
     {
-        PZCombatUnit unit = Child(battle, name).AddComponent<PZCombatUnit>();
+        PZCombatUnit unit = Add<PZCombatUnit>(battle, name);
         unit.nameLabel.name = "Name";
         unit.healthLabel.name = "Health";
         unit.skillAnim.gameObject.AddComponent<SpriteRenderer>();
-        return Replace(placeholder, unit);
+        return unit;
     }
 
     /// <summary>A skill banner on the battle screen, with the tweens that play it in and out.</summary>
-    static void SkillBanner(PZSkillAnimator banner, GameObject battle)
+    static void SkillBanner(PZSkillAnimator banner, GameObject battle, string name)
     {
+        banner.name = name;
         banner.transform.SetParent(battle.transform, false);
         banner.inAlphaTween = Tween<TweenAlpha>(banner.gameObject);
-        banner.outAlphaTween = Tween<TweenAlpha>(Child(banner.gameObject, "Out"));
+        banner.outAlphaTween = banner.inAlphaTween;
         banner.outPosition = Tween<TweenPosition>(banner.gameObject);
-        banner.BGInTween = Tween<TweenScale>(Child(banner.gameObject, "Background"));
-        banner.CharacterInTween = Tween<TweenPosition>(banner.transform.Find("character").gameObject);
-        banner.TextInScaleTween = Tween<TweenScale>(banner.transform.Find("skillLabel").gameObject);
+        banner.BGInTween = Tween<TweenScale>(Add<UISprite>(banner, "Background").gameObject);
+        banner.CharacterInTween = Tween<TweenPosition>(Field<UI2DSprite>(banner, "character").gameObject);
+        banner.TextInScaleTween = Tween<TweenScale>(Field<UILabel>(banner, "skillLabel").gameObject);
         banner.gameObject.SetActive(false);
     }
 
+    /// <summary>A short tween, stopped until the script plays it.</summary>
     static T Tween<T>(GameObject go) where T : UITweener
     {
         T tween = go.AddComponent<T>();
         tween.duration = 0.25f;
         tween.enabled = false;
         return tween;
-    }
-
-    /// <summary>A tappable sprite whose click runs the handler, as a scene wires a button.</summary>
-    static GameObject Button(GameObject parent, string name, string sprite, UIEventListener.VoidDelegate onClick)
-    {
-        GameObject go = Child(parent, name);
-        go.AddComponent<UISprite>().spriteName = sprite;
-        if (onClick != null) UIEventListener.Get(go).onClick += onClick;
-        return go;
-    }
-
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go;
-    }
-
-    /// <summary>The scene's object in place of the blank placeholder the engine made for an unset field.</summary>
-    static T Replace<T>(T placeholder, T value) where T : Object
-    {
-        GameObject old = placeholder is Component c ? c.gameObject : placeholder as GameObject;
-        if (old != null) Object.Destroy(old);
-        return value;
-    }
-
-    /// <summary>A script's private serialized field, set as the scene file sets it.</summary>
-    static void Set(Component script, string field, object value)
-    {
-        FieldInfo f = script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-        if (f.GetValue(script) is Component old && old.gameObject != script.gameObject) Object.Destroy(old.gameObject);
-        f.SetValue(script, value);
     }
 
     /// <summary>
@@ -225,10 +196,10 @@ public static partial class Scenes
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        Prefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = Prefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        LoadPrefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = LoadPrefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        LoadPrefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -256,7 +227,7 @@ public static partial class Scenes
     }
 
     /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T Prefab<T>(Component script, string field, string path) where T : Component
+    static T LoadPrefab<T>(Component script, string field, string path) where T : Component
     {
         Object.Destroy(((Component)Get(script, field)).gameObject);
         T prefab = Resources.Load<T>(path);

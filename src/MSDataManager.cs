@@ -30,6 +30,10 @@ public class MSDataManager : MonoBehaviour {
 		Add(staticData.AllTaskMapElementsList, x => x.TaskId);
 		Add(staticData.PersistentEventsList, x => x.EventId);
 		Add(staticData.BoosterPacksList, x => x.BoosterPackId);
+		// combat: tasks, skills and board layouts by id
+		Add(staticData.AllTasksList, x => x.TaskId);
+		Add(staticData.SkillsList, x => x.SkillId);
+		Add(staticData.BoardsList, x => x.BoardId);
 
 		AddBuildings(staticData.AllGeneratorsList, x => x.StructInfo, (b, x) => b.generator = x);
 		AddBuildings(staticData.AllStoragesList, x => x.StructInfo, (b, x) => b.storage = x);

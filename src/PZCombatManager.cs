@@ -77,11 +77,18 @@ public class PZCombatManager : MonoBehaviour {
 	}
 
 	void OnEnable() {
+		MSActionManager.Scene.OnPuzzle += OnPuzzle;
 		MSActionManager.Scene.OnCity += OnCity;
 	}
 
 	void OnDisable() {
+		MSActionManager.Scene.OnPuzzle -= OnPuzzle;
 		MSActionManager.Scene.OnCity -= OnCity;
+	}
+
+	/// <summary>A battle is starting (a dungeon, a resumed task, a PvP battle): its screen shows.</summary>
+	void OnPuzzle() {
+		battleScreen.SetActive(true);
 	}
 
 	/// <summary>Back in the city (Done, or leaving a PvP battle): the battle stops and its screen goes.</summary>
