@@ -80,7 +80,15 @@ public static partial class Scenes
         Tap(queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Tap(queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
-        ItemSelectionPopup items = screen.itemSelectionPopop;
+        BattleItemSelectionEntry entry = ItemPopup(screen.itemSelectionPopop);
+        Tap(Field<UIButton>(entry, "discardButton"), entry, "OnDiscardClick");
+        Tap(Field<UIButton>(entry, "button"), entry, "OnInfoClick");
+    }
+
+    /// <summary>An item selection popup (the factory's, or the battle's) with its buttons and info panel;
+    /// gives its entry prefab, which every such popup shares.</summary>
+    static BattleItemSelectionEntry ItemPopup(ItemSelectionPopup items)
+    {
         items.gameObject.SetActive(false);
         Replace(items, "selfPopup", items.gameObject.AddComponent<MSPopup>());
         Field<MSFillBar>(items, "timeLeftBar").gameObject.AddComponent<UISprite>();
@@ -89,12 +97,11 @@ public static partial class Scenes
         Tap(edit, items, "ToggelEditMode");
         Tap(Add<UIWidget>(items, "CloseButton"), items, "CloseItemPopup");
         BattleItemSelectionEntry entry = Prefab<BattleItemSelectionEntry>(items, "battleItemPrefab");
-        Tap(Field<UIButton>(entry, "discardButton"), entry, "OnDiscardClick");
-        Tap(Field<UIButton>(entry, "button"), entry, "OnInfoClick");
         ItemInfoScreen info = Field<GameObject>(items, "infoPanel").AddComponent<ItemInfoScreen>();
         info.popup = items;
         info.icon.gameObject.AddComponent<SizeAdjust>();
         Tap(info.backButton, info, "OnBackButtonClicked");
+        return entry;
     }
 
     static void BoardBuilderScreen(Transform parent)

@@ -87,15 +87,28 @@ public static partial class Scenes
         Replace(combat, "activeEnemy", Unit(battle, "Enemy"));
         Replace(visuals, "playerUnit", combat.activePlayer);
         Replace(visuals, "enemyUnit", combat.activeEnemy);
-        Replace(combat, "enemyCountLabel", Add<UILabel>(battle, "EnemyCount"));
+        UILabel enemyCount = Add<UILabel>(battle, "EnemyCount");
+        enemyCount.gameObject.AddComponent<PZMobsterCounter>();
+        Replace(combat, "enemyCountLabel", enemyCount);
         Replace(combat, "messageLabel", Add<UILabel>(battle, "Message"));
-        Add<PZTurnDisplay>(battle, "TurnDisplay");
+        PZTurnDisplay turns = Add<PZTurnDisplay>(battle, "TurnDisplay");
+        turns.playerIcons = IconSlots(turns, "PlayerIcon");
+        turns.enemyIcons = IconSlots(turns, "EnemyIcon");
         PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle, "TurnsLeft");
         Replace(counter, "ParentAlphaTween", counter.gameObject.AddComponent<TweenAlpha>());
         Replace(counter, "isActivePlayer", true);
+        PZScrollingBackground background = Add<PZScrollingBackground>(battle, "Background");
+        foreach (bool top in new[] { true, false })
+            foreach (bool left in new[] { true, false })
+            {
+                PZBackground part = Add<SpriteRenderer>(background, "Part").gameObject.AddComponent<PZBackground>();
+                Replace(part, "top", top);
+                Replace(part, "left", left);
+            }
 
         UIPanel board = Add<UIPanel>(battle, "Board");
         board.gameObject.AddComponent<PZClearGems>();
+        board.gameObject.AddComponent<PZScalePuzzleBoard>();
         Replace(puzzle, "boardPanel", board);
         Replace(puzzle, "dropIcon", Add<UISprite>(battle, "DropIcon").gameObject);
         puzzle.dropIcon.GetComponent<UISprite>().spriteName = "dropicon";
@@ -114,12 +127,28 @@ public static partial class Scenes
         Tap(skillButton, combat, "OnPlayerSkillButton");
         Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
         Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
+        Replace(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
         PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
         items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
         Tap(items, "OnClickBattleItem");
+        ItemSelectionPopup itemPopup = Field<ItemSelectionPopup>(items, "BattleSelectPopUp");
+        itemPopup.transform.SetParent(battle.transform, false);
+        Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
+        BattleItemSelectionEntry entry = ItemPopup(itemPopup);
+        foreach (string button in new[] { "useButton", "buyWithGemsButton" })
+        {
+            Field<GameObject>(entry, button).AddComponent<UISprite>();
+            Add<UILabel>(Field<GameObject>(entry, button), "Label").text = button == "useButton" ? "USE" : "BUY";
+        }
+        Tap(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+        Tap(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
         swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
         Replace(combat, "swapButton", swap);
+        Add<UISprite>(battle, "RetreatButton").gameObject.AddComponent<PZCityModeButton>().GetComponent<UISprite>().spriteName = "retreatbutton";
+        PZQuitPvPButton quit = Add<PZQuitPvPButton>(battle, "QuitButton");
+        quit.gameObject.AddComponent<UISprite>().spriteName = "quitbutton";
+        Replace(combat, "quitButton", quit);
         SkillBanner(skills.playerSkillAnimator, battle, "PlayerSkillBanner");
         SkillBanner(skills.enemySkillAnimator, battle, "EnemySkillBanner");
 
@@ -138,8 +167,17 @@ public static partial class Scenes
         PZCombatUnit unit = Add<PZCombatUnit>(battle, name);
         unit.nameLabel.name = "Name";
         unit.healthLabel.name = "Health";
+        unit.damageLabel.name = "Damage";
         unit.skillAnim.gameObject.AddComponent<SpriteRenderer>();
         return unit;
+    }
+
+    /// <summary>The turn display's skill icon slots of one side.</summary>
+    static PZSkillEffectIndicator[] IconSlots(PZTurnDisplay turns, string name)
+    {
+        var slots = new PZSkillEffectIndicator[3];
+        for (int i = 0; i < slots.Length; i++) slots[i] = Add<PZSkillEffectIndicator>(turns, name + (i + 1));
+        return slots;
     }
 
     /// <summary>A skill banner on the battle screen, with the tweens that play it in and out.</summary>

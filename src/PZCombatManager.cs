@@ -29,6 +29,8 @@ public class PZCombatManager : MonoBehaviour {
 	public GameObject battleScreen;
 	public PZWinLosePopup winLosePopup;
 	public PZSwapButton swapButton;
+	/// <summary>Shown in PvP battles only: leaves for the city.</summary>
+	public PZQuitPvPButton quitButton;
 	/// <summary>"ENEMY 1/2": the enemy fighting and how many the battle has.</summary>
 	public UILabel enemyCountLabel;
 	/// <summary>Whose turn it is, and misses, stuns and shuffles.</summary>
@@ -108,6 +110,7 @@ public class PZCombatManager : MonoBehaviour {
 		battleScreen.SetActive(true);
 		winLosePopup.gameObject.SetActive(false);
 		swapButton.gameObject.SetActive(true);
+		quitButton.gameObject.SetActive(false);
 		defeatedEnemies.Clear();
 		itemUsedInPvP.Clear();
 		enemies.Clear();
@@ -205,6 +208,7 @@ public class PZCombatManager : MonoBehaviour {
 		PZPuzzleManager.instance.InitPvpBoard(PZUtil.ConvertUserPvpBoardObstaclesToBoardProperty(pvpEnemy.UserBoardObstaclesList.ToList()));
 		PreInitTask();
 		pvpMode = true;
+		quitButton.gameObject.SetActive(true);
 		userTaskUuid = "";
 		stages = new List<TaskStageProto>();
 		attackerFirst = true;
@@ -342,13 +346,20 @@ public class PZCombatManager : MonoBehaviour {
 		activeEnemy.Init(enemy, enemyMultipliers[enemyIndex]);
 		enemySkillPoints = 0;
 		enemyCountLabel.text = "ENEMY " + (enemyIndex + 1) + "/" + enemies.Count;
+		enemyCountLabel.alpha = 1f;
 		PZSkillManagerNew.Instance.InitEnemySkill(enemy.defensiveSkill);
 		if (PZSkillManagerNew.Instance.playerController != null) {
 			PZSkillManagerNew.Instance.playerController.SetUids();
 		}
 		PZCombatScheduler.instance.Init(activePlayer.monster.speed, enemy.speed, attackerFirst);
 		UpdateSkillLabels();
+		if (enemyIndex > 0) {
+			yield return PZScrollingBackground.instance.Scroll(PAUSE);
+		}
 		yield return new WaitForSeconds(PAUSE);
+		if (PZSkillTutorial.Instance.isSkillTutorialUnlocked(MSWhiteboard.loadedDungeon)) {
+			PZSkillTutorial.Instance.TriggerSkillTutorial(enemy.monster);
+		}
 		SkillProto skill = enemy.defensiveSkill;
 		if (skill != null && skill.ActivationType == SkillActivationType.PASSIVE) {
 			yield return PZSkillManagerNew.Instance.ActivateEnemySkill();

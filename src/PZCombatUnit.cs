@@ -11,6 +11,8 @@ public class PZCombatUnit : MonoBehaviour {
 	public Animator skillAnim;
 	public UILabel nameLabel;
 	public UILabel healthLabel;
+	/// <summary>The number that pops up over the unit when it is hit.</summary>
+	public PZToonDamageLabel damageLabel;
 
 	[HideInInspector]
 	public PZMonster monster;
@@ -106,7 +108,9 @@ public class PZCombatUnit : MonoBehaviour {
 		if (!alive) {
 			yield break;
 		}
-		damage = Mathf.RoundToInt(damage * ElementMultiplier(element, monster.monster.MonsterElement));
+		float multiplier = ElementMultiplier(element, monster.monster.MonsterElement);
+		damage = Mathf.RoundToInt(damage * multiplier);
+		damageLabel.RunDamageLabel(damage, multiplier);
 		monster.currHP = Mathf.Clamp(monster.currHP - damage, 0, monster.maxHP);
 		UpdateHealth();
 		unit.animat = MSUnit.AnimationType.FLINCH;

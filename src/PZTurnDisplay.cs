@@ -11,8 +11,11 @@ public class PZTurnDisplay : MonoBehaviour {
 
 	/// <summary>The coming turns, e.g. "YOU ENEMY YOU YOU ENEMY".</summary>
 	public UILabel turnsLabel;
-	/// <summary>The effects on each side, e.g. "ENEMY roidrage 2".</summary>
+	/// <summary>The effects on each side with their turns left, e.g. "ENEMY roidrage 2".</summary>
 	public UILabel iconsLabel;
+	/// <summary>The icon slots of each side.</summary>
+	public PZSkillEffectIndicator[] playerIcons = new PZSkillEffectIndicator[0];
+	public PZSkillEffectIndicator[] enemyIcons = new PZSkillEffectIndicator[0];
 
 	void Awake() {
 		instance = this;
@@ -22,8 +25,21 @@ public class PZTurnDisplay : MonoBehaviour {
 		turnsLabel.text = string.Join(" ", playerTurns.Select(p => p ? "YOU" : "ENEMY"));
 	}
 
-	/// <summary>The icons that still have turns left.</summary>
+	/// <summary>The icons that still have turns left, in each side's slots.</summary>
 	public void UpdateTurnDisplayIconData(List<PZSkillIconData> icons) {
-		iconsLabel.text = string.Join(", ", icons.Where(i => i.turns > 0).Select(i => i.iconsOn + " " + i.iconName + " " + i.turns));
+		List<PZSkillIconData> shown = icons.Where(i => i.turns > 0).ToList();
+		iconsLabel.text = string.Join(", ", shown.Select(i => i.iconsOn + " " + i.iconName + " " + i.turns));
+		ShowIcons(playerIcons, shown.Where(i => i.iconsOn == TurnIconOwner.PLAYER).ToList());
+		ShowIcons(enemyIcons, shown.Where(i => i.iconsOn == TurnIconOwner.ENEMY).ToList());
+	}
+
+	static void ShowIcons(PZSkillEffectIndicator[] slots, List<PZSkillIconData> icons) {
+		for (int i = 0; i < slots.Length; i++) {
+			if (i < icons.Count) {
+				slots[i].SetEffectSprite(icons[i].iconName);
+			} else {
+				slots[i].DisableEffect();
+			}
+		}
 	}
 }
