@@ -102,10 +102,10 @@ public static partial class Scenes
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        Prefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = Prefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -133,7 +133,7 @@ public static partial class Scenes
     }
 
     /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T Prefab<T>(Component script, string field, string path) where T : Component
+    static T PrefabFrom<T>(Component script, string field, string path) where T : Component
     {
         Object.Destroy(((Component)Get(script, field)).gameObject);
         T prefab = Resources.Load<T>(path);
