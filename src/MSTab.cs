@@ -15,11 +15,22 @@ public class MSTab : MonoBehaviour {
 	[HideInInspector]
 	public bool active;
 
+	/// <summary>Drawn active, its objects shown.</summary>
 	public virtual void InitActive() {
-		throw new System.NotImplementedException();
+		Draw(true);
 	}
 
+	/// <summary>Drawn inactive, its objects hidden.</summary>
 	public virtual void InitInactive() {
-		throw new System.NotImplementedException();
+		Draw(false);
+	}
+
+	void Draw(bool isActive) {
+		active = isActive;
+		icon.spriteName = isActive ? activeTab : inactiveTab;
+		label.color = isActive ? activeTabTitleColor : inactiveTabTitleColor;
+		foreach (GameObject go in associatedGameObjects) {
+			go.SetActive(isActive);
+		}
 	}
 }

@@ -8,6 +8,7 @@ public class MSTaskBar : MonoBehaviour {
 
 	public List<MSTaskButton> taskButtons = new List<MSTaskButton>();
 
+	/// <summary>Set when the manage-team button should get the arrow the next time the bar shows.</summary>
 	[HideInInspector]
 	public bool manageTeamNeedsArrow;
 
@@ -15,7 +16,10 @@ public class MSTaskBar : MonoBehaviour {
 		instance = this;
 	}
 
+	/// <summary>Hides the bar's buttons.</summary>
 	public void CloseTaskBar() {
-		throw new System.NotImplementedException();
+		foreach (MSTaskButton button in taskButtons) {
+			button.gameObject.SetActive(false);
+		}
 	}
 }

@@ -3,7 +3,9 @@ using UnityEngine;
 /// <summary>A HUD button that opens a popup.</summary>
 public class MSTriggerPopupButton : MonoBehaviour {
 
+	public MSPopup popup;
+
 	public virtual void OnClick() {
-		throw new System.NotImplementedException();
+		MSActionManager.Popup.OnPopup(popup);
 	}
 }

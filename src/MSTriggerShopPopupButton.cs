@@ -1,8 +1,11 @@
 using System;
 using UnityEngine;
 
-/// <summary>The shop button: opens the shop, or jumps to one of its tabs.</summary>
-public class MSTriggerShopPopupButton : MonoBehaviour {
+/// <summary>
+/// The shop button: opens the shop, or jumps to one of its tabs (shortCutTabs, in the order of Button).
+/// A shortcut set for the next click shows the tutorial arrow on the button until the button is tapped.
+/// </summary>
+public class MSTriggerShopPopupButton : MSTriggerPopupButton {
 
 	public enum Button {
 		BUILDING,
@@ -13,15 +16,41 @@ public class MSTriggerShopPopupButton : MonoBehaviour {
 
 	public static MSTriggerShopPopupButton Instance;
 
+	public MSTabAdvanced[] shortCutTabs = new MSTabAdvanced[0];
+
+	Button? nextClickShortCut;
+	Action onNextClick;
+
 	void Awake() {
 		Instance = this;
 	}
 
+	public override void OnClick() {
+		if (nextClickShortCut.HasValue) {
+			Button tab = nextClickShortCut.Value;
+			Action then = onNextClick;
+			nextClickShortCut = null;
+			onNextClick = null;
+			MSTutorialArrow.instance.gameObject.SetActive(false);
+			GotoShortCut(tab);
+			if (then != null) {
+				then();
+			}
+		} else {
+			base.OnClick();
+		}
+	}
+
 	public void GotoShortCut(Button tab) {
-		throw new System.NotImplementedException();
+		base.OnClick();
+		if ((int)tab < shortCutTabs.Length && shortCutTabs[(int)tab] != null) {
+			shortCutTabs[(int)tab].OnClick();
+		}
 	}
 
 	public void SetShortCutOnNextClick(Button tab, Action onNextClick) {
-		throw new System.NotImplementedException();
+		nextClickShortCut = tab;
+		this.onNextClick = onNextClick;
+		MSTutorialArrow.instance.Init(transform, 100f, MSValues.Direction.NORTH);
 	}
 }

@@ -1,6 +1,10 @@
 using UnityEngine;
 
-/// <summary>Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi.</summary>
+/// <summary>
+/// Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi. While a
+/// tutorial waits, a tap on currUi (or a click of the dialogue, which the tutorial hands to OnClick) sets
+/// clicked.
+/// </summary>
 public class MSTutorialManager : MonoBehaviour {
 
 	public static MSTutorialManager instance;
@@ -17,18 +21,40 @@ public class MSTutorialManager : MonoBehaviour {
 	[HideInInspector]
 	public bool clicked;
 
-	[HideInInspector]
-	public GameObject currUi;
+	GameObject _currUi;
+
+	/// <summary>What the tutorial waits for the player to tap.</summary>
+	public GameObject currUi {
+		get { return _currUi; }
+		set {
+			if (_currUi != null) {
+				UIEventListener.Get(_currUi).onClick -= OnCurrUiClicked;
+			}
+			_currUi = value;
+			if (_currUi != null) {
+				UIEventListener.Get(_currUi).onClick += OnCurrUiClicked;
+			}
+		}
+	}
 
 	void Awake() {
 		instance = this;
 	}
 
+	/// <summary>The opening tutorial of a new user begins: in tutorial, with the HUD's parts off.</summary>
 	public void StartBeginningTutorial() {
-		throw new System.NotImplementedException();
+		inTutorial = true;
+		foreach (GameObject hudPart in TutorialUI.disableHUD) {
+			hudPart.SetActive(false);
+		}
 	}
 
+	void OnCurrUiClicked(GameObject go) {
+		OnClick();
+	}
+
+	/// <summary>The tap that the tutorial waits for.</summary>
 	public void OnClick() {
-		throw new System.NotImplementedException();
+		clicked = true;
 	}
 }

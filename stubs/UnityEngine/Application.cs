@@ -94,7 +94,7 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None = 0, F = 102 }
+    public enum KeyCode { None = 0, Escape = 27, F = 102 }
 
     /// <summary>No keyboard: no key is ever down.</summary>
     public static partial class Input
