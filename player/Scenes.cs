@@ -36,12 +36,12 @@ public static class Scenes
         Singleton<MSTownCamera>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSBuildingManager>();
+        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
+        TownScreens(Singleton<MSBuildingManager>());
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
         Singleton<MSHospitalManager>();
-        Singleton<MSGridManager>();
         // features: research, battle items, PvP board, mini events, leaderboard
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
@@ -64,6 +64,36 @@ public static class Scenes
         Singleton<PZCombatScheduler>();
         Singleton<PZPuzzleManager>();
         Singleton<PZSkillManagerNew>();
+    }
+
+    /// <summary>
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
+    /// deep as its rows need; its buy button taps through to its script), the shop's building list and
+    /// the event schedule, hidden until opened.
+    /// </summary>
+    static void TownScreens(MSBuildingManager town)
+    {
+        GameObject ground = new GameObject("CityGround");
+        ground.SetActive(false);
+        ground.AddComponent<MSCityBackground>();
+        ground.GetComponentInChildren<SpriteRenderer>(true).sprite = Resources.Load<Sprite>("cityground");
+        ground.AddComponent<MSGround>();
+        ground.SetActive(true);
+
+        Object.Destroy(town.upgradeScreen.gameObject);
+        town.upgradeScreen = Singleton<TaskInfoScreen>();
+        TaskStateTab tab = town.upgradeScreen.bottomTab;
+        MSBuyButton buy = tab.buyButton.AddComponent<MSBuyButton>();
+        UIEventListener.Get(tab.buyButton).onClick += go => buy.OnBuyClicked();
+        tab.getHelpButton.AddComponent<MSGetHelpButton>();
+        tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSBuildingMenu menu = Singleton<MSBuildingMenu>();
+        menu.cardPrefab.gameObject.SetActive(false);
+        menu.gameObject.SetActive(false);
+        MSEventScheduleScreen schedule = Singleton<MSEventScheduleScreen>();
+        schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
+        schedule.gameObject.SetActive(false);
     }
 
     /// <summary>A root object named after the script, carrying it.</summary>

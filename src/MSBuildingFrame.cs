@@ -14,19 +14,24 @@ public class MSBuildingFrame : MonoBehaviour {
 	[HideInInspector]
 	public Vector3 buildingScale;
 
+	/// <summary>The building this frame sits on, and its turn and size for what is hung over it.</summary>
 	protected virtual void Awake() {
-		throw new System.NotImplementedException();
+		aka = GetComponent<MSBuilding>();
+		buildingAngle = transform.localEulerAngles;
+		buildingScale = transform.localScale;
 	}
 
+	/// <summary>Shows or hides the bubble over the building; each kind of building decides.</summary>
 	public virtual void CheckTag() {
-		throw new System.NotImplementedException();
 	}
 
+	/// <summary>Checks the bubble once the first frame has set the building up.</summary>
 	protected void FirstFrameCheck() {
-		throw new System.NotImplementedException();
+		Invoke("CheckTag", 0f);
 	}
 
+	/// <summary>A bubble shows only over a finished building.</summary>
 	protected bool Precheck() {
-		throw new System.NotImplementedException();
+		return aka != null && aka.userStructProto != null && aka.userStructProto.IsComplete;
 	}
 }

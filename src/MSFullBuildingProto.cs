@@ -83,38 +83,94 @@ public class MSFullBuildingProto : BuildingProto {
 	public List<PrereqProto> prereqs = new List<PrereqProto>();
 
 	public MSFullBuildingProto predecessor {
-		get { throw new System.NotImplementedException(); }
+		get { return structInfo.PredecessorStructId > 0 ? MSDataManager.instance.Get<MSFullBuildingProto>(structInfo.PredecessorStructId) : null; }
 	}
 
 	public MSFullBuildingProto successor {
-		get { throw new System.NotImplementedException(); }
+		get { return structInfo.SuccessorStructId > 0 ? MSDataManager.instance.Get<MSFullBuildingProto>(structInfo.SuccessorStructId) : null; }
 	}
 
+	/// <summary>The last level that this level's successors lead to (this level itself at the top).</summary>
 	public MSFullBuildingProto maxLevel {
-		get { throw new System.NotImplementedException(); }
+		get {
+			MSFullBuildingProto level = this;
+			while (level.successor != null) {
+				level = level.successor;
+			}
+			return level;
+		}
 	}
 
+	/// <summary>False while a building of the city at this level is still being built.</summary>
 	public bool isComplete {
-		get { throw new System.NotImplementedException(); }
+		get {
+			foreach (MSBuilding building in MSBuildingManager.instance.buildings.Values) {
+				if (building.combinedProto == this && !building.userStructProto.IsComplete) {
+					return false;
+				}
+			}
+			return true;
+		}
 	}
 
 	public List<PrereqProto> incompletePrereqList {
-		get { throw new System.NotImplementedException(); }
+		get { return prereqs.FindAll(prereq => !MSWhiteboard.isPrerequisiteComplete(prereq)); }
 	}
 
+	/// <summary>This level's value of the property as the level lists show it, e.g. "60 Per Hour".</summary>
 	public string GetPropertyString(Properties property) {
-		throw new System.NotImplementedException();
+		switch (property) {
+			case Properties.ProductionRate:
+				return PropertyValue(property) + " Per Hour";
+			case Properties.SecsToFullyHealMultiplier:
+			case Properties.PointsMultiplier:
+			case Properties.ResearchSpeedMultiplier:
+				return PropertyValue(property) + "%";
+			case Properties.QualityUnlocked:
+				return evoChamber.QualityUnlocked + " Evo " + evoChamber.EvoTierUnlocked;
+			default:
+				return PropertyValue(property).ToString();
+		}
 	}
 
+	/// <summary>What the levels up to this one add up to: the value at this level.</summary>
 	public float PropertySumTillThisUpgrade(Properties property) {
-		throw new System.NotImplementedException();
+		return PropertyValue(property);
 	}
 
+	/// <summary>What this level adds to the one before it (the whole value at the first level).</summary>
 	public float GetDifferenceToPredecessor(Properties property) {
-		throw new System.NotImplementedException();
+		MSFullBuildingProto before = predecessor;
+		return PropertyValue(property) - (before != null ? before.PropertyValue(property) : 0);
 	}
 
+	/// <summary>What a generator (or money tree) has made since it was last emptied: its hourly
+	/// rate for the time passed, up to its capacity.</summary>
 	public int numResourcesAvailable(long lastRetrieved) {
-		throw new System.NotImplementedException();
+		float rate = generator != null ? generator.ProductionRate : moneyTree != null ? moneyTree.ProductionRate : 0;
+		int capacity = generator != null ? generator.Capacity : moneyTree != null ? moneyTree.Capacity : 0;
+		double hours = (MSUtil.timeNowMillis - lastRetrieved) / 3600000.0;
+		return (int)Mathf.Clamp((float)(rate * hours), 0, capacity);
+	}
+
+	float PropertyValue(Properties property) {
+		switch (property) {
+			case Properties.ProductionRate: return generator != null ? generator.ProductionRate : moneyTree != null ? moneyTree.ProductionRate : 0;
+			case Properties.Capacity: return generator != null ? generator.Capacity : storage != null ? storage.Capacity : moneyTree != null ? moneyTree.Capacity : 0;
+			case Properties.QueueSize: return hospital != null ? hospital.QueueSize : lab != null ? lab.QueueSize : 0;
+			case Properties.SecsToFullyHealMultiplier: return hospital != null ? hospital.SecsToFullyHealMultiplier : 0;
+			case Properties.PointsMultiplier: return lab != null ? lab.PointsMultiplier : 0;
+			case Properties.NumMonsterSlots: return residence != null ? residence.NumMonsterSlots : townHall != null ? townHall.NumMonsterSlots : 0;
+			case Properties.PvpQueueCashCost: return townHall != null ? townHall.PvpQueueCashCost : 0;
+			case Properties.ResourceCapacity: return townHall != null ? townHall.ResourceCapacity : 0;
+			case Properties.GeneratedJobLimit: return miniJobCenter != null ? miniJobCenter.GeneratedJobLimit : 0;
+			case Properties.TeamCostLimit: return teamCenter != null ? teamCenter.TeamCostLimit : 0;
+			case Properties.MaxHelpersPerSolicitation: return clanHouse != null ? clanHouse.MaxHelpersPerSolicitation : 0;
+			case Properties.TeamDonationPowerLimit: return clanHouse != null ? clanHouse.TeamDonationPowerLimit : 0;
+			case Properties.QualityUnlocked: return evoChamber != null ? (float)evoChamber.QualityUnlocked : 0;
+			case Properties.ResearchSpeedMultiplier: return researchHouse != null ? researchHouse.ResearchSpeedMultiplier : 0;
+			case Properties.PowerLimit: return battleItemFactory != null ? battleItemFactory.PowerLimit : pvpBoardBuilder != null ? pvpBoardBuilder.PvpBoardPowerLimit : 0;
+			default: return 0;
+		}
 	}
 }

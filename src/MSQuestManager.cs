@@ -7,6 +7,7 @@ public class MSQuestManager : MonoBehaviour {
 
 	public static MSQuestManager instance;
 
+	/// <summary>The tasks the player has completed, by id.</summary>
 	public Dictionary<int, FullTaskProto> taskDict = new Dictionary<int, FullTaskProto>();
 
 	void Awake() {
@@ -14,6 +15,12 @@ public class MSQuestManager : MonoBehaviour {
 	}
 
 	public void Init(StartupResponseProto response) {
-		throw new System.NotImplementedException();
+		taskDict.Clear();
+		foreach (int taskId in response.CompletedTaskIdsList) {
+			taskDict[taskId] = MSDataManager.instance.Get<FullTaskProto>(taskId);
+		}
+		foreach (UserTaskCompletedProto task in response.CompletedTasksList) {
+			taskDict[task.TaskId] = MSDataManager.instance.Get<FullTaskProto>(task.TaskId);
+		}
 	}
 }
