@@ -173,7 +173,6 @@ public class MSBuildingManager : MonoBehaviour {
 			}
 		}
 		buildersAvailable = MSWhiteboard.NumberOfBuilders - busy;
-		MSWhiteboard.hasMoneyTree = UserStructsList.Exists(s => MSDataManager.instance.Get<MSFullBuildingProto>(s.StructId).moneyTree != null);
 		MSEnhancementManager.instance.currLabBuilding = enhanceLabs.Count > 0 ? enhanceLabs[0] : null;
 		MSHospitalManager.instance.UpdateHospitals(hospitals);
 
@@ -181,11 +180,6 @@ public class MSBuildingManager : MonoBehaviour {
 		int townHallCap = currTownHall != null ? currTownHall.ResourceCapacity : 0;
 		MSResourceManager.maxes[ResourceType.CASH] = townHallCap + cashCap;
 		MSResourceManager.maxes[ResourceType.OIL] = townHallCap + oilCap;
-		MSWhiteboard.localMupWithResources = MinimumUserProtoWithMaxResources.CreateBuilder()
-			.SetMinUserProto(MSWhiteboard.localMup)
-			.SetMaxCash(MSResourceManager.maxes[ResourceType.CASH])
-			.SetMaxOil(MSResourceManager.maxes[ResourceType.OIL])
-			.Build();
 	}
 
 	/// <summary>Where a width by height building fits, looking in rings around start (range 0: the whole grid).</summary>
