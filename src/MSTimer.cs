@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using com.lorvolin.proto;
 
 /// <summary>A running task's clock (upgrade, research, item, ...): start, duration and speed-ups, in
-/// milliseconds on the server's clock.</summary>
+/// milliseconds on the server's clock. Serializable: a script's public timer field is made with the script.</summary>
+[Serializable]
 public class MSTimer {
 
 	public GameActionType timerType;
