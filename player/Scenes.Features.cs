@@ -26,8 +26,8 @@ public static partial class Scenes
         screen.researchTypePrefab = type.gameObject;
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
-        Prefab<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
-        Prefab<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
+        PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");
         TaskStateTab state = info.bottomTab;
@@ -44,7 +44,7 @@ public static partial class Scenes
         Wire((Component)Get(active, "speedUpButton"), Get(active, "speedUpButton"), "OnSpeedUpClicked");
 
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
-        ResearchNodeEntry node = Prefab<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
+        ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
         node.gameObject.AddComponent<UIWidget>();
         SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
         tree.researchRowGrid.gameObject.SetActive(false);
@@ -61,14 +61,14 @@ public static partial class Scenes
         Wire(tree.backButton, screen, "GotoResearchDomainScreen", tree, "BackButtonClicked");
 
         ResearchDetailScreen details = Add<ResearchDetailScreen>(screen.centralPanel.transform, "ResearchDetailScreen");
-        Prefab<TaskLevelEntry>(details, "levelEntryPrefab", "Prefabs/TaskLevelEntry");
+        PrefabFrom<TaskLevelEntry>(details, "levelEntryPrefab", "Prefabs/TaskLevelEntry");
         Wire(details.backButton, screen, "GotoResearchInfoScreen", details, "OnBackButtonClicked");
     }
 
     static void ItemFactoryScreen(Transform parent)
     {
         MSItemFactoryScreen screen = Screen<MSItemFactoryScreen>(parent, "ItemFactoryScreen");
-        BattleItemTile tile = Prefab<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
+        BattleItemTile tile = PrefabFrom<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
         tile.gameObject.AddComponent<UIWidget>();
         SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
         SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
@@ -90,7 +90,7 @@ public static partial class Scenes
         edit.AddComponent<UILabel>();
         SceneButton.Wire(edit, items, "ToggelEditMode");
         Wire(Add<UIWidget>(items.transform, "CloseButton"), items, "CloseItemPopup");
-        BattleItemSelectionEntry entry = Prefab<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
+        BattleItemSelectionEntry entry = PrefabFrom<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
         SceneButton.Wire(((Component)Get(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
         SceneButton.Wire(((Component)Get(entry, "button")).gameObject, entry, "OnInfoClick");
         ItemInfoScreen info = ((GameObject)Get(items, "infoPanel")).AddComponent<ItemInfoScreen>();
@@ -102,8 +102,8 @@ public static partial class Scenes
     static void BoardBuilderScreen(Transform parent)
     {
         MSBoardBuilderScreen screen = Screen<MSBoardBuilderScreen>(parent, "BoardBuilderScreen");
-        Prefab<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
-        Prefab<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>();
+        PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
+        PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>();
         Wire(Add<UIWidget>(screen.transform, "CloseButton"), screen, "OnCloseBuilderScreen");
     }
 
@@ -128,7 +128,7 @@ public static partial class Scenes
         MiniEventCollectRewardSection collect = ((GameObject)Get(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
         PrizeCell(collect);
         Wire((Component)Get(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
-        Prefab<MiniEventPointsActionCell>((Component)Get(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
+        PrefabFrom<MiniEventPointsActionCell>((Component)Get(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
 
         MSMiniEventButton button = Add<MSMiniEventButton>(hud, "MiniEventButton");
         Replace(button, "MiniEventPopup", popup);
@@ -143,7 +143,7 @@ public static partial class Scenes
     /// <summary>A prize list's cell prefab: a widget whose icon can be resized.</summary>
     static void PrizeCell(Component list)
     {
-        MiniEventPrizeTierCell cell = Prefab<MiniEventPrizeTierCell>(list, "TierCellPrefab", "Prefabs/MiniEventPrizeTierCell");
+        MiniEventPrizeTierCell cell = PrefabFrom<MiniEventPrizeTierCell>(list, "TierCellPrefab", "Prefabs/MiniEventPrizeTierCell");
         if (cell.GetComponent<UIWidget>() != null) return;
         cell.gameObject.AddComponent<UIWidget>();
         ((Component)Get(cell, "PrizeIcon")).gameObject.AddComponent<SizeAdjust>();
@@ -163,7 +163,7 @@ public static partial class Scenes
         ((GameObject)Get(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
         ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
         ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
-        MSLeaderboardItem row = Prefab<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
+        MSLeaderboardItem row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
         SceneButton.Wire(row.gameObject, row, "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
