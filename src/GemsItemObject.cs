@@ -11,6 +11,7 @@ public class GemsItemObject : ItemObject {
 	
 	public int numGems {
 		get;
+		set;
 	}
 
 	public override int numOwned {
@@ -51,7 +52,6 @@ public class GemsItemObject : ItemObject {
 
 	public override bool showFreeLabel {
 		get {
-			// numGems has no setter, so it stays 0 and the free label shows.
 			return numGems <= 0;
 		}
 	}

@@ -8,54 +8,207 @@ public class MSItemManager : MonoBehaviour {
 
 	public static MSItemManager instance;
 
-	[HideInInspector]
-	public bool hasBuilderPack;
+	/// <summary>The item-use dialog.</summary>
+	public MSItemSelectionPopup itemSelectionPopup;
+
+	public List<UserItem> userItems = new List<UserItem>();
+
+	/// <summary>The speed-up items used on tasks still running (or not yet cleaned up).</summary>
+	public List<UserItemUsageProto> itemsInUse = new List<UserItemUsageProto>();
+
+	public bool hasBuilderPack {
+		get { return userItems.Exists(i => i.isValid && i.itemType == ItemType.BUILDER); }
+	}
 
 	void Awake() {
 		instance = this;
 	}
 
 	public void Init(StartupResponseProto response) {
-		throw new System.NotImplementedException();
+		userItems.Clear();
+		AddOrUpdateUserItems(new List<UserItemProto>(response.UserItemsList));
+		itemsInUse = new List<UserItemUsageProto>(response.ItemsInUseList);
 	}
 
+	/// <summary>
+	/// Opens the dialog with the speed-up items for this timer (the ones for its kind of task and
+	/// the general ones) and the gems. An item takes its minutes off the timer; the gems are the
+	/// caller's: onGemsUsed pays and finishes the task.
+	/// </summary>
 	public void Init(GameActionType actionType, MSTimer timer, string userDataUuid, Action onItemsUsed, Action onGemsUsed, Action onClose = null) {
-		throw new System.NotImplementedException();
+		List<ItemObject> items = new List<ItemObject>();
+		foreach (UserItem item in userItems) {
+			if (item.isValid && item.itemType == ItemType.SPEED_UP && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
+		}
+		items.Add(new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) });
+		itemSelectionPopup.Init("SPEED UP", items, item => {
+			if (item is GemsItemObject) {
+				itemSelectionPopup.Close();
+				if (onGemsUsed != null) onGemsUsed();
+				return;
+			}
+			UseSpeedUp((UserItem)item, actionType, timer, userDataUuid);
+			if (onItemsUsed != null) onItemsUsed();
+			if (timer.done) itemSelectionPopup.Close();
+		}, onClose);
 	}
 
+	/// <summary>Opens the dialog with the items that give this resource, up to its maximum.</summary>
 	public void Init(ResourceType resourceType, int maxAmount) {
-		throw new System.NotImplementedException();
+		ItemType itemType = resourceType == ResourceType.OIL ? ItemType.ITEM_OIL : resourceType == ResourceType.CASH ? ItemType.ITEM_CASH : ItemType.ITEM_GACHA_CREDIT;
+		itemSelectionPopup.Init(MSUtil.StringForResourceType(resourceType).ToUpper(), new List<ItemObject>(userItems.FindAll(i => i.isValid && i.itemType == itemType)), item => {
+			itemSelectionPopup.Close();
+			UseResourceItem((UserItem)item, resourceType, maxAmount);
+		}, null);
 	}
 
-	public void AddOrUpdateUserItems(List<UserItemProto> userItems) {
-		throw new System.NotImplementedException();
+	void UseSpeedUp(UserItem item, GameActionType actionType, MSTimer timer, string userDataUuid) {
+		item.quantity--;
+		UserItemUsageProto usage = UserItemUsageProto.CreateBuilder().SetUsageUuid(Guid.NewGuid().ToString()).SetUserUuid(MSWhiteboard.localMup.UserUuid)
+			.SetItemId(item.itemId).SetTimeOfEntry(MSUtil.timeNowMillis).SetUserDataUuid(userDataUuid).SetActionType(actionType).Build();
+		itemsInUse.Add(usage);
+		TradeItemForSpeedUpsRequestProto request = TradeItemForSpeedUpsRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
+			.AddItemsUsed(usage).AddNuUserItems(item.toProto()).SetGemsSpent(0).Build();
+		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_TRADE_ITEM_FOR_SPEED_UPS_EVENT, DealWithSpeedUpResponse);
+		if (timer.OnSpeedUp != null) {
+			timer.OnSpeedUp(new List<UserItemUsageProto> { usage });
+		} else {
+			timer.AddSpeedUp(MSUtil.MinToMilliseconds(item.staticItem.Amount));
+		}
+		ItemsUpdated();
+	}
+
+	/// <summary>Adds the item's amount of the resource, no more than the room left under the
+	/// maximum; undone if the server refuses.</summary>
+	void UseResourceItem(UserItem item, ResourceType resourceType, int maxAmount) {
+		int current = MSResourceManager.resources.ContainsKey(resourceType) ? MSResourceManager.resources[resourceType] : 0;
+		int amount = Mathf.Min(item.staticItem.Amount, Mathf.Max(0, maxAmount - current));
+		item.quantity--;
+		TradeItemForResourcesRequestProto request = TradeItemForResourcesRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMupWithResources)
+			.AddItemIdsUsed(item.itemId).AddNuUserItems(item.toProto()).SetClientTime(MSUtil.timeNowMillis).SetGemsSpent(0).Build();
+		string tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_TRADE_ITEM_FOR_RESOURCES_EVENT, DealWithResourcesResponse);
+		ResourceStateUpdate update = new ResourceStateUpdate();
+		update.updateWithTag(resourceType, tag, amount, true);
+		UWSNetworkManager.Instance.AddToUnrespondedUpdate(update);
+		ItemsUpdated();
+	}
+
+	void DealWithSpeedUpResponse(string tag) {
+		TradeItemForSpeedUpsResponseProto response = UWSNetworkManager.GetResponse<TradeItemForSpeedUpsResponseProto>(tag);
+		if (response.Status != ResponseStatus.SUCCESS) {
+			MSUtil.LogError("Problem using speed-up: " + response.Status);
+		}
+	}
+
+	void DealWithResourcesResponse(string tag) {
+		TradeItemForResourcesResponseProto response = UWSNetworkManager.GetResponse<TradeItemForResourcesResponseProto>(tag);
+		if (response.Status == ResponseStatus.SUCCESS) {
+			UWSNetworkManager.Instance.RemoveAllUpdatesForTag(tag);
+		} else {
+			UWSNetworkManager.Instance.RemoveAndUndoAllUpdatesForTag(tag);
+			MSUtil.LogError("Problem using item: " + response.Status);
+		}
+	}
+
+	/// <summary>Sets the quantities of these items (adding the items not owned yet).</summary>
+	public void AddOrUpdateUserItems(List<UserItemProto> items) {
+		foreach (UserItemProto proto in items) {
+			UserItem item = userItems.Find(i => i.itemId == proto.ItemId);
+			if (item == null) userItems.Add(new UserItem().initWithProto(proto));
+			else item.quantity = proto.Quantity;
+		}
+		ItemsUpdated();
 	}
 
 	public void AddItem(int itemId, int quantity) {
-		throw new System.NotImplementedException();
+		AddToItemId(itemId, quantity);
 	}
 
+	/// <summary>Adds a quantity of an item, as a reward or gift grants it.</summary>
 	public void AddToItemId(int itemId, int quantity) {
-		throw new System.NotImplementedException();
+		UserItem item = userItems.Find(i => i.itemId == itemId);
+		if (item == null) {
+			item = new UserItem { itemId = itemId, userUuid = MSWhiteboard.localMup.UserUuid };
+			userItems.Add(item);
+		}
+		item.quantity += quantity;
+		ItemsUpdated();
 	}
 
 	public bool DoIOwnThisItem(int itemId) {
-		throw new System.NotImplementedException();
+		return userItems.Exists(i => i.itemId == itemId && i.isValid);
 	}
 
+	void ItemsUpdated() {
+		if (MSActionManager.Items.OnUserItemsUpdated != null) {
+			MSActionManager.Items.OnUserItemsUpdated(userItems.ConvertAll(i => i.toProto()));
+		}
+	}
+
+	/// <summary>
+	/// Forgets the speed-ups used on tasks that are no longer running (finished research, battle
+	/// items, evolutions...) and asks the server to forget them too.
+	/// </summary>
 	public void CleanUpRougueSpeedUps() {
-		throw new System.NotImplementedException();
+		List<UserItemUsageProto> rogue = itemsInUse.FindAll(u => !IsTaskRunning(u));
+		if (rogue.Count == 0) return;
+		itemsInUse.RemoveAll(rogue.Contains);
+		RemoveUserItemUsedRequestProto request = RemoveUserItemUsedRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
+			.AddRangeUserItemUsedUuid(rogue.ConvertAll(u => u.UsageUuid)).Build();
+		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_REMOVE_USER_ITEM_USED_EVENT);
 	}
 
+	static bool IsTaskRunning(UserItemUsageProto usage) {
+		string uuid = usage.UserDataUuid;
+		switch (usage.ActionType) {
+		case GameActionType.PERFORMING_RESEARCH:
+			return MSResearchManager.Instance.researchTimer != null && MSResearchManager.Instance.researchTimer.UserDataUuid == uuid;
+		case GameActionType.CREATE_BATTLE_ITEM:
+			return MSBattleItemsManager.Instance.battleItemQueueForUser.Exists(q => q.Priority.ToString() == uuid);
+		case GameActionType.UPGRADE_STRUCT:
+			MSBuilding building = MSBuildingManager.instance.GetBuildingWithUUID(uuid);
+			return building != null && !building.userStructProto.IsComplete;
+		case GameActionType.EVOLVE:
+			return MSEvolutionManager.instance.hasEvolution && MSEvolutionManager.instance.userMonsterUUID1 == uuid;
+		case GameActionType.ENHANCE_TIME:
+			return MSEnhancementManager.instance.hasEnhancement && MSEnhancementManager.instance.currEnhancement.BaseMonster.UserMonsterUuid == uuid;
+		case GameActionType.MINI_JOB:
+			return MSMiniJobManager.instance.currActiveJob != null && MSMiniJobManager.instance.currActiveJob.UserMiniJobUuid == uuid;
+		case GameActionType.COMBINE_MONSTER:
+			PZMonster monster = MSMonsterManager.instance.GetMonsterByMonsterUUID(uuid);
+			return monster != null && !monster.isComplete;
+		default:
+			return true;
+		}
+	}
+
+	/// <summary>The milliseconds of the speed-up items used on this task since it started.</summary>
 	public long GetSpeedupTimeForUserDataUUID(GameActionType actionType, string userDataUuid, long startTime) {
-		throw new System.NotImplementedException();
+		long millis = 0;
+		foreach (UserItemUsageProto usage in itemsInUse) {
+			if (usage.ActionType == actionType && usage.UserDataUuid == userDataUuid && usage.TimeOfEntry >= startTime) {
+				millis += MSUtil.MinToMilliseconds(MSDataManager.instance.Get<ItemProto>(usage.ItemId).Amount);
+			}
+		}
+		return millis;
 	}
 
+	/// <summary>The resource that the owned items of this kind hold together (e.g. two 1000-cash
+	/// packs: 2000).</summary>
 	public int GetTotalTokenResourceForItemType(ItemType itemType) {
-		throw new System.NotImplementedException();
+		int total = 0;
+		foreach (UserItem item in userItems) {
+			if (item.isValid && item.itemType == itemType) total += item.quantity * item.staticItem.Amount;
+		}
+		return total;
 	}
 
+	/// <summary>The minutes of the owned speed-up items for this kind of task.</summary>
 	public int GetTotalTokenResourceForSpeedUp(GameActionType actionType) {
-		throw new System.NotImplementedException();
+		int total = 0;
+		foreach (UserItem item in userItems) {
+			if (item.isValid && item.itemType == ItemType.SPEED_UP && item.gameActionType == actionType) total += item.quantity * item.staticItem.Amount;
+		}
+		return total;
 	}
 }

@@ -98,20 +98,18 @@ public class UserItem : ItemObject
     }
 
     /// <summary>
-    /// Hides the base isValid instead of overriding it, so code holding an ItemObject reference
-    /// sees the base value.
+    /// Owned when the quantity is above zero.
     /// </summary>
-    public bool isValid {
+    public override bool isValid {
         get {
             return quantity > 0;
         }
     }
 
     /// <summary>
-    /// A method that hides the base buttonText property. Shows the gem price only when the user has
-    /// none of the item and it can be bought.
+    /// Shows the gem price only when the user has none of the item and it can be bought.
     /// </summary>
-    public string buttonText()
+    public override string buttonText { get
     {
         switch (staticItem.ItemType)
         {
@@ -136,6 +134,13 @@ public class UserItem : ItemObject
             
         default:
             return "Use";
+        }
+    }
+    }
+
+    public override int numOwned {
+        get {
+            return quantity;
         }
     }
 
