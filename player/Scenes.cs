@@ -9,6 +9,8 @@ public static class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
+        // The prefabs that scripts load by path, each with its script.
+        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -61,6 +63,7 @@ public static class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
+        Shop();
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -102,7 +105,8 @@ public static class Scenes
         Prefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = Prefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -119,6 +123,22 @@ public static class Scenes
             Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
+    }
+
+    /// <summary>
+    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
+    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop()
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>

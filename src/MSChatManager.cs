@@ -134,11 +134,20 @@ public class MSChatManager : MonoBehaviour {
 		return chats;
 	}
 
-	/// <summary>The conversation with one player, oldest first.</summary>
+	/// <summary>The conversation with one player, oldest first: posts, battles and gifts.</summary>
 	public List<MSChatObject> PrivateChatWith(string userUuid) {
 		List<MSChatObject> chats = new List<MSChatObject>();
 		foreach (PrivateChatPostProto post in privateChats) {
 			if (post.OtherUser().UserUuid == userUuid) chats.Add(new MSChatObject(post, userUuid));
+		}
+		foreach (PvpHistoryProto battle in PvpAttackHistory) {
+			if (battle.OtherUser().UserUuid == userUuid) chats.Add(new MSChatObject(battle, userUuid));
+		}
+		foreach (PvpHistoryProto battle in PvpDefenseHistory) {
+			if (battle.OtherUser().UserUuid == userUuid) chats.Add(new MSChatObject(battle, userUuid));
+		}
+		foreach (UserGiftProto gift in gifts) {
+			if (gift.GifterUser.UserUuid == userUuid) chats.Add(new MSChatObject(gift, userUuid));
 		}
 		chats.Sort((a, b) => a.TimeOfPost.CompareTo(b.TimeOfPost));
 		return chats;

@@ -34,7 +34,10 @@ namespace UnityEngine
             }
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                // A prefab: an object outside the scene, to be instantiated.
+                // A prefab: an object outside the scene, to be instantiated; the one already loaded as
+                // one of its scripts, if any (the host loads a prefab so to say which script it carries).
+                Component known = loaded.Where(p => p.Key.EndsWith(":" + path)).Select(p => p.Value).OfType<Component>().FirstOrDefault();
+                if (known != null && !typeof(Component).IsAssignableFrom(type)) return known.gameObject;
                 var prefab = new GameObject(name, true);
                 if (typeof(Component).IsAssignableFrom(type)) return prefab.AddComponent(type);
                 return prefab;

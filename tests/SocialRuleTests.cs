@@ -1,0 +1,65 @@
+using com.lorvolin.proto;
+using ExtensionMethods;
+using Xunit;
+
+/// <summary>The rules the clan help jobs rest on: who may help, how many, and how requests are kept.</summary>
+public class SocialClanHelpRuleTests : EngineTest
+{
+    static readonly MinimumUserProto Asker = MinimumUserProto.CreateBuilder().SetUserUuid("asker").SetName("Asker").Build();
+
+    static ClanHelpProto Help(string uuid, GameActionType type, string dataUuid, int maxHelpers, bool open, params string[] helpers)
+    {
+        return ClanHelpProto.CreateBuilder().SetClanHelpUuid(uuid).SetClanUuid("clan-1").SetMup(Asker).SetHelpType(type)
+            .SetUserDataUuid(dataUuid).SetMaxHelpers(maxHelpers).SetOpen(open).AddRangeHelperUuids(helpers).SetTimeRequested(1).Build();
+    }
+
+    [Fact]
+    public void HelpersAreCappedAndEachMayHelpOnceWhileTheRequestIsOpen()
+    {
+        var full = new MSClanHelp(Help("h1", GameActionType.UPGRADE_STRUCT, "s1", 2, true, "a", "b", "c"));
+        Assert.Equal(2, full.NumHelpers);
+        Assert.False(full.CanHelpForUserUuid("d"));
+
+        var help = new MSClanHelp(Help("h2", GameActionType.UPGRADE_STRUCT, "s1", 3, true, "a"));
+        Assert.False(help.CanHelpForUserUuid("asker"));
+        Assert.False(help.CanHelpForUserUuid("a"));
+        Assert.True(help.CanHelpForUserUuid("d"));
+        help.IncrementHelpForUserUuid("d");
+        help.IncrementHelpForUserUuid("d");
+        Assert.Equal(2, help.NumHelpers);
+        Assert.True(help.HasHelpedForUserUuid("d"));
+        Assert.False(help.CanHelpForUserUuid("d"));
+
+        Assert.False(new MSClanHelp(Help("h3", GameActionType.UPGRADE_STRUCT, "s1", 3, false)).CanHelpForUserUuid("d"));
+    }
+
+    [Fact]
+    public void OthersOpenHelpsOfThisClanAreKeptHealsBundledAndAClanChangeDropsThem()
+    {
+        var util = new MSClanHelpUtil("me", "clan-1", new List<ClanHelpProto>());
+        util.AddClanHelpProtos(new[] {
+            Help("h1", GameActionType.HEAL, "m1", 3, true), Help("h2", GameActionType.HEAL, "m2", 3, true),
+            Help("h3", GameActionType.UPGRADE_STRUCT, "s1", 3, false),
+            Help("h4", GameActionType.UPGRADE_STRUCT, "s2", 3, true).ToBuilder().SetClanUuid("clan-2").Build() }, null);
+
+        BundleClanHelp bundle = Assert.IsType<BundleClanHelp>(Assert.Single(util.allClanHelps));
+        Assert.Equal(new[] { "h1", "h2" }, bundle.HelpableClanHelpIdsForUserUuid("me"));
+        Assert.Equal(-1, util.GetNumClanHelpsForType(GameActionType.HEAL, "m1"));
+
+        util.RemoveClanHelpUuids(new[] { "h1" });
+        Assert.Equal(new[] { "h2" }, bundle.HelpableClanHelpIdsForUserUuid("me"));
+
+        util.clanUuid = "clan-2";
+        Assert.Empty(util.allClanHelps);
+    }
+
+    [Fact]
+    public void GivingHelpWithNothingHelpableSendsNothingAndFinishesAtOnce()
+    {
+        var util = new MSClanHelpUtil("me", "clan-1", new List<ClanHelpProto>());
+        ClanHelp done = new MSClanHelp(Help("h1", GameActionType.UPGRADE_STRUCT, "s1", 1, true, "x"));
+        bool finished = false;
+        util.GiveClanHelps(new List<ClanHelp> { done }, () => finished = true);
+        Assert.True(finished);
+    }
+}
