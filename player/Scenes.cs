@@ -3,7 +3,7 @@
 using System.Reflection;
 using UnityEngine;
 
-public static class Scenes
+public static partial class Scenes
 {
     public static void Register()
     {
@@ -17,7 +17,9 @@ public static class Scenes
     static void SplashScene()
     {
         Singleton<UWSNetworkManager>();
-        Singleton<MSAnalyticsManager>();
+        // core state: the analytics manager instantiates its attribution tracker from a prefab
+        // carrying the tracker's component
+        Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
         Singleton<MSTermsViewPopup>();
         Singleton<MSPopupManager>();
         Singleton<UMQLoader>();
@@ -27,7 +29,7 @@ public static class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        Singleton<MSUIManager>();
+        MSUIManager hud = Singleton<MSUIManager>();
         Singleton<MSDataManager>();
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
@@ -50,6 +52,7 @@ public static class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
+        FeatureScreens(hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();
@@ -102,10 +105,10 @@ public static class Scenes
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        Prefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = Prefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        MSPrivateChatAttackLogCell log = Prefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
         SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
@@ -150,7 +153,7 @@ public static class Scenes
     }
 
     /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T Prefab<T>(Component script, string field, string path) where T : Component
+    static T PrefabFrom<T>(Component script, string field, string path) where T : Component
     {
         Object.Destroy(((Component)Get(script, field)).gameObject);
         T prefab = Resources.Load<T>(path);
