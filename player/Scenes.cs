@@ -9,6 +9,8 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
+        // The prefabs that scripts load by path, each with its script.
+        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -64,6 +66,7 @@ public static partial class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
+        Shop();
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -137,7 +140,8 @@ public static partial class Scenes
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -154,6 +158,22 @@ public static partial class Scenes
             Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
+    }
+
+    /// <summary>
+    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
+    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop()
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
