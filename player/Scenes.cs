@@ -9,6 +9,8 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
+        // The prefabs that scripts load by path, each with its script.
+        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -39,18 +41,18 @@ public static partial class Scenes
         Singleton<MSTownCamera>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSBuildingManager>();
+        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
+        TownScreens(Singleton<MSBuildingManager>());
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
         Singleton<MSHospitalManager>();
-        Singleton<MSGridManager>();
         // features: research, battle items, PvP board, mini events, leaderboard
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform);
+        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();
@@ -64,6 +66,7 @@ public static partial class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
+        Shop();
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -82,89 +85,92 @@ public static partial class Scenes
         GameObject battle = new GameObject("Battle");
         battle.SetActive(false);
         PZSkillVisualManager visuals = battle.AddComponent<PZSkillVisualManager>();
-        Replace(combat, "battleScreen", battle);
+        Object.Destroy(combat.battleScreen);
+        combat.battleScreen = battle;
         Replace(combat, "activePlayer", Unit(battle, "Player"));
         Replace(combat, "activeEnemy", Unit(battle, "Enemy"));
         Replace(visuals, "playerUnit", combat.activePlayer);
         Replace(visuals, "enemyUnit", combat.activeEnemy);
-        UILabel enemyCount = Add<UILabel>(battle, "EnemyCount");
+        UILabel enemyCount = Add<UILabel>(battle.transform, "EnemyCount");
         enemyCount.gameObject.AddComponent<PZMobsterCounter>();
         Replace(combat, "enemyCountLabel", enemyCount);
-        Replace(combat, "messageLabel", Add<UILabel>(battle, "Message"));
-        PZTurnDisplay turns = Add<PZTurnDisplay>(battle, "TurnDisplay");
+        Replace(combat, "messageLabel", Add<UILabel>(battle.transform, "Message"));
+        PZTurnDisplay turns = Add<PZTurnDisplay>(battle.transform, "TurnDisplay");
         turns.playerIcons = IconSlots(turns, "PlayerIcon");
         turns.enemyIcons = IconSlots(turns, "EnemyIcon");
-        PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle, "TurnsLeft");
+        PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle.transform, "TurnsLeft");
         Replace(counter, "ParentAlphaTween", counter.gameObject.AddComponent<TweenAlpha>());
-        Replace(counter, "isActivePlayer", true);
-        PZScrollingBackground background = Add<PZScrollingBackground>(battle, "Background");
+        Set(counter, "isActivePlayer", true);
+        PZScrollingBackground background = Add<PZScrollingBackground>(battle.transform, "Background");
         foreach (bool top in new[] { true, false })
             foreach (bool left in new[] { true, false })
             {
-                PZBackground part = Add<SpriteRenderer>(background, "Part").gameObject.AddComponent<PZBackground>();
-                Replace(part, "top", top);
-                Replace(part, "left", left);
+                PZBackground part = Add<SpriteRenderer>(background.transform, "Part").gameObject.AddComponent<PZBackground>();
+                Set(part, "top", top);
+                Set(part, "left", left);
             }
 
-        UIPanel board = Add<UIPanel>(battle, "Board");
+        UIPanel board = Add<UIPanel>(battle.transform, "Board");
         board.gameObject.AddComponent<PZClearGems>();
         board.gameObject.AddComponent<PZScalePuzzleBoard>();
         Replace(puzzle, "boardPanel", board);
-        Replace(puzzle, "dropIcon", Add<UISprite>(battle, "DropIcon").gameObject);
+        Object.Destroy(puzzle.dropIcon);
+        puzzle.dropIcon = Add<UISprite>(battle.transform, "DropIcon").gameObject;
         puzzle.dropIcon.GetComponent<UISprite>().spriteName = "dropicon";
         puzzle.dropIcon.SetActive(false);
-        PZGem gem = Add<PZGem>(puzzle, "Gem");
+        PZGem gem = Add<PZGem>(puzzle.transform, "Gem");
         gem.gameObject.SetActive(false);
         Replace(gem, "sprite", gem.gameObject.AddComponent<UISprite>());
         Replace(puzzle, "gemPrefab", gem);
-        PZGemBackground tile = Add<PZGemBackground>(puzzle, "Tile");
+        PZGemBackground tile = Add<PZGemBackground>(puzzle.transform, "Tile");
         tile.gameObject.SetActive(false);
         Replace(tile, "sprite", tile.gameObject.AddComponent<UISprite>());
         Replace(puzzle, "backgroundPrefab", tile);
 
-        UISprite skillButton = Add<UISprite>(battle, "SkillButton");
+        UISprite skillButton = Add<UISprite>(battle.transform, "SkillButton");
         skillButton.spriteName = "skillbutton";
-        Tap(skillButton, combat, "OnPlayerSkillButton");
-        Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
-        Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
-        Replace(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
-        PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
+        Wire(skillButton, combat, "OnPlayerSkillButton");
+        Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton.transform, "Label"));
+        Replace(combat, "enemySkillLabel", Add<UILabel>(battle.transform, "EnemySkill"));
+        Set(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
+        PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle.transform, "ItemsButton");
         items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
-        Tap(items, "OnClickBattleItem");
-        ItemSelectionPopup itemPopup = Field<ItemSelectionPopup>(items, "BattleSelectPopUp");
+        Wire(items, items, "OnClickBattleItem");
+        ItemSelectionPopup itemPopup = ((ItemSelectionPopup)Get(items, "BattleSelectPopUp"));
         itemPopup.transform.SetParent(battle.transform, false);
-        Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
+        Set(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
         BattleItemSelectionEntry entry = ItemPopup(itemPopup);
         foreach (string button in new[] { "useButton", "buyWithGemsButton" })
         {
-            Field<GameObject>(entry, button).AddComponent<UISprite>();
-            Add<UILabel>(Field<GameObject>(entry, button), "Label").text = button == "useButton" ? "USE" : "BUY";
+            GameObject go = (GameObject)Get(entry, button);
+            go.AddComponent<UISprite>();
+            Add<UILabel>(go.transform, "Label").text = button == "useButton" ? "USE" : "BUY";
         }
-        Tap(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
-        Tap(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
-        PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
+        Wire((GameObject)Get(entry, "useButton"), entry, "OnItemUse");
+        Wire((GameObject)Get(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        PZSwapButton swap = Add<PZSwapButton>(battle.transform, "SwapButton");
         swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
         Replace(combat, "swapButton", swap);
-        Add<UISprite>(battle, "RetreatButton").gameObject.AddComponent<PZCityModeButton>().GetComponent<UISprite>().spriteName = "retreatbutton";
-        PZQuitPvPButton quit = Add<PZQuitPvPButton>(battle, "QuitButton");
+        Add<UISprite>(battle.transform, "RetreatButton").gameObject.AddComponent<PZCityModeButton>().GetComponent<UISprite>().spriteName = "retreatbutton";
+        PZQuitPvPButton quit = Add<PZQuitPvPButton>(battle.transform, "QuitButton");
         quit.gameObject.AddComponent<UISprite>().spriteName = "quitbutton";
         Replace(combat, "quitButton", quit);
         SkillBanner(skills.playerSkillAnimator, battle, "PlayerSkillBanner");
         SkillBanner(skills.enemySkillAnimator, battle, "EnemySkillBanner");
 
-        PZWinLosePopup winLose = Add<PZWinLosePopup>(battle, "WinLosePopup");
+        PZWinLosePopup winLose = Add<PZWinLosePopup>(battle.transform, "WinLosePopup");
         winLose.titleLabel.name = "Title";
         winLose.rewardsLabel.name = "Rewards";
-        UILabel done = Add<UILabel>(winLose, "DoneButton");
+        UILabel done = Add<UILabel>(winLose.transform, "DoneButton");
         done.text = "Done";
-        Tap(done, winLose, "OnDoneButton");
+        Wire(done, winLose, "OnDoneButton");
         winLose.gameObject.SetActive(false);
         Replace(combat, "winLosePopup", winLose);
     }
 
     static PZCombatUnit Unit(GameObject battle, string name)
     {
-        PZCombatUnit unit = Add<PZCombatUnit>(battle, name);
+        PZCombatUnit unit = Add<PZCombatUnit>(battle.transform, name);
         unit.nameLabel.name = "Name";
         unit.healthLabel.name = "Health";
         unit.damageLabel.name = "Damage";
@@ -176,7 +182,7 @@ public static partial class Scenes
     static PZSkillEffectIndicator[] IconSlots(PZTurnDisplay turns, string name)
     {
         var slots = new PZSkillEffectIndicator[3];
-        for (int i = 0; i < slots.Length; i++) slots[i] = Add<PZSkillEffectIndicator>(turns, name + (i + 1));
+        for (int i = 0; i < slots.Length; i++) slots[i] = Add<PZSkillEffectIndicator>(turns.transform, name + (i + 1));
         return slots;
     }
 
@@ -188,9 +194,9 @@ public static partial class Scenes
         banner.inAlphaTween = Tween<TweenAlpha>(banner.gameObject);
         banner.outAlphaTween = banner.inAlphaTween;
         banner.outPosition = Tween<TweenPosition>(banner.gameObject);
-        banner.BGInTween = Tween<TweenScale>(Add<UISprite>(banner, "Background").gameObject);
-        banner.CharacterInTween = Tween<TweenPosition>(Field<UI2DSprite>(banner, "character").gameObject);
-        banner.TextInScaleTween = Tween<TweenScale>(Field<UILabel>(banner, "skillLabel").gameObject);
+        banner.BGInTween = Tween<TweenScale>(Add<UISprite>(banner.transform, "Background").gameObject);
+        banner.CharacterInTween = Tween<TweenPosition>(((UI2DSprite)Get(banner, "character")).gameObject);
+        banner.TextInScaleTween = Tween<TweenScale>(((UILabel)Get(banner, "skillLabel")).gameObject);
         banner.gameObject.SetActive(false);
     }
 
@@ -201,6 +207,38 @@ public static partial class Scenes
         tween.duration = 0.25f;
         tween.enabled = false;
         return tween;
+    }
+
+    /// <summary>
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
+    /// shop's building list and the event schedule, hidden until opened.
+    /// </summary>
+    static void TownScreens(MSBuildingManager town)
+    {
+        GameObject ground = new GameObject("CityGround");
+        ground.SetActive(false);
+        ground.AddComponent<MSCityBackground>();
+        ground.GetComponentInChildren<SpriteRenderer>(true).sprite = Resources.Load<Sprite>("cityground");
+        ground.AddComponent<MSGround>();
+        ground.SetActive(true);
+
+        Object.Destroy(town.upgradeScreen.gameObject);
+        town.upgradeScreen = Singleton<TaskInfoScreen>();
+        TaskInfoScreen upgrade = town.upgradeScreen;
+        TaskStateTab tab = upgrade.bottomTab;
+        tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
+        upgrade.improvementsPrefab.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.improvementsPrefab, "OnDetailsClicked"));
+        upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
+        tab.getHelpButton.AddComponent<MSGetHelpButton>();
+        tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSBuildingMenu menu = Singleton<MSBuildingMenu>();
+        menu.cardPrefab.gameObject.SetActive(false);
+        menu.gameObject.SetActive(false);
+        MSEventScheduleScreen schedule = Singleton<MSEventScheduleScreen>();
+        schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
+        schedule.gameObject.SetActive(false);
     }
 
     /// <summary>
@@ -234,10 +272,11 @@ public static partial class Scenes
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        LoadPrefab<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = LoadPrefab<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        LoadPrefab<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -256,6 +295,22 @@ public static partial class Scenes
         }
     }
 
+    /// <summary>
+    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
+    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop()
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
+    }
+
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
     static void Button(GameObject parent, string name, EventDelegate.Callback handler)
     {
@@ -265,7 +320,7 @@ public static partial class Scenes
     }
 
     /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T LoadPrefab<T>(Component script, string field, string path) where T : Component
+    static T PrefabFrom<T>(Component script, string field, string path) where T : Component
     {
         Object.Destroy(((Component)Get(script, field)).gameObject);
         T prefab = Resources.Load<T>(path);

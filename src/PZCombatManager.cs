@@ -163,12 +163,15 @@ public class PZCombatManager : MonoBehaviour {
 	}
 
 	void AddEnemy(string uuid, int monsterId, int level, int offensiveSkill, int defensiveSkill, float multiplier, int stageId) {
-		FullUserMonsterProto userMonster = FullUserMonsterProto.CreateBuilder().SetUserMonsterUuid(uuid).SetMonsterId(monsterId)
-			.SetCurrentLvl(Mathf.Max(1, level)).SetOffensiveSkillId(offensiveSkill).SetDefensiveSkillId(defensiveSkill).SetIsComplete(true).Build();
-		PZMonster monster = new PZMonster();
-		monster.monster = MSDataManager.instance.Get<MonsterProto>(monsterId);
-		monster.userMonster = userMonster;
-		monster.currHP = monster.maxHP;
+		PZMonster monster = new PZMonster(MSDataManager.instance.Get<MonsterProto>(monsterId), Mathf.Max(1, level));
+		FullUserMonsterProto.Builder userMonster = monster.userMonster.ToBuilder().SetUserMonsterUuid(uuid);
+		if (offensiveSkill > 0) {
+			userMonster.SetOffensiveSkillId(offensiveSkill);
+		}
+		if (defensiveSkill > 0) {
+			userMonster.SetDefensiveSkillId(defensiveSkill);
+		}
+		monster.userMonster = userMonster.Build();
 		enemies.Add(monster);
 		enemyMultipliers.Add(multiplier > 0 ? multiplier : 1f);
 		enemyStages.Add(stageId);
