@@ -92,9 +92,9 @@ public static partial class Scenes
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
         TaskStateTab tab = upgrade.bottomTab;
-        tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
-        upgrade.improvementsPrefab.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.improvementsPrefab, "OnDetailsClicked"));
-        upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
+        SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
+        SceneButton.Wire(upgrade.improvementsPrefab.detailsButton, upgrade.improvementsPrefab, "OnDetailsClicked");
+        SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
 
