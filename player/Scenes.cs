@@ -73,6 +73,36 @@ public static partial class Scenes
         PZPuzzleManager puzzle = Singleton<PZPuzzleManager>();
         PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
         BattleScreen(combat, puzzle, skills);
+        Dungeons();
+    }
+
+    /// <summary>
+    /// The town's way into battle: an entry for each dungeon (task) of the static data, tapped to enter
+    /// it (MSTaskable), placed once the start-up's data is in, as the map's buildings would be; and the
+    /// button that offers to resume a battle left unfinished (MSLoadSavedTask, with its badge).
+    /// </summary>
+    static void Dungeons()
+    {
+        GameObject dungeons = new GameObject("Dungeons");
+        Add<UILabel>(dungeons.transform, "ResumeBattle").text = "Resume Battle";
+        dungeons.transform.Find("ResumeBattle").gameObject.AddComponent<MSLoadSavedTask>();
+        System.Action<com.lorvolin.proto.StartupResponseProto> place = null;
+        place = response =>
+        {
+            if (dungeons == null)
+            {
+                MSActionManager.Loading.OnStartup -= place;
+                return;
+            }
+            foreach (com.lorvolin.proto.FullTaskProto task in response.StaticDataStuffProto.AllTasksList)
+            {
+                if (dungeons.transform.Find(task.Name) != null) continue;
+                UILabel entry = Add<UILabel>(dungeons.transform, task.Name);
+                entry.text = task.Name;
+                entry.gameObject.AddComponent<MSTaskable>().Init(task);
+            }
+        };
+        MSActionManager.Loading.OnStartup += place;
     }
 
     /// <summary>
@@ -308,7 +338,7 @@ public static partial class Scenes
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
+        Button(Object.FindObjectOfType<MSUIManager>().gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>

@@ -1,8 +1,12 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Text;
 using UnityEngine;
 using com.lorvolin.proto;
+using Google.ProtocolBuffers;
 
 /// <summary>
 /// Runs a puzzle battle: a dungeon's stages (from BeginDungeon or a resumed task) or a PvP opponent's
@@ -148,8 +152,50 @@ public class PZCombatManager : MonoBehaviour {
 		taskId = task.TaskId;
 		int current = Mathf.Max(0, stages.FindIndex(s => s.StageId == task.CurTaskStageId));
 		SetStages(stages.Skip(current).ToList());
+		SavedBattle save = SavedBattle.Read(task.ClientState);
+		if (save != null && save.enemy != null && save.enemyInStage < enemies.Count) {
+			enemyIndex = save.enemyInStage;
+			enemies[enemyIndex].currHP = save.enemy.currHP;
+		}
 		resumed = true;
 		StartCoroutine(RunBattle());
+	}
+
+	/// <summary>The battle's own part of a task's saved state (the server keeps the stage and the team's
+	/// health): which enemy of the stage fights, with its health. Kept as gzip-compressed JSON.</summary>
+	[System.Serializable]
+	class SavedBattle {
+		public int enemyInStage;
+		public PZToonSave enemy;
+
+		public ByteString ToByteString() {
+			MemoryStream bytes = new MemoryStream();
+			using (GZipStream zip = new GZipStream(bytes, CompressionMode.Compress)) {
+				byte[] json = Encoding.UTF8.GetBytes(JsonUtility.ToJson(this));
+				zip.Write(json, 0, json.Length);
+			}
+			return ByteString.CopyFrom(bytes.ToArray());
+		}
+
+		public static SavedBattle Read(ByteString state) {
+			if (state == null || state.Length == 0) {
+				return null;
+			}
+			using (StreamReader reader = new StreamReader(new GZipStream(new MemoryStream(state.ToByteArray()), CompressionMode.Decompress), Encoding.UTF8)) {
+				return JsonUtility.FromJson<SavedBattle>(reader.ReadToEnd());
+			}
+		}
+	}
+
+	/// <summary>After each turn of a dungeon the battle's state goes to the server, for a later resume.</summary>
+	void SaveBattleState() {
+		if (pvpMode || string.IsNullOrEmpty(userTaskUuid) || activeEnemy.monster == null) {
+			return;
+		}
+		SavedBattle save = new SavedBattle { enemyInStage = enemyIndex - enemyStages.IndexOf(enemyStages[enemyIndex]), enemy = new PZToonSave(activeEnemy.monster) };
+		UpdateClientTaskStateRequestProto request = UpdateClientTaskStateRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
+			.SetTaskState(save.ToByteString()).Build();
+		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_UPDATE_CLIENT_TASK_STATE_EVENT, null);
 	}
 
 	void SetStages(List<TaskStageProto> taskStages) {
@@ -296,6 +342,7 @@ public class PZCombatManager : MonoBehaviour {
 			} else {
 				yield return StartCoroutine(EnemyTurn());
 			}
+			SaveBattleState();
 			if (!activeEnemy.alive) {
 				defeatedEnemies.Add(activeEnemy.monster);
 				PZSkillManagerNew.Instance.EnemyDeathReset();
@@ -683,6 +730,7 @@ public class PZCombatManager : MonoBehaviour {
 		if (paused && battleRunning) {
 			PZSkillManagerNew.Instance.SaveSkillsState();
 			SaveTeamHealth(false);
+			SaveBattleState();
 		}
 	}
 

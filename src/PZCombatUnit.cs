@@ -72,7 +72,9 @@ public class PZCombatUnit : MonoBehaviour {
 		ConfusionChance = PoisonChance = PoisonDamage = StunnedChance = 0f;
 		currentAnimName = "";
 		skillSpriteAlpha = 0f;
+		spriteScale.tweenFactor = 0f;
 		spriteScale.Sample(0, true);
+		spriteScale.enabled = false;
 		nameLabel.text = monster.monster.DisplayName;
 		UpdateHealth();
 	}

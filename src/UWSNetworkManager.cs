@@ -128,7 +128,7 @@ public class UWSNetworkManager : MonoBehaviour
 
                 connection.OnClose += WS_OnClose;
 
-                connection.ConnectAsync();
+                connection.Connect();
 
                 // Deleting the saved key here keeps a forced new user from reusing an earlier
                 // stored login.
@@ -973,8 +973,7 @@ public class UWSNetworkManager : MonoBehaviour
                 {
                     if (!responseDict.ContainsKey(eventUUID))
                     {
-                        responseDict.Add(eventUUID, new List<object>());
-                        responseDict[eventUUID].Add(resObject);
+                        responseDict.Add(eventUUID, new List<object> { resObject });
                     }
                     else
                     {

@@ -1,6 +1,6 @@
 // Part of the game server's stand-in: the answers for battles. A dungeon under way is kept as the known
 // user's current task (the stage the client reports, the task found by that stage), so that a later
-// start-up offers to resume it; ending it won gives the stages' rewards and marks the task completed.
+// start-up offers to resume it (with the battle's own saved state); ending it won gives the stages' rewards and marks the task completed.
 // The team's health is kept as the client reports it. A PvP opponent's team is the data file's
 // "pvpTeam", whoever the opponent is; a PvP win gives what the opponent would lose.
 using System.Collections.Generic;
@@ -28,6 +28,11 @@ namespace GameServer
                         .AddRangeStageMonsters(stage.StageMonstersList.Select(m => m.ToBuilder().SetTsfuUuid(NewUuid()).Build())).Build()));
                 Player.CurTask = MinimumUserTaskProto.CreateBuilder().SetUserUuid(Player.Sender.UserUuid).SetTaskId(task.Key)
                     .SetCurTaskStageId(request.NuTaskStageId).SetUserTaskUuid(request.UserTaskUuid).Build();
+            });
+
+            On<UpdateClientTaskStateRequestProto, UpdateClientTaskStateResponseProto.Builder>(EventProtocolRequest.C_UPDATE_CLIENT_TASK_STATE_EVENT, (request, response) =>
+            {
+                if (Player.HasCurTask) Player.CurTask = Player.CurTask.ToBuilder().SetClientState(request.TaskState).Build();
             });
 
             On<EndDungeonRequestProto, EndDungeonResponseProto.Builder>(EventProtocolRequest.C_END_DUNGEON_EVENT, (request, response) =>

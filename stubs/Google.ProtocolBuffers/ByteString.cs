@@ -9,6 +9,8 @@ namespace Google.ProtocolBuffers {
 
     internal ByteString(byte[] bytes) { this.bytes = bytes; }
 
+    public static ByteString CopyFrom(byte[] bytes) { return new ByteString((byte[]) bytes.Clone()); }
+
     public int Length { get { return bytes.Length; } }
     public byte[] ToByteArray() { return (byte[]) bytes.Clone(); }
     internal byte[] Bytes { get { return bytes; } }

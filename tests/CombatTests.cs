@@ -1,0 +1,198 @@
+using System.Collections.Generic;
+using System.Linq;
+using com.lorvolin.proto;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>Battles as the player fights them: entered from the town, gems swapped by two taps, to the end.</summary>
+public class CombatTests : GameTest
+{
+    const int Water = 2;
+
+    PZCombatManager Combat { get { return PZCombatManager.instance; } }
+    PZPuzzleManager Board { get { return PZPuzzleManager.instance; } }
+
+    /// <summary>The game started and in its town.</summary>
+    void StartGame()
+    {
+        SceneManager.LoadScene("SplashScene");
+        EngineHost.RunFrame();
+        UWSNetworkManager.Instance.StartSocketConnection();
+        SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);
+        EngineHost.RunFrame();
+        StartupResponseProto r = server.Common.ToBuilder().MergeFrom(server.Player.Clone().Build()).Build();
+        MSWhiteboard.Init(r);
+        UMQLoader.StartUp(r);
+        MSActionManager.Popup.OnPopup = p => { };
+        MSActionManager.Popup.CloseAllPopups = () => { };
+        MSActionManager.Popup.CloseTopPopupLayer = () => { };
+    }
+
+    void Tap(string path)
+    {
+        GameObject go = EngineHost.FindByPath(path);
+        Assert.True(go != null && UICamera.Tap(go), "nothing to tap at " + path);
+    }
+
+    /// <summary>Enters the task's dungeon from the town and waits for the first move.</summary>
+    void EnterDungeon()
+    {
+        StartGame();
+        Tap("Dungeons/Grub Cave");
+        Assert.True(WaitFor(() => Combat.CanMove(), 3000), "the battle did not start");
+    }
+
+    /// <summary>A finger swaps two gems: a tap on each.</summary>
+    void Swap(int x1, int y1, int x2, int y2)
+    {
+        Tap("Battle/Board/Gem " + x1 + "," + y1);
+        Tap("Battle/Board/Gem " + x2 + "," + y2);
+    }
+
+    bool Ready { get { return Combat.CanMove() && Board.swapLock == 0; } }
+
+    /// <summary>Colours the board so that no line stands, then applies the given colours.</summary>
+    void Paint(params (int x, int y, int color)[] cells)
+    {
+        foreach (PZGem gem in Board.board)
+        {
+            gem.ReturnBombsToNormal(PZGem.GemType.NORMAL);
+            gem.colorIndex = (gem.boardX + 2 * gem.boardY) % 6;
+        }
+        foreach (var (x, y, color) in cells) Board.board[x, y].colorIndex = color;
+        foreach (PZGem gem in Board.board) gem.Refresh();
+    }
+
+    /// <summary>One water line in the top row: the gem at (2,6) swapped up next to two waters.</summary>
+    void WaterMove()
+    {
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((1, 7, Water), (2, 6, Water));
+        Swap(2, 6, 2, 7);
+    }
+
+    /// <summary>Plays moves (any swap that makes a line) until the condition holds.</summary>
+    void PlayUntil(System.Func<bool> done, int frames = 20000)
+    {
+        for (int i = 0; i < frames && !done(); i++)
+        {
+            if (Ready)
+            {
+                var (a, b) = FindMove();
+                Swap(a.boardX, a.boardY, b.boardX, b.boardY);
+            }
+            EngineHost.RunFrame();
+            if (i % 20 == 0) System.Threading.Thread.Sleep(1);
+        }
+        Assert.True(done());
+    }
+
+    bool Ended { get { return Combat.winLosePopup.gameObject.activeSelf; } }
+
+    [Fact]
+    public void DungeonEnteredFromTheTownIsFoughtToItsEndAndTheTownShowsAgain()
+    {
+        EnterDungeon();
+        Assert.Equal(1, server.Requests.OfType<BeginDungeonRequestProto>().Single().TaskId);
+        Assert.Equal("Grub", Combat.activeEnemy.nameLabel.text);
+        Assert.Equal("ENEMY 1/2", Combat.enemyCountLabel.text);
+        Assert.Equal("Sparky", Combat.activePlayer.nameLabel.text);
+        Assert.Equal(64, Board.board.Cast<PZGem>().Count(g => g != null));
+
+        PlayUntil(() => Ended);
+        Assert.Equal("YOU WON!", Combat.winLosePopup.titleLabel.text);
+        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any()));
+        EndDungeonRequestProto end = server.Requests.OfType<EndDungeonRequestProto>().Single();
+        Assert.True(end.UserWon);
+        Assert.Equal(5000 + 150, server.Player.Sender.Cash);
+        Assert.Contains(server.Player.CompletedTasksList, t => t.TaskId == 1);
+
+        Tap("Battle/WinLosePopup/DoneButton");
+        EngineHost.RunFrame();
+        Assert.Equal(MSWhiteboard.SceneType.CITY, MSWhiteboard.currSceneType);
+        Assert.False(EngineHost.FindByPath("Battle").activeSelf);
+        Assert.True(EngineHost.FindByPath("Dungeons/Grub Cave").activeInHierarchy);
+    }
+
+    [Fact]
+    public void SwapsThatMakeLinesDamageTheEnemyByTheGemsColourAgainstItsElement()
+    {
+        EnterDungeon();
+        PZCombatUnit grub = Combat.activeEnemy;
+        Assert.Equal(80, grub.health);
+        for (int move = 0; move < PZCombatManager.MOVES_PER_TURN; move++) WaterMove();
+        Assert.True(WaitFor(() => grub.health < 80, 3000));
+        // three lines of three water gems: Sparky's 10 water damage each, halved against earth
+        Assert.Equal(80 - 3 * 3 * 10 / 2, grub.health);
+        Assert.Equal(grub.health + "/80", grub.healthLabel.text);
+    }
+
+    PZCombatUnit DungeonAgainstTheBoss()
+    {
+        server.TaskStages[1] = server.TaskStages[1].Skip(1).ToList();
+        EnterDungeon();
+        Assert.Equal("Roid Rage", Combat.activeEnemy.monster.defensiveSkill.Name);
+        return Combat.activePlayer;
+    }
+
+    [Fact]
+    public void AnEnemysRoidRageDoublesItsAttacksUntilItRunsOut()
+    {
+        PZCombatUnit player = DungeonAgainstTheBoss();
+        for (int move = 0; move < PZCombatManager.MOVES_PER_TURN; move++) WaterMove();
+        Assert.True(WaitFor(() => player.health < 100, 5000));
+        // the boss hits for its earth damage 8, five orbs' worth, times its stage multiplier 1.2: 48, doubled
+        Assert.Equal(100 - 2 * 48, player.health);
+        Assert.True(Combat.activeEnemy.roiding);
+        Assert.Contains("ENEMY roidrage", EngineHost.FindByPath("Battle/TurnDisplay/iconsLabel").GetComponent<UILabel>().text);
+
+        // its trigger points: a turn off at each enemy turn's start, over at the turn's end once none is left
+        Assert.True(WaitFor(() => Ready, 3000));
+        PZSkillController rage = PZSkillManagerNew.Instance.enemyController;
+        Assert.Equal(2, rage.EffectDuration);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, Combat.PlayerUuid);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_START, Combat.PlayerUuid);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_END, Combat.PlayerUuid);
+        EngineHost.RunFrames(10);
+        Assert.Equal(1, rage.EffectDuration);
+        Assert.True(rage.isActive);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_START, Combat.PlayerUuid);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.ENEMY_TURN_END, Combat.PlayerUuid);
+        EngineHost.RunFrames(10);
+        Assert.False(rage.isActive);
+        Assert.False(Combat.activeEnemy.roiding);
+        Assert.DoesNotContain(rage, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
+    }
+
+    static (PZGem, PZGem) FindMove()
+    {
+        PZGem[,] board = PZPuzzleManager.instance.board;
+        int w = board.GetLength(0), h = board.GetLength(1);
+        for (int x = 0; x < w; x++)
+            for (int y = 0; y < h; y++)
+                foreach (var (dx, dy) in new[] { (1, 0), (0, 1) })
+                {
+                    if (x + dx >= w || y + dy >= h) continue;
+                    PZGem a = board[x, y], b = board[x + dx, y + dy];
+                    if (!a.matchable || !b.matchable) continue;
+                    board[x, y] = b; board[x + dx, y + dy] = a;
+                    bool line = Line(board, x, y) || Line(board, x + dx, y + dy);
+                    board[x, y] = a; board[x + dx, y + dy] = b;
+                    if (line) return (a, b);
+                }
+        return (board[0, 0], board[1, 0]);
+    }
+
+    static bool Line(PZGem[,] board, int x, int y)
+    {
+        int c = board[x, y].colorIndex;
+        int Run(int dx, int dy)
+        {
+            int n = 0;
+            for (int X = x + dx, Y = y + dy; X >= 0 && Y >= 0 && X < board.GetLength(0) && Y < board.GetLength(1) && board[X, Y].matchable && board[X, Y].colorIndex == c; X += dx, Y += dy) n++;
+            return n;
+        }
+        return Run(1, 0) + Run(-1, 0) >= 2 || Run(0, 1) + Run(0, -1) >= 2;
+    }
+}
