@@ -90,6 +90,13 @@ public class CombatTests : GameTest
 
     bool Ended { get { return Combat.winLosePopup.gameObject.activeSelf; } }
 
+    /// <summary>The signed-in user is the game's static state: the next test starts without one.</summary>
+    public override void Dispose()
+    {
+        base.Dispose();
+        MSWhiteboard.localUser = null;
+    }
+
     [Fact]
     public void DungeonEnteredFromTheTownIsFoughtToItsEndAndTheTownShowsAgain()
     {
