@@ -358,7 +358,7 @@ public class PZCombatManager : MonoBehaviour {
 				if (!NextPlayer()) {
 					break;
 				}
-				PZCombatScheduler.instance.Init(activePlayer.monster.speed, activeEnemy.monster.speed, true);
+				PZCombatScheduler.instance.Init(activePlayer.monster.speed, activeEnemy.monster.speed, attackerFirst);
 			}
 		}
 		yield return StartCoroutine(EndBattle());

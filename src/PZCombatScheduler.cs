@@ -28,13 +28,15 @@ public class PZCombatScheduler : MonoBehaviour {
 		playerNext = 1f / playerSpeed;
 		enemyNext = 1f / enemySpeed;
 		playerFirstOnTie = playerFirst;
-		if (!playerFirst && playerNext <= enemyNext) {
+		if (!playerFirst && PlayerIsNext(playerNext, enemyNext)) {
 			playerNext = enemyNext + 1f / playerSpeed;
 		}
 	}
 
+	const float TIE = 0.0001f;
+
 	bool PlayerIsNext(float player, float enemy) {
-		return player < enemy || (player == enemy && playerFirstOnTie);
+		return player < enemy - TIE || (Mathf.Abs(player - enemy) <= TIE && playerFirstOnTie);
 	}
 
 	/// <summary>Takes the next turn off the schedule: true for the player's.</summary>

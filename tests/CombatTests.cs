@@ -172,6 +172,99 @@ public class CombatTests : GameTest
         Assert.DoesNotContain(rage, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
     }
 
+    [Fact]
+    public void LinesOfFourFiveAndACrossMakeRocketsMolotovsAndGrenadesInRowsAndColumns()
+    {
+        EnterDungeon();
+        // four in the top row: a rocket, lying along the row, where the moved gem went
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((1, 7, Water), (3, 7, Water), (2, 6, Water));
+        PZGem moved = Board.board[2, 6];
+        Swap(2, 6, 2, 7);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Assert.Equal(PZGem.GemType.ROCKET, moved.gemType);
+        Assert.True(moved.horizontal);
+        Assert.Same(moved, Board.board[2, 7]);
+
+        // five in a column: a molotov, which falls with the column
+        Paint((4, 3, Water), (4, 4, Water), (4, 6, Water), (4, 7, Water), (5, 5, Water));
+        moved = Board.board[5, 5];
+        Swap(5, 5, 4, 5);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Assert.Equal(PZGem.GemType.MOLOTOV, moved.gemType);
+        Assert.Equal(4, moved.boardX);
+        Assert.True(moved.boardY < 5);
+
+        // a row and a column crossing at the moved gem: a grenade
+        Assert.True(WaitFor(() => Ready, 5000));
+        Paint((0, 7, Water), (1, 7, Water), (2, 6, Water), (2, 5, Water), (3, 7, Water));
+        moved = Board.board[3, 7];
+        Swap(3, 7, 2, 7);
+        Assert.True(WaitFor(() => Ready || Combat.currTurn == Combat.playerTurns, 3000));
+        Assert.Equal(PZGem.GemType.GRENADE, moved.gemType);
+        Assert.Equal(2, moved.boardX);
+    }
+
+    [Fact]
+    public void ClearedGemsLetTheGemsAboveFallAndNewOnesFillTheTop()
+    {
+        EnterDungeon();
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((0, 0, Water), (0, 1, Water), (1, 2, Water));
+        PZGem[] above = Enumerable.Range(3, 5).Select(y => Board.board[0, y]).ToArray();
+        Swap(1, 2, 0, 2);
+        Assert.True(WaitFor(() => Board.swapLock == 0 && Combat.currTurn == 1, 3000));
+        for (int i = 0; i < above.Length; i++) Assert.Same(above[i], Board.board[0, i]);
+        Assert.All(Board.board.Cast<PZGem>(), gem => Assert.True(gem != null && gem.gameObject.activeSelf));
+        Assert.Equal("Gem 0,7", Board.board[0, 7].name);
+    }
+
+    [Fact]
+    public void ElementsBeatEachOtherInACircleAndLightAndNightBeatEachOther()
+    {
+        MSWhiteboard.constants = server.Common.StartupConstants;
+        Assert.Equal(1.5f, PZCombatUnit.ElementMultiplier(Element.FIRE, Element.EARTH));
+        Assert.Equal(1.5f, PZCombatUnit.ElementMultiplier(Element.EARTH, Element.WATER));
+        Assert.Equal(1.5f, PZCombatUnit.ElementMultiplier(Element.WATER, Element.FIRE));
+        Assert.Equal(0.5f, PZCombatUnit.ElementMultiplier(Element.FIRE, Element.WATER));
+        Assert.Equal(1.5f, PZCombatUnit.ElementMultiplier(Element.LIGHT, Element.DARK));
+        Assert.Equal(1.5f, PZCombatUnit.ElementMultiplier(Element.DARK, Element.LIGHT));
+        Assert.Equal(1f, PZCombatUnit.ElementMultiplier(Element.ROCK, Element.FIRE));
+        Assert.Equal(1f, PZCombatUnit.ElementMultiplier(Element.NO_ELEMENT, Element.EARTH));
+    }
+
+    [Fact]
+    public void TurnsComeByTheUnitsSpeedsAndEnergizeMovesTheNextOne()
+    {
+        PZCombatScheduler turns = new GameObject("PZCombatScheduler").AddComponent<PZCombatScheduler>();
+        turns.Init(10, 8, true);
+        Assert.Equal(new[] { true, false, true, false, true, false, true, true, false }, Enumerable.Range(0, 9).Select(i => turns.PickNext()));
+        turns.Init(10, 10, false);
+        Assert.False(turns.PickNext());
+        Assert.True(turns.PickNext());
+        // an energized enemy, twice as fast, takes the very next turn
+        turns.Init(10, 10, true);
+        Assert.True(turns.PickNext());
+        turns.EnergizeResetForEnemy(2f, -1);
+        Assert.Equal(new[] { false, false, true, false }, turns.Upcoming(4));
+    }
+
+    [Fact]
+    public void WhenTheWholeTeamIsDownTheBattleIsLostAndTheServerToldSo()
+    {
+        // enemies that hit first, and hard
+        server.TaskStages[1] = server.TaskStages[1].Select(stage => stage.ToBuilder().SetAttackerAlwaysHitsFirst(false).ClearStageMonsters()
+            .AddRangeStageMonsters(stage.StageMonstersList.Select(m => m.ToBuilder().SetDmgMultiplier(50).Build())).Build()).ToList();
+        StartGame();
+        Tap("Dungeons/Grub Cave");
+        Assert.True(WaitFor(() => Ended, 5000));
+        Assert.Equal("YOU LOST", Combat.winLosePopup.titleLabel.text);
+        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any()));
+        Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Single().UserWon);
+        Assert.All(server.Player.UsersMonstersList.Where(m => m.TeamSlotNum > 0), m => Assert.Equal(0, m.CurrentHealth));
+        Assert.Equal(5000, server.Player.Sender.Cash);
+    }
+
     static (PZGem, PZGem) FindMove()
     {
         PZGem[,] board = PZPuzzleManager.instance.board;
