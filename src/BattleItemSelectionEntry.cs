@@ -48,12 +48,12 @@ public class BattleItemSelectionEntry : MonoBehaviour, MSPoolable
             gameObject.name = battleItemProto.BattleItemId.ToString();
             
             useButton.GetComponent<UISprite>().spriteName = "greyitemsbutton";
-            useButton.GetComponentInChildren<UILabel>().color = Color.grey;
+            useButton.GetComponentInChildren<UILabel>(true).color = Color.grey;
           }
         else
         {
             useButton.GetComponent<UISprite>().spriteName = "greenitemsbutton";
-            useButton.GetComponentInChildren<UILabel>().color = new Color(6/255f, 93/255f, 24/255f, 1f);
+            useButton.GetComponentInChildren<UILabel>(true).color = new Color(6/255f, 93/255f, 24/255f, 1f);
         }
 
         // The use and gem buttons are shown only in combat. Use appears when quantity is above

@@ -1123,7 +1123,6 @@ public class MSBattleItemsManager : MonoBehaviour {
 		// An owned item lowers the quantity and syncs the discard; with none left the in-battle
 		// gem price is charged.
 		if (userBattleItem.Quantity >0 ) {
-			discardedBattleItems.Add ( userBattleItem.BattleItemId);
 			UpdateBattleItemQuantity (userBattleItem, -1);
 			if (PZCombatManager.instance.playerTurns == PZCombatManager.instance.currTurn) {
 				PZPuzzleManager.instance.ForceCheckTurnEnd ();			

@@ -24,9 +24,6 @@ public class CombatTests : GameTest
         StartupResponseProto r = server.Common.ToBuilder().MergeFrom(server.Player.Clone().Build()).Build();
         MSWhiteboard.Init(r);
         UMQLoader.StartUp(r);
-        MSActionManager.Popup.OnPopup = p => { };
-        MSActionManager.Popup.CloseAllPopups = () => { };
-        MSActionManager.Popup.CloseTopPopupLayer = () => { };
     }
 
     void Tap(string path)
@@ -263,6 +260,24 @@ public class CombatTests : GameTest
         Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Single().UserWon);
         Assert.All(server.Player.UsersMonstersList.Where(m => m.TeamSlotNum > 0), m => Assert.Equal(0, m.CurrentHealth));
         Assert.Equal(5000, server.Player.Sender.Cash);
+    }
+
+    [Fact]
+    public void AHealthPotionUsedInTheFightHealsTheMonsterForAMove()
+    {
+        EnterDungeon();
+        Combat.activePlayer.monster.currHP = 30;
+        Tap("Battle/ItemsButton");
+        GameObject popup = EngineHost.FindByPath("Battle/BattleSelectPopUp");
+        Assert.True(popup.activeSelf);
+        BattleItemSelectionEntry potion = popup.GetComponentsInChildren<BattleItemSelectionEntry>().Single(e => e.name == "10001");
+        Assert.True(UICamera.Tap(potion.transform.Find("useButton").gameObject));
+        Assert.Equal(80, Combat.activePlayer.health);
+        Assert.Equal("80/100", Combat.activePlayer.healthLabel.text);
+        Assert.Equal(1, Combat.currTurn);
+        Assert.False(popup.activeSelf);
+        Assert.True(WaitFor(() => server.Requests.OfType<DiscardBattleItemRequestProto>().Any()));
+        Assert.Equal(1, server.Player.BattleItemList.Single(i => i.BattleItemId == 1).Quantity);
     }
 
     static (PZGem, PZGem) FindMove()
