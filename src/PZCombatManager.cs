@@ -187,7 +187,8 @@ public class PZCombatManager : MonoBehaviour {
 		}
 	}
 
-	/// <summary>After each turn of a dungeon the battle's state goes to the server, for a later resume.</summary>
+	/// <summary>After each turn of a dungeon the battle's state goes to the server (after the team's health),
+	/// for a later resume.</summary>
 	void SaveBattleState() {
 		if (pvpMode || string.IsNullOrEmpty(userTaskUuid) || activeEnemy.monster == null) {
 			return;
@@ -342,6 +343,7 @@ public class PZCombatManager : MonoBehaviour {
 			} else {
 				yield return StartCoroutine(EnemyTurn());
 			}
+			SaveTeamHealth(false);
 			SaveBattleState();
 			if (!activeEnemy.alive) {
 				defeatedEnemies.Add(activeEnemy.monster);
@@ -354,7 +356,6 @@ public class PZCombatManager : MonoBehaviour {
 				yield return StartCoroutine(NextEnemy());
 			}
 			if (!activePlayer.alive) {
-				SaveTeamHealth(false);
 				if (!NextPlayer()) {
 					break;
 				}

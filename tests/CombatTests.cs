@@ -277,7 +277,34 @@ public class CombatTests : GameTest
         Assert.Equal(1, Combat.currTurn);
         Assert.False(popup.activeSelf);
         Assert.True(WaitFor(() => server.Requests.OfType<DiscardBattleItemRequestProto>().Any()));
-        Assert.Equal(1, server.Player.BattleItemList.Single(i => i.BattleItemId == 1).Quantity);
+        EngineHost.RunFrames(10);
+        Assert.Equal(new[] { 1 }, server.Requests.OfType<DiscardBattleItemRequestProto>().SelectMany(r => r.DiscardedBattleItemIdsList));
+    }
+
+    [Fact]
+    public void ABattleLeftUnfinishedIsOfferedAtTheNextStartAndResumedWhereItWas()
+    {
+        EnterDungeon();
+        for (int move = 0; move < PZCombatManager.MOVES_PER_TURN; move++) WaterMove();
+        Assert.True(WaitFor(() => Ready && Combat.activeEnemy.health == 35, 5000));
+        int health = Combat.activePlayer.health;
+        Tap("Battle/RetreatButton");
+        Assert.False(EngineHost.FindByPath("Battle").activeSelf);
+
+        // the next start: the server still has the task, at its stage, with the battle's state
+        EngineHost.Reset();
+        Scenes.Register();
+        StartGame();
+        Assert.Equal(1, EngineHost.FindByPath("Dungeons/ResumeBattle/SavedBattleBadge").GetComponent<MSBadge>().notifications);
+        Tap("Dungeons/ResumeBattle");
+        Tap("MSPopupManager/GenericPopup/buttons/Yes");
+        Assert.True(WaitFor(() => Combat.CanMove(), 3000));
+        Assert.Equal("Grub", Combat.activeEnemy.nameLabel.text);
+        Assert.Equal(35, Combat.activeEnemy.health);
+        Assert.Equal(health, Combat.activePlayer.health);
+        PlayUntil(() => Ended);
+        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any(r => r.UserWon)));
+        Assert.False(server.Player.HasCurTask);
     }
 
     static (PZGem, PZGem) FindMove()
