@@ -307,6 +307,33 @@ public class CombatTests : GameTest
         Assert.False(server.Player.HasCurTask);
     }
 
+    [Fact]
+    public void ARevengeFromTheBattleHistoryFightsTheAttackersTeamAndTakesTheLoot()
+    {
+        server.Player.Sender = server.Player.Sender.ToBuilder().SetLevel(5).Build();
+        StartGame();
+        PvpHistoryProto attack = PvpHistoryProto.CreateBuilder().SetAttacker(FullUserProto.CreateBuilder().SetUserUuid("rival-1").SetName("Rival 1"))
+            .SetDefender(MSWhiteboard.localUser).Build();
+        ExtensionMethods.PvpHistoryProtoExtensions.RevengeClicked(attack);
+        Assert.True(WaitFor(() => Combat.CanMove(), 3000));
+        Assert.Equal(BATTLE_MODE.REVENGE, Combat.CurrentBattleMode);
+        Assert.True(Combat.pvpMode);
+        Assert.Equal("Blaze", Combat.activeEnemy.nameLabel.text);
+        Assert.Equal("ENEMY 1/2", Combat.enemyCountLabel.text);
+        Assert.True(EngineHost.FindByPath("Battle/QuitButton").activeSelf);
+        BeginPvpBattleRequestProto begin = server.Requests.OfType<BeginPvpBattleRequestProto>().Single();
+        Assert.True(begin.ExactingRevenge);
+        Assert.Equal("rival-1", begin.Enemy.Defender.UserUuid);
+
+        PlayUntil(() => Ended);
+        Assert.True(WaitFor(() => server.Requests.OfType<EndPvpBattleRequestProto>().Any()));
+        EndPvpBattleRequestProto end = server.Requests.OfType<EndPvpBattleRequestProto>().Single();
+        Assert.True(end.UserWon);
+        Assert.Equal("rival-1", end.DefenderUuid);
+        Assert.Equal(200, end.CashStolenFromStorage);
+        Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Any());
+    }
+
     static (PZGem, PZGem) FindMove()
     {
         PZGem[,] board = PZPuzzleManager.instance.board;
