@@ -660,7 +660,7 @@ public class PZSkillManagerNew : MonoBehaviour {
             {
                 if (playerController.isActive || playerController.isBoardModifySkill)
                 {
-                    finalDamage = playerController.ModifyDamage(damage, isPlayer);
+                    finalDamage = playerController.ModifyDamage(finalDamage, isPlayer);
                 }
             }
         }

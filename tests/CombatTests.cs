@@ -334,6 +334,29 @@ public class CombatTests : GameTest
         Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Any());
     }
 
+    [Fact]
+    public void BothSidesSkillsChangeTheSameHitOneAfterTheOther()
+    {
+        // Sparky's Thick Skin (used from the skill button once three light gems charge it) against the boss's Roid Rage
+        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
+        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(2).Build());
+        PZCombatUnit player = DungeonAgainstTheBoss();
+        Assert.Equal("Thick Skin 0/3", Combat.playerSkillLabel.text);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((0, 7, 3), (1, 7, 3), (2, 6, 3));
+        Swap(2, 6, 2, 7);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Assert.Equal("Thick Skin READY", Combat.playerSkillLabel.text);
+        Tap("Battle/SkillButton");
+        Assert.True(WaitFor(() => Ready && PZSkillManagerNew.Instance.playerController.isActive, 3000));
+        Assert.Equal("Thick Skin ACTIVE", Combat.playerSkillLabel.text);
+        WaterMove();
+        WaterMove();
+        Assert.True(WaitFor(() => player.health < 100, 5000));
+        // 48 doubled by the rage, then half of it blocked
+        Assert.Equal(100 - 48, player.health);
+    }
+
     static (PZGem, PZGem) FindMove()
     {
         PZGem[,] board = PZPuzzleManager.instance.board;
