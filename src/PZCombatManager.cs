@@ -157,16 +157,71 @@ public class PZCombatManager : MonoBehaviour {
 			enemyIndex = save.enemyInStage;
 			enemies[enemyIndex].currHP = save.enemy.currHP;
 		}
+		PZSkillManagerNew.Instance.savedState = save != null ? save.Skills() : null;
 		resumed = true;
 		StartCoroutine(RunBattle());
 	}
 
-	/// <summary>The battle's own part of a task's saved state (the server keeps the stage and the team's
-	/// health): which enemy of the stage fights, with its health. Kept as gzip-compressed JSON.</summary>
+	/// <summary>
+	/// The battle's own part of a task's saved state (the server keeps the stage and the team's health):
+	/// which enemy of the stage fights, with its health, and, when the game went to the background, the
+	/// skill manager's saved skills (its controllers as JSON, linked by their saved ids). Kept as
+	/// gzip-compressed JSON.
+	/// </summary>
 	[System.Serializable]
 	class SavedBattle {
 		public int enemyInStage;
 		public PZToonSave enemy;
+		public List<string> skills = new List<string>();
+		public List<SkillType> skillTypes = new List<SkillType>();
+		public List<string> buffUids = new List<string>(), nerfUids = new List<string>();
+		public List<int> buffs = new List<int>(), nerfs = new List<int>(), skillsOnEnemy = new List<int>();
+		public int playerSkill, enemySkill;
+		public string remainingTurns;
+		public List<PZConfusedPlayer> confused = new List<PZConfusedPlayer>();
+		public List<PZPoisonedPlayer> poisoned = new List<PZPoisonedPlayer>();
+		public List<PZStunnedPlayer> stunned = new List<PZStunnedPlayer>();
+
+		public void KeepSkills(PZCombatSkillSave save) {
+			skills = save.GetControllers();
+			skillTypes = save.GetControllerTypes();
+			buffUids = save.buffsAppliedToPlayer.Keys.ToList();
+			buffs = save.buffsAppliedToPlayer.Values.ToList();
+			nerfUids = save.nerfsAppliedToPlayer.Keys.ToList();
+			nerfs = save.nerfsAppliedToPlayer.Values.ToList();
+			skillsOnEnemy = save.skillsAppliedToEnemy;
+			playerSkill = save.CurrentPlayerControllerInstanceID;
+			enemySkill = save.CurrentEnemyControllerInstanceID;
+			remainingTurns = save.SerializedRemainingTurns;
+			confused = save.confusedPlayers;
+			poisoned = save.poisonedPlayers;
+			stunned = save.stunnedPlayers;
+		}
+
+		/// <summary>The skills kept, as the skill manager saved them (null when none were).</summary>
+		public PZCombatSkillSave Skills() {
+			if (skills.Count == 0) {
+				return null;
+			}
+			PZCombatSkillSave save = new PZCombatSkillSave();
+			for (int i = 0; i < skills.Count; i++) {
+				save.AddToList(skills[i], skillTypes[i]);
+			}
+			for (int i = 0; i < buffUids.Count; i++) {
+				save.buffsAppliedToPlayer[buffUids[i]] = buffs[i];
+			}
+			for (int i = 0; i < nerfUids.Count; i++) {
+				save.nerfsAppliedToPlayer[nerfUids[i]] = nerfs[i];
+			}
+			save.skillsAppliedToEnemy = skillsOnEnemy;
+			save.CurrentPlayerControllerInstanceID = playerSkill;
+			save.CurrentEnemyControllerInstanceID = enemySkill;
+			save.SerializedRemainingTurns = remainingTurns;
+			save.UpdateConfusedPlayers(confused);
+			save.UpdatePoisonedPlayers(poisoned);
+			save.UpdateStunnedPlayers(stunned);
+			return save;
+		}
 
 		public ByteString ToByteString() {
 			MemoryStream bytes = new MemoryStream();
@@ -189,11 +244,15 @@ public class PZCombatManager : MonoBehaviour {
 
 	/// <summary>After each turn of a dungeon the battle's state goes to the server (after the team's health),
 	/// for a later resume.</summary>
-	void SaveBattleState() {
+	void SaveBattleState(bool withSkills = false) {
 		if (pvpMode || string.IsNullOrEmpty(userTaskUuid) || activeEnemy.monster == null) {
 			return;
 		}
 		SavedBattle save = new SavedBattle { enemyInStage = enemyIndex - enemyStages.IndexOf(enemyStages[enemyIndex]), enemy = new PZToonSave(activeEnemy.monster) };
+		if (withSkills) {
+			PZSkillManagerNew.Instance.SaveSkillsState();
+			save.KeepSkills(PZSkillManagerNew.Instance.savedState);
+		}
 		UpdateClientTaskStateRequestProto request = UpdateClientTaskStateRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
 			.SetTaskState(save.ToByteString()).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_UPDATE_CLIENT_TASK_STATE_EVENT, null);
@@ -726,12 +785,12 @@ public class PZCombatManager : MonoBehaviour {
 		messageLabel.text = text;
 	}
 
-	/// <summary>Going to the background in a battle: the skills' state and the team's health are kept.</summary>
+	/// <summary>Going to the background in a battle: the team's health and the battle's state, with the
+	/// skills' state, go to the server.</summary>
 	public void onApplicationPause(bool paused) {
 		if (paused && battleRunning) {
-			PZSkillManagerNew.Instance.SaveSkillsState();
 			SaveTeamHealth(false);
-			SaveBattleState();
+			SaveBattleState(true);
 		}
 	}
 

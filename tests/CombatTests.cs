@@ -292,13 +292,7 @@ public class CombatTests : GameTest
         Assert.False(EngineHost.FindByPath("Battle").activeSelf);
 
         // the next start: the server still has the task, at its stage, with the battle's state
-        EngineHost.Reset();
-        Scenes.Register();
-        StartGame();
-        Assert.Equal(1, EngineHost.FindByPath("Dungeons/ResumeBattle/SavedBattleBadge").GetComponent<MSBadge>().notifications);
-        Tap("Dungeons/ResumeBattle");
-        Tap("MSPopupManager/GenericPopup/buttons/Yes");
-        Assert.True(WaitFor(() => Combat.CanMove(), 3000));
+        RestartAndResume();
         Assert.Equal("Grub", Combat.activeEnemy.nameLabel.text);
         Assert.Equal(35, Combat.activeEnemy.health);
         Assert.Equal(health, Combat.activePlayer.health);
@@ -355,6 +349,39 @@ public class CombatTests : GameTest
         Assert.True(WaitFor(() => player.health < 100, 5000));
         // 48 doubled by the rage, then half of it blocked
         Assert.Equal(100 - 48, player.health);
+    }
+
+    [Fact]
+    public void SkillsSavedWhenTheGameGoesToTheBackgroundAreRestoredWhenTheBattleResumes()
+    {
+        PZCombatUnit player = DungeonAgainstTheBoss();
+        for (int move = 0; move < PZCombatManager.MOVES_PER_TURN; move++) WaterMove();
+        Assert.True(WaitFor(() => Ready && player.health < 100, 5000));
+        Assert.Equal(2, PZSkillManagerNew.Instance.enemyController.EffectDuration);
+        EngineHost.Pause(true);
+        Assert.True(WaitFor(() => server.Player.CurTask.HasClientState && server.Player.CurTask.ClientState.Length > 200));
+
+        RestartAndResume();
+        PZSkillController rage = PZSkillManagerNew.Instance.enemyController;
+        Assert.IsType<PZSkillRoidRage>(rage);
+        Assert.True(rage.isActive);
+        Assert.Equal(2, rage.EffectDuration);
+        Assert.Same(Combat.activeEnemy, rage.ownerUnit);
+        Assert.Equal("Roid Rage", rage.skillData.Name);
+        Assert.True(Combat.activeEnemy.roiding);
+        Assert.Contains(rage, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
+    }
+
+    /// <summary>The game started again, and the battle left unfinished resumed from the town.</summary>
+    void RestartAndResume()
+    {
+        EngineHost.Reset();
+        Scenes.Register();
+        StartGame();
+        Assert.Equal(1, EngineHost.FindByPath("Dungeons/ResumeBattle/SavedBattleBadge").GetComponent<MSBadge>().notifications);
+        Tap("Dungeons/ResumeBattle");
+        Tap("MSPopupManager/GenericPopup/buttons/Yes");
+        Assert.True(WaitFor(() => Combat.CanMove(), 3000));
     }
 
     static (PZGem, PZGem) FindMove()
