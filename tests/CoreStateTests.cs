@@ -32,7 +32,7 @@ public class CoreStateTests : GameTest
 
         Assert.Equal("Health Potion", data.Get<BattleItemProto>(1).Name);
         Assert.Equal(StructType.TOWN_HALL, data.Get<MSFullBuildingProto>(2).townHall.StructInfo.StructType);
-        Assert.Equal(2, data.GetAll<ResearchProto>().Count);
+        Assert.Equal(server.Common.StaticDataStuffProto.ResearchCount, data.GetAll<ResearchProto>().Count);
         Assert.Null(data.Get<MonsterProto>(999));
 
         StaticDataProto purged = StaticDataProto.CreateBuilder()
