@@ -29,6 +29,7 @@ public static partial class Scenes
         // core: HUD, data, pools, popups, tutorial, camera
         MSUIManager hud = Singleton<MSUIManager>();
         Singleton<MSDataManager>();
+        RunningTimers(hud.transform);
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
         Singleton<MSTutorialManager>();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using com.lorvolin.proto;
 using UnityEngine;
 using Welnoren.Analytics;
@@ -22,6 +23,32 @@ public class CoreStateTests : GameTest
         string uploaded = File.ReadAllText(Path.Combine(Application.persistentDataPath, "analytics-events.jsonl"));
         Assert.Contains("\"eventName\":\"sessionEnd\"", uploaded);
         Assert.Contains("\"cashBalance\":0", uploaded);
+    }
+
+    [Fact]
+    public void ATimersTimeLeftShowsInItsRunningTimerRowAndAFreeOneOffersFree()
+    {
+        UnityEngine.SceneManagement.SceneManager.LoadScene("TownScene");
+        Assert.True(WaitFor(() => MSAllRunningTimersList.Instance != null));
+        MSWhiteboard.Init(server.Common);   // speed-ups are free in the last 5 minutes
+        MSAllRunningTimersList list = MSAllRunningTimersList.Instance;
+        MSRunningTimerCell prefab = (MSRunningTimerCell)typeof(MSAllRunningTimersList)
+            .GetField("RunningTimerCellPrefab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+        MSRunningTimerCell row = (MSRunningTimerCell)prefab.Make(Vector3.zero);
+
+        row.SetTimerInfo(new MSTimer(GameActionType.UPGRADE_STRUCT, "us-1", 1, MSUtil.timeNowMillis - 360000, 600000), "Town Hall", list);
+        row.UpdateTimers();
+
+        Assert.Equal("4m", Child<UILabel>(row, "TimeRemainingLabel").text);
+        Assert.Equal(0.6f, Child<UIProgressBar>(row, "progressBar").value, 2);
+        Assert.True(Child<UILabel>(row, "FreeLabel").gameObject.activeSelf);
+        Assert.False(Child<UISprite>(row, "SpeedUpIconSprite").gameObject.activeSelf);
+        Assert.Equal("timerspurplebig", Child<UISprite>(row, "progressBar").spriteName);
+    }
+
+    static T Child<T>(Component owner, string name) where T : Component
+    {
+        return owner.transform.Find(name).GetComponent<T>();
     }
 
     [Fact]
