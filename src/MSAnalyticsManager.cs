@@ -444,8 +444,8 @@ public class MSAnalyticsManager : MonoBehaviour
 		string reqId = System.Guid.NewGuid().ToString();
 		
 		Dictionary<string, object> args = new Dictionary<string, object>();
-		args.Add("usdCost", (int)usdCost * 100);
-		args.Add("currencyCost", (int)currencyCost * 100);
+		args.Add("usdCost", Mathf.RoundToInt(usdCost * 100));
+		args.Add("currencyCost", Mathf.RoundToInt(currencyCost));
 		args.Add("currency", currencyCode);
 		args.Add("iapSKU", productId);
 		args.Add("iapName", iapName);
@@ -483,7 +483,7 @@ public class MSAnalyticsManager : MonoBehaviour
 				transactionId,
 				reqId,
 				new List<TransactionItem>() {
-					TransactionItem.GetTransactionCurrency (currencyCode, currencyCode, (int)usdCost * 100, true)
+					TransactionItem.GetTransactionCurrency (currencyCode, currencyCode, Mathf.RoundToInt(usdCost * 100), true)
 				},
 				itemsReceived,
 				new Dictionary<string, object>() {

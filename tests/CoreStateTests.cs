@@ -18,11 +18,16 @@ public class CoreStateTests : GameTest
         Assert.True(WaitFor(() => MSAnalyticsManager.instance != null && AnalyticsManager.IsInitialized));
 
         EngineHost.Pause(true);   // the analytics manager publishes the end of the session
+        // A purchase of the store's product that the server verified: its price goes in cents.
+        MSIAPManager.RequestProductData(new List<string> { "gems.small" });
+        MSActionManager.IAP.OnIAPVerificationSuccess(InAppPurchaseResponseProto.CreateBuilder()
+            .SetPackageName("gems.small").SetPackagePrice(4.99).SetDiamondsGained(100).Build());
         MSAnalyticsManager.Upload();
 
         string uploaded = File.ReadAllText(Path.Combine(Application.persistentDataPath, "analytics-events.jsonl"));
         Assert.Contains("\"eventName\":\"sessionEnd\"", uploaded);
         Assert.Contains("\"cashBalance\":0", uploaded);
+        Assert.Contains("\"usdCost\":499", uploaded);
     }
 
     [Fact]
