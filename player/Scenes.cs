@@ -9,6 +9,8 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
+        // The prefabs that scripts load by path, each with its script.
+        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -40,18 +42,18 @@ public static partial class Scenes
         Singleton<MSTownCamera>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSBuildingManager>();
+        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
+        TownScreens(Singleton<MSBuildingManager>());
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
         Singleton<MSHospitalManager>();
-        Singleton<MSGridManager>();
         // features: research, battle items, PvP board, mini events, leaderboard
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform);
+        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();
@@ -65,11 +67,44 @@ public static partial class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
+        Shop();
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
         Singleton<PZPuzzleManager>();
         Singleton<PZSkillManagerNew>();
+    }
+
+    /// <summary>
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
+    /// shop's building list and the event schedule, hidden until opened.
+    /// </summary>
+    static void TownScreens(MSBuildingManager town)
+    {
+        GameObject ground = new GameObject("CityGround");
+        ground.SetActive(false);
+        ground.AddComponent<MSCityBackground>();
+        ground.GetComponentInChildren<SpriteRenderer>(true).sprite = Resources.Load<Sprite>("cityground");
+        ground.AddComponent<MSGround>();
+        ground.SetActive(true);
+
+        Object.Destroy(town.upgradeScreen.gameObject);
+        town.upgradeScreen = Singleton<TaskInfoScreen>();
+        TaskInfoScreen upgrade = town.upgradeScreen;
+        TaskStateTab tab = upgrade.bottomTab;
+        tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
+        upgrade.improvementsPrefab.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.improvementsPrefab, "OnDetailsClicked"));
+        upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
+        tab.getHelpButton.AddComponent<MSGetHelpButton>();
+        tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSBuildingMenu menu = Singleton<MSBuildingMenu>();
+        menu.cardPrefab.gameObject.SetActive(false);
+        menu.gameObject.SetActive(false);
+        MSEventScheduleScreen schedule = Singleton<MSEventScheduleScreen>();
+        schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
+        schedule.gameObject.SetActive(false);
     }
 
     /// <summary>
@@ -106,7 +141,8 @@ public static partial class Scenes
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -123,6 +159,22 @@ public static partial class Scenes
             Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
+    }
+
+    /// <summary>
+    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
+    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop()
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
