@@ -7,9 +7,9 @@ public static partial class Scenes
     static void RunningTimers(Transform hud)
     {
         MSAllRunningTimersList list = Add<MSAllRunningTimersList>(hud, "RunningTimers");
-        MSRunningTimerCell row = Prefab<MSRunningTimerCell>(list, "RunningTimerCellPrefab");
+        MSRunningTimerCell row = PrefabFrom<MSRunningTimerCell>(list, "RunningTimerCellPrefab", "Prefabs/RunningTimerCell");
         row.gameObject.AddComponent<UIWidget>().height = 50;
-        GameObject bar = Field<GameObject>(row, "progressBar");
+        GameObject bar = (GameObject)Get(row, "progressBar");
         bar.AddComponent<UIProgressBar>();
         bar.AddComponent<UISprite>();
     }

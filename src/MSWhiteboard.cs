@@ -36,7 +36,20 @@ public static class MSWhiteboard {
 	public static Dictionary<string, InAppPurchasePackageProto> GemPackList = new Dictionary<string, InAppPurchasePackageProto>();
 	public static List<string> InAppProductList = new List<string>();
 
-	public static int NumberOfBuilders;
+	/// <summary>The builders the user has: one, and those that the builder items owned bring.</summary>
+	public static int NumberOfBuilders {
+		get {
+			int builders = 1;
+			if (MSItemManager.instance != null) {
+				foreach (UserItem item in MSItemManager.instance.userItems) {
+					if (item.isValid && item.itemType == ItemType.BUILDER) {
+						builders += item.staticItem.Amount;
+					}
+				}
+			}
+			return builders;
+		}
+	}
 
 	static long lastUserUpdate;
 
