@@ -77,6 +77,38 @@ public class CoreStateTests : GameTest
     }
 
     [Fact]
+    public void AResourceChangeTaggedWithItsRequestIsUndoneWhenTheRequestIsRefusedAndKeptWhenConfirmed()
+    {
+        UWSNetworkManager network = new GameObject("UWSNetworkManager").AddComponent<UWSNetworkManager>();
+        new GameObject("MSResourceManager").AddComponent<MSResourceManager>().Init(1, 0, 1000, 500, 50, 0);
+        MSResourceManager.maxes[ResourceType.CASH] = 5000;
+        List<int> cashShown = new List<int>();
+        MSActionManager.UI.OnChangeResource[ResourceType.CASH] += cashShown.Add;
+        try
+        {
+            ResourceStateUpdate spend = new ResourceStateUpdate(), earn = new ResourceStateUpdate();
+            spend.updateWithTag(ResourceType.CASH, "refused-request", -300);
+            earn.updateWithTag(ResourceType.CASH, "confirmed-request", 200);
+            network.AddToUnrespondedUpdate(spend);
+            network.AddToUnrespondedUpdate(earn);
+            Assert.Equal(900, MSResourceManager.resources[ResourceType.CASH]);
+
+            network.RemoveAllUpdatesForTag("confirmed-request");
+            network.RemoveAndUndoAllUpdatesForTag("refused-request");
+            network.RemoveAndUndoAllUpdatesForTag("confirmed-request");   // already confirmed: nothing left to undo
+            Assert.Equal(1200, MSResourceManager.resources[ResourceType.CASH]);
+
+            new ResourceStateUpdateQueueObject(2000, 100, 5, 60).Update();   // balances as the server states them
+            Assert.Equal(100, MSResourceManager.resources[ResourceType.OIL]);
+            Assert.Equal(new[] { 700, 900, 1200, 2000 }, cashShown);
+        }
+        finally
+        {
+            MSActionManager.UI.OnChangeResource[ResourceType.CASH] -= cashShown.Add;
+        }
+    }
+
+    [Fact]
     public void ABuildingRequirementCountsBuiltStructuresOfTheLineAndOneUnderUpgradeAtTheLevelBelow()
     {
         MSDataManager data = new GameObject("MSDataManager").AddComponent<MSDataManager>();
