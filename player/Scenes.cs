@@ -68,10 +68,133 @@ public static partial class Scenes
         Singleton<MSHelpShiftHelper>();
         Shop();
         // combat
-        Singleton<PZCombatManager>();
+        PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
-        Singleton<PZPuzzleManager>();
-        Singleton<PZSkillManagerNew>();
+        PZPuzzleManager puzzle = Singleton<PZPuzzleManager>();
+        PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
+        BattleScreen(combat, puzzle, skills);
+    }
+
+    /// <summary>
+    /// The battle screen, hidden until a battle starts: the two units, the board (gems "Board/Gem x,y" to
+    /// tap, one then a neighbour, as a finger swipes), the turn display, the skill, item and swap buttons,
+    /// the skill banners and the win/lose popup; and the board's gem and tile prefabs.
+    /// </summary>
+    static void BattleScreen(PZCombatManager combat, PZPuzzleManager puzzle, PZSkillManagerNew skills)
+    {
+        GameObject battle = new GameObject("Battle");
+        battle.SetActive(false);
+        PZSkillVisualManager visuals = battle.AddComponent<PZSkillVisualManager>();
+        Replace(combat, "battleScreen", battle);
+        Replace(combat, "activePlayer", Unit(battle, "Player"));
+        Replace(combat, "activeEnemy", Unit(battle, "Enemy"));
+        Replace(visuals, "playerUnit", combat.activePlayer);
+        Replace(visuals, "enemyUnit", combat.activeEnemy);
+        UILabel enemyCount = Add<UILabel>(battle, "EnemyCount");
+        enemyCount.gameObject.AddComponent<PZMobsterCounter>();
+        Replace(combat, "enemyCountLabel", enemyCount);
+        Replace(combat, "messageLabel", Add<UILabel>(battle, "Message"));
+        PZTurnDisplay turns = Add<PZTurnDisplay>(battle, "TurnDisplay");
+        turns.playerIcons = IconSlots(turns, "PlayerIcon");
+        turns.enemyIcons = IconSlots(turns, "EnemyIcon");
+        PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle, "TurnsLeft");
+        Replace(counter, "ParentAlphaTween", counter.gameObject.AddComponent<TweenAlpha>());
+        Replace(counter, "isActivePlayer", true);
+        PZScrollingBackground background = Add<PZScrollingBackground>(battle, "Background");
+        foreach (bool top in new[] { true, false })
+            foreach (bool left in new[] { true, false })
+            {
+                PZBackground part = Add<SpriteRenderer>(background, "Part").gameObject.AddComponent<PZBackground>();
+                Replace(part, "top", top);
+                Replace(part, "left", left);
+            }
+
+        UIPanel board = Add<UIPanel>(battle, "Board");
+        board.gameObject.AddComponent<PZClearGems>();
+        board.gameObject.AddComponent<PZScalePuzzleBoard>();
+        Replace(puzzle, "boardPanel", board);
+        Replace(puzzle, "dropIcon", Add<UISprite>(battle, "DropIcon").gameObject);
+        puzzle.dropIcon.GetComponent<UISprite>().spriteName = "dropicon";
+        puzzle.dropIcon.SetActive(false);
+        PZGem gem = Add<PZGem>(puzzle, "Gem");
+        gem.gameObject.SetActive(false);
+        Replace(gem, "sprite", gem.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "gemPrefab", gem);
+        PZGemBackground tile = Add<PZGemBackground>(puzzle, "Tile");
+        tile.gameObject.SetActive(false);
+        Replace(tile, "sprite", tile.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "backgroundPrefab", tile);
+
+        UISprite skillButton = Add<UISprite>(battle, "SkillButton");
+        skillButton.spriteName = "skillbutton";
+        Wire(skillButton, combat, "OnPlayerSkillButton");
+        Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
+        Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
+        Replace(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
+        PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
+        items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
+        Wire(items, items, "OnClickBattleItem");
+        ItemSelectionPopup itemPopup = Field<ItemSelectionPopup>(items, "BattleSelectPopUp");
+        itemPopup.transform.SetParent(battle.transform, false);
+        Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
+        BattleItemSelectionEntry entry = ItemPopup(itemPopup);
+        foreach (string button in new[] { "useButton", "buyWithGemsButton" })
+        {
+            Field<GameObject>(entry, button).AddComponent<UISprite>();
+            Add<UILabel>(Field<GameObject>(entry, button), "Label").text = button == "useButton" ? "USE" : "BUY";
+        }
+        Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+        Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
+        swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
+        Replace(combat, "swapButton", swap);
+        Add<UISprite>(battle, "RetreatButton").gameObject.AddComponent<PZCityModeButton>().GetComponent<UISprite>().spriteName = "retreatbutton";
+        PZQuitPvPButton quit = Add<PZQuitPvPButton>(battle, "QuitButton");
+        quit.gameObject.AddComponent<UISprite>().spriteName = "quitbutton";
+        Replace(combat, "quitButton", quit);
+        SkillBanner(skills.playerSkillAnimator, battle, "PlayerSkillBanner");
+        SkillBanner(skills.enemySkillAnimator, battle, "EnemySkillBanner");
+
+        PZWinLosePopup winLose = Add<PZWinLosePopup>(battle, "WinLosePopup");
+        winLose.titleLabel.name = "Title";
+        winLose.rewardsLabel.name = "Rewards";
+        UILabel done = Add<UILabel>(winLose, "DoneButton");
+        done.text = "Done";
+        Wire(done, winLose, "OnDoneButton");
+        winLose.gameObject.SetActive(false);
+        Replace(combat, "winLosePopup", winLose);
+    }
+
+    static PZCombatUnit Unit(GameObject battle, string name)
+    {
+        PZCombatUnit unit = Add<PZCombatUnit>(battle, name);
+        unit.nameLabel.name = "Name";
+        unit.healthLabel.name = "Health";
+        unit.damageLabel.name = "Damage";
+        unit.skillAnim.gameObject.AddComponent<SpriteRenderer>();
+        return unit;
+    }
+
+    /// <summary>The turn display's skill icon slots of one side.</summary>
+    static PZSkillEffectIndicator[] IconSlots(PZTurnDisplay turns, string name)
+    {
+        var slots = new PZSkillEffectIndicator[3];
+        for (int i = 0; i < slots.Length; i++) slots[i] = Add<PZSkillEffectIndicator>(turns, name + (i + 1));
+        return slots;
+    }
+
+    /// <summary>A skill banner on the battle screen, with the tweens that play it in and out.</summary>
+    static void SkillBanner(PZSkillAnimator banner, GameObject battle, string name)
+    {
+        banner.name = name;
+        banner.transform.SetParent(battle.transform, false);
+        banner.inAlphaTween = Tween<TweenAlpha>(banner.gameObject);
+        banner.outAlphaTween = banner.inAlphaTween;
+        banner.outPosition = Tween<TweenPosition>(banner.gameObject);
+        banner.BGInTween = Tween<TweenScale>(Add<UISprite>(banner, "Background").gameObject);
+        banner.CharacterInTween = Tween<TweenPosition>(Field<UI2DSprite>(banner, "character").gameObject);
+        banner.TextInScaleTween = Tween<TweenScale>(Field<UILabel>(banner, "skillLabel").gameObject);
+        banner.gameObject.SetActive(false);
     }
 
     /// <summary>
@@ -121,7 +244,7 @@ public static partial class Scenes
         Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
         Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
         new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
-        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
+        Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
         popup.monsterSelectPopup.gameObject.SetActive(false);
 
         MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
@@ -133,10 +256,10 @@ public static partial class Scenes
         popup.gameObject.SetActive(false);
 
         MSClanHelpCell helpCell = chat.squadPopupHelpCellPrefab;
-        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
+        UIButton helpButton = (UIButton)Field<object>(helpCell, "helpButton");
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
-        SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
+        SceneButton.Wire((GameObject)Field<object>(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
@@ -150,12 +273,12 @@ public static partial class Scenes
             avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
             avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
         }
-        Set(chat.privateChatNotification, "avatarList", avatars);
+        Replace(chat.privateChatNotification, "avatarList", avatars);
 
         MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
         if (profile != null)
         {
-            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
+            Replace(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
     }
@@ -175,57 +298,5 @@ public static partial class Scenes
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
     }
-
-    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
-    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
-    {
-        var button = new GameObject(name).AddComponent<UIButton>();
-        button.transform.SetParent(parent.transform, false);
-        button.onClick.Add(new EventDelegate(handler));
-    }
-
-    /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T PrefabFrom<T>(Component script, string field, string path) where T : Component
-    {
-        Object.Destroy(((Component)Get(script, field)).gameObject);
-        T prefab = Resources.Load<T>(path);
-        Set(script, field, prefab);
-        return prefab;
-    }
-
-    /// <summary>A script's serialized field, as the scene file holds it.</summary>
-    static object Get(Component script, string field)
-    {
-        return script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
-    }
-
-    static void Set(Component script, string field, object value)
-    {
-        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(script, value);
-    }
-
-    /// <summary>A root object named after the script, carrying it.</summary>
-    static T Singleton<T>() where T : Component
-    {
-        return new GameObject(typeof(T).Name).AddComponent<T>();
-    }
 }
 
-/// <summary>
-/// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
-/// click. Unlike a callback, it survives Instantiate: a copy calls its own copy of the script.
-/// </summary>
-public class SceneButton : MonoBehaviour
-{
-    public MonoBehaviour target;
-    public string method;
-
-    void OnClick() { target.SendMessage(method); }
-
-    public static void Wire(GameObject button, MonoBehaviour target, string method)
-    {
-        SceneButton wiring = button.AddComponent<SceneButton>();
-        wiring.target = target;
-        wiring.method = method;
-    }
-}
