@@ -9,7 +9,7 @@ public static partial class Scenes
         MSAllRunningTimersList list = Add<MSAllRunningTimersList>(hud, "RunningTimers");
         MSRunningTimerCell row = PrefabFrom<MSRunningTimerCell>(list, "RunningTimerCellPrefab", "Prefabs/RunningTimerCell");
         row.gameObject.AddComponent<UIWidget>().height = 50;
-        GameObject bar = (GameObject)Get(row, "progressBar");
+        GameObject bar = Field<GameObject>(row, "progressBar");
         bar.AddComponent<UIProgressBar>();
         bar.AddComponent<UISprite>();
     }
