@@ -18,8 +18,8 @@ public static partial class Scenes
         // core state: the analytics manager instantiates its attribution tracker from a prefab
         // carrying the tracker's component
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
-        Singleton<MSTermsViewPopup>();
-        Singleton<MSPopupManager>();
+        Built<MSTermsViewPopup>(TermsPopup);
+        Built<MSPopupManager>(PopupScreens);
         Singleton<UMQLoader>();
     }
 
@@ -27,16 +27,17 @@ public static partial class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        MSUIManager hud = Singleton<MSUIManager>();
+        MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
-        Singleton<MSTutorialManager>();
+        Built<MSTutorialManager>(Tutorial);
         Singleton<MSHudNotificationManager>();
-        Singleton<MSSceneManager>();
+        Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         Singleton<MSTownCamera>();
+        Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSBuildingManager>();

@@ -14,8 +14,10 @@ public class MSTutorialArrow : MonoBehaviour {
 	Transform target;
 	Vector3 offset;
 
+	/// <summary>The arrow waits hidden until a tutorial points it.</summary>
 	void Awake() {
 		instance = this;
+		gameObject.SetActive(false);
 	}
 
 	public void Init(Transform target, float distance, MSValues.Direction direction, float scale = 1f, bool worldSpace = false) {

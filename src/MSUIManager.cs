@@ -34,6 +34,7 @@ public class MSUIManager : MonoBehaviour
     void CityLoaded()
     {
         cityLoaded = true;
+        ShowAppLaunchPopups();
     }
 
     void OnStartupcallback(StartupResponseProto response)

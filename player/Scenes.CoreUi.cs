@@ -1,0 +1,84 @@
+// The core UI's part of the scenes (the terms popup, the popup stack, the HUD's popups and back key, the
+// tutorials' arrow and dialogues, the city and puzzle parts of the town): what the scene files held,
+// set by hand. The message popups that MSPopupManager.CreatePopup opens are copies of its prefab
+// (Prefabs/GenericPopup), which needs nothing here.
+using UnityEngine;
+
+public static partial class Scenes
+{
+    /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers.</summary>
+    static void TermsPopup(MSTermsViewPopup terms)
+    {
+        GameObject main = Field<GameObject>(terms, "MainPopup");
+        main.SetActive(false);
+        Add<UILabel>(main, "Title").text = "Terms of Service";
+        Add<UILabel>(main, "Message").text = "Please read our Terms of Service and Privacy Policy. Tap Accept to agree to them and play.";
+        UILabel privacy = Add<UILabel>(main, "PrivacyButton");
+        privacy.text = "Privacy Policy";
+        Tap(privacy, terms, "OnPrivacyPolicyClicked");
+        UILabel eula = Add<UILabel>(main, "EULAButton");
+        eula.text = "EULA";
+        Tap(eula, terms, "OnEULAClicked");
+        UISprite accept = Add<UISprite>(main, "AcceptButton");
+        accept.spriteName = "greenbutton";
+        Add<UILabel>(accept, "Label").text = "Accept";
+        Tap(accept, terms, "OnAcceptClicked");
+    }
+
+    /// <summary>The screens that the popup manager opens start closed.</summary>
+    static void PopupScreens(MSPopupManager manager)
+    {
+        manager.popups.goonScreen.gameObject.SetActive(false);
+        manager.popups.profilePopup.gameObject.SetActive(false);
+        manager.popups.leaderboardPopup.gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// The HUD's popups and the back key's handler: the sale pack alert (closed, a popup itself, its
+    /// close button closing the top layer), and the handler's popups closed.
+    /// </summary>
+    static void Hud(MSUIManager hud)
+    {
+        MSSoloSalePackAlertPopup sale = Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup");
+        sale.gameObject.SetActive(false);
+        Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());
+        MSClosePopupButton close = Add<MSClosePopupButton>(sale, "CloseButton");
+        Member(close, "all").SetValue(close, false);
+        Member(sale, "closeButtons").SetValue(sale, new[] { close });
+
+        MSBackButtonHandler back = Add<MSBackButtonHandler>(hud, "BackButtonHandler");
+        foreach (string popup in new[] { "retreatPopup", "winLosePopup", "quitPvPButton", "secretGiftPopup" })
+        {
+            object value = Field<object>(back, popup);
+            (value as GameObject ?? ((Component)value).gameObject).SetActive(false);
+        }
+    }
+
+    /// <summary>The tutorials: their dialogues and popups closed, the camera's zoom on a building; their arrow.</summary>
+    static void Tutorial(MSTutorialManager tutorial)
+    {
+        foreach (Transform part in tutorial.transform) part.gameObject.SetActive(false);
+        tutorial.TutorialValues.cameraSize = 11f;
+        Singleton<MSTutorialArrow>();
+    }
+
+    /// <summary>The town starts in the city: the puzzle's part is off.</summary>
+    static void CityAndPuzzle(MSSceneManager scenes)
+    {
+        scenes.puzzleParent.SetActive(false);
+    }
+
+    /// <summary>
+    /// A root object named after the script, carrying it, put together while it is inactive (so that
+    /// what starts closed never wakes) and then turned on.
+    /// </summary>
+    static T Built<T>(System.Action<T> build) where T : Component
+    {
+        var go = new GameObject(typeof(T).Name);
+        go.SetActive(false);
+        T script = go.AddComponent<T>();
+        build(script);
+        go.SetActive(true);
+        return script;
+    }
+}

@@ -1,0 +1,112 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>The core UI in the game's scenes: the terms gate, the back key, the scene switch and the HUD.</summary>
+public class CoreUiSceneTests : GameTest
+{
+    /// <summary>SplashScene on a new device: UMQLoader waits at the terms popup and connects to nothing.</summary>
+    static void StartSplash()
+    {
+        SceneManager.LoadScene("SplashScene");
+        EngineHost.RunFrames(3);
+    }
+
+    /// <summary>The town beside the splash scene that waits at the terms, as UMQLoader loads it.</summary>
+    static void StartTown()
+    {
+        StartSplash();
+        SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);
+        EngineHost.RunFrames(2);
+    }
+
+    static GameObject Find(string path) { return EngineHost.FindByPath(path); }
+
+    [Fact]
+    public void ANewDeviceWaitsAtTheTermsUntilAcceptIsTapped()
+    {
+        StartSplash();
+        Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
+        Assert.False(Find("MSTermsViewPopup/LoadingParent").activeSelf);
+        Assert.True(UMQLoader.instance.is_Loading);
+        Assert.Empty(server.Requests);
+
+        Assert.True(UICamera.Tap(Find("MSTermsViewPopup/MainPopup/AcceptButton")));
+        Assert.False(MSTermsViewPopup.Instance.isTermsOpen);
+        Assert.False(Find("MSTermsViewPopup/MainPopup").activeSelf);
+        Assert.True(Find("MSTermsViewPopup/LoadingParent").activeSelf);
+        Assert.Equal(MSTutorialSave.TUT_PHASE.TERMS_ACCEPTED, MSTutorialSave.GetCurrentTutorialPhase());
+    }
+
+    [Fact]
+    public void TermsOnceAcceptedAreNotShownAgain()
+    {
+        MSTutorialSave.UpdateSavedPhase(MSTutorialSave.TUT_PHASE.TERMS_ACCEPTED);
+        var terms = new GameObject("Terms").AddComponent<MSTermsViewPopup>();
+        GameObject main = terms.transform.Find("MainPopup").gameObject;
+        main.SetActive(false);
+
+        terms.ShowTermsPopup();
+        Assert.False(terms.isTermsOpen);
+        Assert.False(main.activeSelf);
+    }
+
+    [Fact]
+    public void TheBackKeyAsksToQuitInTheCityAndNoIClosesTheQuestion()
+    {
+        StartTown();
+        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.HOME;
+        MSActionManager.Controls.OnBackButton();
+        Assert.Equal(1, MSPopupManager.instance.topLayer);
+        Assert.Equal("Quit Game?", Find("MSPopupManager/GenericPopup/title").GetComponent<UILabel>().text);
+
+        Assert.True(UICamera.Tap(Find("MSPopupManager/GenericPopup/buttons/No")));
+        Assert.Equal(0, MSPopupManager.instance.topLayer);
+    }
+
+    [Fact]
+    public void TheBackKeyClosesOnlyTheTopPopupAndNothingInATutorial()
+    {
+        StartTown();
+        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.HOME;
+        MSPopup lower = BackClosedPopup("Lower"), upper = BackClosedPopup("Upper");
+        lower.Popup();
+        upper.Popup();
+
+        MSActionManager.Controls.OnBackButton();
+        Assert.False(upper.gameObject.activeSelf);
+        Assert.True(lower.gameObject.activeSelf);
+
+        MSTutorialManager.instance.inTutorial = true;
+        MSActionManager.Controls.OnBackButton();
+        Assert.True(lower.gameObject.activeSelf);
+        Assert.Equal(1, MSPopupManager.instance.topLayer);
+    }
+
+    static MSPopup BackClosedPopup(string name)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        go.AddComponent<MSCloseOnBackButton>();
+        return go.AddComponent<MSPopup>();
+    }
+
+    [Fact]
+    public void TheTownSwitchesToThePuzzleAndALostConnectionOffersToReconnect()
+    {
+        StartTown();
+        MSActionManager.Scene.OnPuzzle();
+        Assert.False(Find("MSSceneManager/cityParent").activeSelf);
+        Assert.True(Find("MSSceneManager/puzzleParent").activeSelf);
+
+        UMQLoader loader = UMQLoader.instance;
+        MSSceneManager.instance.ReconnectPopup();
+        MSSceneManager.instance.ReconnectPopup();
+        Assert.Equal(1, MSPopupManager.instance.topLayer);
+        Assert.True(UICamera.Tap(Find("MSPopupManager/GenericPopup/buttons/Reconnect")));
+        EngineHost.RunFrames(3);
+        Assert.NotSame(loader, UMQLoader.instance);
+        Assert.Null(Find("MSSceneManager"));
+        Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
+    }
+}
