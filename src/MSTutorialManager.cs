@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi. While a
 /// tutorial waits, a tap on currUi (or a click of the dialogue, which the tutorial hands to OnClick) sets
-/// clicked.
+/// clicked. The back key in a tutorial asks whether to quit the game.
 /// </summary>
 public class MSTutorialManager : MonoBehaviour {
 
@@ -39,6 +39,20 @@ public class MSTutorialManager : MonoBehaviour {
 
 	void Awake() {
 		instance = this;
+	}
+
+	void OnEnable() {
+		MSActionManager.Controls.OnBackButton += OnBackButton;
+	}
+
+	void OnDisable() {
+		MSActionManager.Controls.OnBackButton -= OnBackButton;
+	}
+
+	void OnBackButton() {
+		if (inTutorial) {
+			MSUIManager.instance.ShowCloseGamePopupInTutorial();
+		}
 	}
 
 	/// <summary>The opening tutorial of a new user begins: in tutorial, with the HUD's parts off.</summary>

@@ -65,7 +65,7 @@ public class CoreUiSceneTests : GameTest
     }
 
     [Fact]
-    public void TheBackKeyClosesOnlyTheTopPopupAndNothingInATutorial()
+    public void TheBackKeyClosesOnlyTheTopPopupAndInATutorialAsksToQuit()
     {
         StartTown();
         MSWhiteboard.currSceneType = MSWhiteboard.SceneType.HOME;
@@ -77,10 +77,20 @@ public class CoreUiSceneTests : GameTest
         Assert.False(upper.gameObject.activeSelf);
         Assert.True(lower.gameObject.activeSelf);
 
-        MSTutorialManager.instance.inTutorial = true;
+        MSTutorialManager tutorial = MSTutorialManager.instance;
+        GameObject pointedAt = new GameObject("UpgradeButton");
+        tutorial.inTutorial = true;
+        tutorial.currUi = pointedAt;
         MSActionManager.Controls.OnBackButton();
         Assert.True(lower.gameObject.activeSelf);
+        Assert.Equal(2, MSPopupManager.instance.topLayer);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Null(tutorial.currUi);
+
+        Assert.True(UICamera.Tap(Find("MSPopupManager/GenericPopup/buttons/No")));
         Assert.Equal(1, MSPopupManager.instance.topLayer);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Same(pointedAt, tutorial.currUi);
     }
 
     static MSPopup BackClosedPopup(string name)
