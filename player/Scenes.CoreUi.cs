@@ -9,20 +9,20 @@ public static partial class Scenes
     /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers.</summary>
     static void TermsPopup(MSTermsViewPopup terms)
     {
-        GameObject main = Field<GameObject>(terms, "MainPopup");
-        main.SetActive(false);
+        Transform main = ((GameObject)Get(terms, "MainPopup")).transform;
+        main.gameObject.SetActive(false);
         Add<UILabel>(main, "Title").text = "Terms of Service";
         Add<UILabel>(main, "Message").text = "Please read our Terms of Service and Privacy Policy. Tap Accept to agree to them and play.";
         UILabel privacy = Add<UILabel>(main, "PrivacyButton");
         privacy.text = "Privacy Policy";
-        Tap(privacy, terms, "OnPrivacyPolicyClicked");
+        Wire(privacy, terms, "OnPrivacyPolicyClicked");
         UILabel eula = Add<UILabel>(main, "EULAButton");
         eula.text = "EULA";
-        Tap(eula, terms, "OnEULAClicked");
+        Wire(eula, terms, "OnEULAClicked");
         UISprite accept = Add<UISprite>(main, "AcceptButton");
         accept.spriteName = "greenbutton";
-        Add<UILabel>(accept, "Label").text = "Accept";
-        Tap(accept, terms, "OnAcceptClicked");
+        Add<UILabel>(accept.transform, "Label").text = "Accept";
+        Wire(accept, terms, "OnAcceptClicked");
     }
 
     /// <summary>The screens that the popup manager opens start closed.</summary>
@@ -39,17 +39,17 @@ public static partial class Scenes
     /// </summary>
     static void Hud(MSUIManager hud)
     {
-        MSSoloSalePackAlertPopup sale = Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup");
+        var sale = (MSSoloSalePackAlertPopup)Get(hud, "soloSalesPackPopup");
         sale.gameObject.SetActive(false);
         Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());
-        MSClosePopupButton close = Add<MSClosePopupButton>(sale, "CloseButton");
-        Member(close, "all").SetValue(close, false);
-        Member(sale, "closeButtons").SetValue(sale, new[] { close });
+        MSClosePopupButton close = Add<MSClosePopupButton>(sale.transform, "CloseButton");
+        Set(close, "all", false);
+        Set(sale, "closeButtons", new[] { close });
 
-        MSBackButtonHandler back = Add<MSBackButtonHandler>(hud, "BackButtonHandler");
+        MSBackButtonHandler back = Add<MSBackButtonHandler>(hud.transform, "BackButtonHandler");
         foreach (string popup in new[] { "retreatPopup", "winLosePopup", "quitPvPButton", "secretGiftPopup" })
         {
-            object value = Field<object>(back, popup);
+            object value = Get(back, popup);
             (value as GameObject ?? ((Component)value).gameObject).SetActive(false);
         }
     }
@@ -60,6 +60,14 @@ public static partial class Scenes
         foreach (Transform part in tutorial.transform) part.gameObject.SetActive(false);
         tutorial.TutorialValues.cameraSize = 11f;
         Singleton<MSTutorialArrow>();
+    }
+
+    /// <summary>The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs.</summary>
+    static void ShopTrigger(MSShopManager shop)
+    {
+        MSTriggerShopPopupButton trigger = MSUIManager.instance.transform.Find("ShopButton").gameObject.AddComponent<MSTriggerShopPopupButton>();
+        trigger.popup = shop.gameObject.AddComponent<MSPopup>();
+        shop.gameObject.SetActive(false);
     }
 
     /// <summary>The town starts in the city: the puzzle's part is off.</summary>

@@ -68,6 +68,7 @@ public static partial class Scenes
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
         Shop();
+        ShopTrigger(MSShopManager.Instance);
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -92,6 +93,8 @@ public static partial class Scenes
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
+        Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
         SceneButton.Wire(upgrade.improvementsPrefab.detailsButton, upgrade.improvementsPrefab, "OnDetailsClicked");
