@@ -20,8 +20,8 @@ public static partial class Scenes
         // core state: the analytics manager instantiates its attribution tracker from a prefab
         // carrying the tracker's component
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
-        Singleton<MSTermsViewPopup>();
-        Singleton<MSPopupManager>();
+        Built<MSTermsViewPopup>(TermsPopup);
+        Built<MSPopupManager>(PopupScreens);
         Singleton<UMQLoader>();
     }
 
@@ -29,17 +29,18 @@ public static partial class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        MSUIManager hud = Singleton<MSUIManager>();
+        MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
         RunningTimers(hud.transform);
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
-        Singleton<MSTutorialManager>();
+        Built<MSTutorialManager>(Tutorial);
         Singleton<MSHudNotificationManager>();
-        Singleton<MSSceneManager>();
+        Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         Singleton<MSTownCamera>();
+        Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
@@ -68,6 +69,7 @@ public static partial class Scenes
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
         Shop();
+        ShopTrigger(MSShopManager.Instance);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -215,6 +217,8 @@ public static partial class Scenes
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
+        Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
         SceneButton.Wire(upgrade.improvementsPrefab.detailsButton, upgrade.improvementsPrefab, "OnDetailsClicked");
