@@ -73,8 +73,9 @@ public static partial class Scenes
 
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
-    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
-    /// shop's building list and the event schedule, hidden until opened.
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
+    /// sharing its level details screen), the shop's building list and the event schedule, hidden
+    /// until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town)
     {
@@ -85,12 +86,17 @@ public static partial class Scenes
         ground.AddComponent<MSGround>();
         ground.SetActive(true);
 
+        Singleton<MSLocalizationManager>();
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
         TaskStateTab tab = upgrade.bottomTab;
         tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
-        upgrade.improvementsPrefab.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.improvementsPrefab, "OnDetailsClicked"));
+        ImprovementsField row = upgrade.improvementsPrefab;
+        row.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(row, "OnDetailsClicked"));
+        Object.Destroy(row.buildingDetailScreen.gameObject);
+        row.buildingDetailScreen = upgrade.propertyDetailScreen;
+        upgrade.propertyDetailScreen.InitInstance();
         upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();

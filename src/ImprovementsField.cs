@@ -48,7 +48,7 @@ public class ImprovementsField : MonoBehaviour, MSPoolable {
 
 	public void Init(string name, string improvementString, float current, float improvement, MSFullBuildingProto building) {
 
-		screenType = TaskInfoScreenType.UPGRADE;
+		screenType = TaskInfoScreenType.BUILDING;
 
 		associatedBuilding = building;
 
@@ -64,8 +64,7 @@ public class ImprovementsField : MonoBehaviour, MSPoolable {
 
 	public void OnDetailsClicked(GameObject go) {
 
-		// Only BUILDING and RESEARCH open a detail screen. Both Init overloads set RESEARCH or
-		// UPGRADE, so BUILDING must be assigned from outside.
+		// BUILDING and RESEARCH open their detail screens, as the two Init overloads set them.
 		if(screenType == TaskInfoScreenType.BUILDING) {
 
 			// thisProperty, CompletedLevel and MaxLevel are set by the caller through their

@@ -128,7 +128,7 @@ public class UWSNetworkManager : MonoBehaviour
 
                 connection.OnClose += WS_OnClose;
 
-                connection.ConnectAsync();
+                connection.Connect();
 
                 // Deleting the saved key here keeps a forced new user from reusing an earlier
                 // stored login.
