@@ -9,6 +9,8 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
+        // The prefabs that scripts load by path, each with its script.
+        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -50,7 +52,7 @@ public static partial class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform);
+        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();
@@ -64,6 +66,7 @@ public static partial class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
+        Shop();
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -91,13 +94,13 @@ public static partial class Scenes
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
         TaskStateTab tab = upgrade.bottomTab;
-        tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
+        SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
         ImprovementsField row = upgrade.improvementsPrefab;
-        row.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(row, "OnDetailsClicked"));
+        SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
         Object.Destroy(row.buildingDetailScreen.gameObject);
         row.buildingDetailScreen = upgrade.propertyDetailScreen;
         upgrade.propertyDetailScreen.InitInstance();
-        upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
+        SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
 
@@ -143,7 +146,8 @@ public static partial class Scenes
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -160,6 +164,22 @@ public static partial class Scenes
             Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
+    }
+
+    /// <summary>
+    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
+    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop()
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
