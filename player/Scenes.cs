@@ -77,8 +77,9 @@ public static partial class Scenes
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
     /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
-    /// sharing its level details screen), the shop's building list and the event schedule, hidden
-    /// until opened.
+    /// sharing its level details screen), the selected building's
+    /// task bar with its upgrade button, the arrow that points at buildings, the shop's building list
+    /// and the event schedule, hidden until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town)
     {
@@ -103,6 +104,14 @@ public static partial class Scenes
         SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSTaskBar bar = Singleton<MSTaskBar>();
+        MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
+        upgradeButton.transform.SetParent(bar.transform, false);
+        upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
+        bar.taskButtons.Add(upgradeButton);
+        bar.CloseTaskBar();
+        Singleton<MSTutorialArrow>();
 
         MSBuildingMenu menu = Singleton<MSBuildingMenu>();
         menu.cardPrefab.gameObject.SetActive(false);
@@ -219,14 +228,15 @@ public static partial class Scenes
 
 /// <summary>
 /// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
-/// click. Unlike a callback, it survives Instantiate: a copy calls its own copy of the script.
+/// click (a method that takes a GameObject gets the button's). Unlike a callback, it survives
+/// Instantiate: a copy calls its own copy of the script.
 /// </summary>
 public class SceneButton : MonoBehaviour
 {
     public MonoBehaviour target;
     public string method;
 
-    void OnClick() { target.SendMessage(method); }
+    void OnClick() { target.SendMessage(method, gameObject); }
 
     public static void Wire(GameObject button, MonoBehaviour target, string method)
     {

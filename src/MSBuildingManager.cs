@@ -227,9 +227,15 @@ public class MSBuildingManager : MonoBehaviour {
 		return building;
 	}
 
+	/// <summary>Selects the building and shows the task bar's buttons for it.</summary>
 	public void SelectBuilding(MSBuilding building) {
 		FullDeselect();
 		selected = building;
+		if (MSTaskBar.instance != null) {
+			foreach (MSTaskButton button in MSTaskBar.instance.taskButtons) {
+				button.gameObject.SetActive(true);
+			}
+		}
 	}
 
 	/// <summary>No building stays selected, and the task bar closes.</summary>
