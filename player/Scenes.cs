@@ -52,7 +52,7 @@ public static partial class Scenes
         Singleton<MSMiniEventManager>();
         FeatureScreens(hud.transform, hud.transform);
         // monsters and items
-        Singleton<MSItemManager>();
+        MonsterScreens(hud.transform, Singleton<MSItemManager>());
         Singleton<MSMonsterManager>();
         Singleton<MSRequestManager>();
         Singleton<MSEnhancementManager>();

@@ -14,7 +14,7 @@ public class MSItemManager : MonoBehaviour {
 	public List<UserItem> userItems = new List<UserItem>();
 
 	/// <summary>The speed-up items used on tasks still running (or not yet cleaned up).</summary>
-	public List<UserItemUsageProto> itemsInUse = new List<UserItemUsageProto>();
+	public List<UserItemUsage> itemsInUse = new List<UserItemUsage>();
 
 	public bool hasBuilderPack {
 		get { return userItems.Exists(i => i.isValid && i.itemType == ItemType.BUILDER); }
@@ -27,7 +27,7 @@ public class MSItemManager : MonoBehaviour {
 	public void Init(StartupResponseProto response) {
 		userItems.Clear();
 		AddOrUpdateUserItems(new List<UserItemProto>(response.UserItemsList));
-		itemsInUse = new List<UserItemUsageProto>(response.ItemsInUseList);
+		itemsInUse = new List<UserItemUsageProto>(response.ItemsInUseList).ConvertAll(UserItemUsage.userItemUsageWithProto);
 	}
 
 	/// <summary>
@@ -66,7 +66,7 @@ public class MSItemManager : MonoBehaviour {
 		item.quantity--;
 		UserItemUsageProto usage = UserItemUsageProto.CreateBuilder().SetUsageUuid(Guid.NewGuid().ToString()).SetUserUuid(MSWhiteboard.localMup.UserUuid)
 			.SetItemId(item.itemId).SetTimeOfEntry(MSUtil.timeNowMillis).SetUserDataUuid(userDataUuid).SetActionType(actionType).Build();
-		itemsInUse.Add(usage);
+		itemsInUse.Add(UserItemUsage.userItemUsageWithProto(usage));
 		TradeItemForSpeedUpsRequestProto request = TradeItemForSpeedUpsRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
 			.AddItemsUsed(usage).AddNuUserItems(item.toProto()).SetGemsSpent(0).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_TRADE_ITEM_FOR_SPEED_UPS_EVENT, DealWithSpeedUpResponse);
@@ -150,17 +150,17 @@ public class MSItemManager : MonoBehaviour {
 	/// items, evolutions...) and asks the server to forget them too.
 	/// </summary>
 	public void CleanUpRougueSpeedUps() {
-		List<UserItemUsageProto> rogue = itemsInUse.FindAll(u => !IsTaskRunning(u));
+		List<UserItemUsage> rogue = itemsInUse.FindAll(u => !IsTaskRunning(u));
 		if (rogue.Count == 0) return;
 		itemsInUse.RemoveAll(rogue.Contains);
 		RemoveUserItemUsedRequestProto request = RemoveUserItemUsedRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
-			.AddRangeUserItemUsedUuid(rogue.ConvertAll(u => u.UsageUuid)).Build();
+			.AddRangeUserItemUsedUuid(rogue.ConvertAll(u => u.usageUuid)).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_REMOVE_USER_ITEM_USED_EVENT);
 	}
 
-	static bool IsTaskRunning(UserItemUsageProto usage) {
-		string uuid = usage.UserDataUuid;
-		switch (usage.ActionType) {
+	static bool IsTaskRunning(UserItemUsage usage) {
+		string uuid = usage.userDataUuid;
+		switch (usage.actionType) {
 		case GameActionType.PERFORMING_RESEARCH:
 			return MSResearchManager.Instance.researchTimer != null && MSResearchManager.Instance.researchTimer.UserDataUuid == uuid;
 		case GameActionType.CREATE_BATTLE_ITEM:
@@ -185,9 +185,10 @@ public class MSItemManager : MonoBehaviour {
 	/// <summary>The milliseconds of the speed-up items used on this task since it started.</summary>
 	public long GetSpeedupTimeForUserDataUUID(GameActionType actionType, string userDataUuid, long startTime) {
 		long millis = 0;
-		foreach (UserItemUsageProto usage in itemsInUse) {
-			if (usage.ActionType == actionType && usage.UserDataUuid == userDataUuid && usage.TimeOfEntry >= startTime) {
-				millis += MSUtil.MinToMilliseconds(MSDataManager.instance.Get<ItemProto>(usage.ItemId).Amount);
+		DateTime start = new DateTime(1970, 1, 1).AddMilliseconds(startTime);
+		foreach (UserItemUsage usage in itemsInUse) {
+			if (usage.actionType == actionType && usage.userDataUuid == userDataUuid && usage.timeOfEntry >= start) {
+				millis += MSUtil.MinToMilliseconds(usage.staticItem.Amount);
 			}
 		}
 		return millis;

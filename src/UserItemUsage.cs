@@ -20,9 +20,8 @@ public class UserItemUsage {
           userDataUuid = proto.UserDataUuid;
           userUuid = proto.UserUuid;
           usageUuid = proto.UsageUuid;
-          // TimeOfEntry is read as DateTime ticks (100 ns units from year 1), not as epoch
-          // milliseconds.
-          timeOfEntry = new DateTime(proto.TimeOfEntry);
+          // TimeOfEntry is in milliseconds since 1970.
+          timeOfEntry = new DateTime(1970, 1, 1).AddMilliseconds(proto.TimeOfEntry);
           actionType = proto.ActionType;
           itemId = proto.ItemId;
 
