@@ -40,7 +40,8 @@ public class MSItemManager : MonoBehaviour {
 		foreach (UserItem item in userItems) {
 			if (item.isValid && item.itemType == ItemType.SPEED_UP && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
 		}
-		items.Add(new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) });
+		GemsItemObject gems = new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) };
+		items.Add(gems);
 		itemSelectionPopup.Init("SPEED UP", items, item => {
 			if (item is GemsItemObject) {
 				itemSelectionPopup.Close();
@@ -48,6 +49,7 @@ public class MSItemManager : MonoBehaviour {
 				return;
 			}
 			UseSpeedUp((UserItem)item, actionType, timer, userDataUuid);
+			gems.numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree);
 			if (onItemsUsed != null) onItemsUsed();
 			if (timer.done) itemSelectionPopup.Close();
 		}, onClose);

@@ -64,4 +64,18 @@ public class MonsterRuleTests : EngineTest
             MSActionManager.Popup.DisplayRedError = null;
         }
     }
+
+    [Fact]
+    public void ATaskCountsOnlyTheSpeedUpsUsedOnItSinceItStarted()
+    {
+        MSDataManager data = new GameObject("Data").AddComponent<MSDataManager>();
+        data.LoadStaticData(StaticDataProto.CreateBuilder().AddItems(ItemProto.CreateBuilder().SetItemId(1).SetItemType(ItemType.SPEED_UP).SetAmount(15)).Build());
+        MSItemManager items = new GameObject("Items").AddComponent<MSItemManager>();
+        UserItemUsageProto Used(string task, GameActionType action, long time) =>
+            UserItemUsageProto.CreateBuilder().SetUsageUuid(task + time).SetItemId(1).SetUserDataUuid(task).SetActionType(action).SetTimeOfEntry(time).Build();
+        items.Init(StartupResponseProto.CreateBuilder().AddItemsInUse(Used("job", GameActionType.MINI_JOB, 5000)).AddItemsInUse(Used("job", GameActionType.MINI_JOB, 9000))
+            .AddItemsInUse(Used("job", GameActionType.MINI_JOB, 1000)).AddItemsInUse(Used("job", GameActionType.EVOLVE, 9000))
+            .AddItemsInUse(Used("other", GameActionType.MINI_JOB, 9000)).Build());
+        Assert.Equal(2 * 15 * 60000, items.GetSpeedupTimeForUserDataUUID(GameActionType.MINI_JOB, "job", 5000));
+    }
 }
