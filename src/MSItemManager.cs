@@ -17,7 +17,7 @@ public class MSItemManager : MonoBehaviour {
 	public List<UserItemUsage> itemsInUse = new List<UserItemUsage>();
 
 	public bool hasBuilderPack {
-		get { return userItems.Exists(i => i.isValid && i.itemType == ItemType.BUILDER); }
+		get { return userItems.Exists(i => Owned(i, ItemType.BUILDER)); }
 	}
 
 	void Awake() {
@@ -38,7 +38,7 @@ public class MSItemManager : MonoBehaviour {
 	public void Init(GameActionType actionType, MSTimer timer, string userDataUuid, Action onItemsUsed, Action onGemsUsed, Action onClose = null) {
 		List<ItemObject> items = new List<ItemObject>();
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == ItemType.SPEED_UP && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
+			if (Owned(item, ItemType.SPEED_UP) && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
 		}
 		GemsItemObject gems = new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) };
 		items.Add(gems);
@@ -58,7 +58,7 @@ public class MSItemManager : MonoBehaviour {
 	/// <summary>Opens the dialog with the items that give this resource, up to its maximum.</summary>
 	public void Init(ResourceType resourceType, int maxAmount) {
 		ItemType itemType = resourceType == ResourceType.OIL ? ItemType.ITEM_OIL : resourceType == ResourceType.CASH ? ItemType.ITEM_CASH : ItemType.ITEM_GACHA_CREDIT;
-		itemSelectionPopup.Init(MSUtil.StringForResourceType(resourceType).ToUpper(), new List<ItemObject>(userItems.FindAll(i => i.isValid && i.itemType == itemType)), item => {
+		itemSelectionPopup.Init(MSUtil.StringForResourceType(resourceType).ToUpper(), new List<ItemObject>(userItems.FindAll(i => Owned(i, itemType))), item => {
 			itemSelectionPopup.Close();
 			UseResourceItem((UserItem)item, resourceType, maxAmount);
 		}, null);
@@ -137,6 +137,11 @@ public class MSItemManager : MonoBehaviour {
 		ItemsUpdated();
 	}
 
+	/// <summary>Owned, and of that type in the game data the player has now.</summary>
+	static bool Owned(UserItem item, ItemType itemType) {
+		return item.isValid && item.staticItem != null && item.itemType == itemType;
+	}
+
 	public bool DoIOwnThisItem(int itemId) {
 		return userItems.Exists(i => i.itemId == itemId && i.isValid);
 	}
@@ -201,7 +206,7 @@ public class MSItemManager : MonoBehaviour {
 	public int GetTotalTokenResourceForItemType(ItemType itemType) {
 		int total = 0;
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == itemType) total += item.quantity * item.staticItem.Amount;
+			if (Owned(item, itemType)) total += item.quantity * item.staticItem.Amount;
 		}
 		return total;
 	}
@@ -210,7 +215,7 @@ public class MSItemManager : MonoBehaviour {
 	public int GetTotalTokenResourceForSpeedUp(GameActionType actionType) {
 		int total = 0;
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == ItemType.SPEED_UP && item.gameActionType == actionType) total += item.quantity * item.staticItem.Amount;
+			if (Owned(item, ItemType.SPEED_UP) && item.gameActionType == actionType) total += item.quantity * item.staticItem.Amount;
 		}
 		return total;
 	}

@@ -30,6 +30,7 @@ public class MSMobsterIcon : MonoBehaviour {
     // The frame sprite is chosen by the monster's element; the portrait sprite is the image prefix
     // plus "Card".
     bgSprite.spriteName = MSGoonCard.smallBackgrounds[monster.MonsterElement];
+    thumb.alpha = 1.0f;
     MSSpriteUtil.instance.SetSprite(monster.ImagePrefix, monster.ImagePrefix + "Card", thumb);
   }
   

@@ -38,6 +38,7 @@ public class MonsterRuleTests : EngineTest
     public void TheTeamRefusesAMonsterOverItsLimits()
     {
         MSMonsterManager manager = new GameObject("Monsters").AddComponent<MSMonsterManager>();
+        MSBuildingManager.currTeamCenter = TeamCenterProto.CreateBuilder().SetTeamCostLimit(90).Build();
         var errors = new List<string>();
         MSActionManager.Popup.DisplayRedError = errors.Add;
         try
@@ -49,19 +50,20 @@ public class MonsterRuleTests : EngineTest
                 if (slot > 0) manager.userTeam[slot - 1] = monster;
                 return monster;
             }
-            Member("a", 1, 40);
+            Member("a", 1, 30);
             PZMonster onTeam = Member("b", 2, 40);
             Assert.False(manager.AddToTeam(onTeam));
             Assert.False(manager.AddToTeam(Member("c", 0, 30)));
             Assert.False(manager.AddToTeam(Member("d", 0, 5, complete: false)));
             Member("e", 3, 1);
             Assert.False(manager.AddToTeam(Member("f", 0, 1)));
-            Assert.Equal(new[] { "Kind1 is already on your team.", "Your team can't have more than 100 Power.", "Kind1 is incomplete.", "Your team is full. Remove a Toon first." }, errors);
-            Assert.Equal(81, manager.currTeamPower);
+            Assert.Equal(new[] { "Kind1 is already on your team.", "Your team can't have more than 90 Power.", "Kind1 is incomplete.", "Your team is full. Remove a Toon first." }, errors);
+            Assert.Equal(71, manager.currTeamPower);
         }
         finally
         {
             MSActionManager.Popup.DisplayRedError = null;
+            MSBuildingManager.currTeamCenter = null;
         }
     }
 

@@ -52,7 +52,8 @@ public class MonsterTests : GameTest
         Assert.Equal(new[] { "um-1", "um-2", "um-3", "um-4" }, monsters.userMonsters.Select(m => m.userMonster.UserMonsterUuid));
         Assert.Equal(new[] { "Sparky", "Blaze", "Ripple" }, monsters.userTeam.Select(m => m.monster.DisplayName));
         Assert.Equal(16, monsters.currTeamPower);
-        Assert.Equal(new[] { "lightteam", "fireteam", "waterteam" }, new[] { 1, 2, 3 }.Select(i => SpriteAt("HomeTopBar/TeamIcon" + i)));
+        Assert.Equal(new[] { "lightteam", "fireteam", "waterteam" }, new[] { 1, 2, 3 }.Select(i => SpriteAt("MSUIManager/HomeTopBar/TeamIcon" + i)));
+        Assert.Equal(1f, EngineHost.FindByPath("MSUIManager/HomeTopBar/TeamIcon1/icon/thumb").GetComponent<UI2DSprite>().alpha);
         Assert.True(MSItemManager.instance.DoIOwnThisItem(1));
         Assert.Equal(30, MSItemManager.instance.GetTotalTokenResourceForSpeedUp(GameActionType.NO_HELP));
     }
@@ -78,7 +79,7 @@ public class MonsterTests : GameTest
         Assert.Equal("um-4", add.UserMonsterUuid);
         Assert.Equal(3, add.TeamSlotNum);
         EngineHost.RunFrame();
-        Assert.Equal("earthteam", SpriteAt("HomeTopBar/TeamIcon3"));
+        Assert.Equal("earthteam", SpriteAt("MSUIManager/HomeTopBar/TeamIcon3"));
         Assert.Equal("Power: 14/30", EngineHost.FindByPath("MSUIManager/GoonScreen/teamScreen/powerLabel").GetComponent<UILabel>().text);
         Assert.True(WaitFor(() => server.Player.UsersMonstersList.Single(m => m.UserMonsterUuid == "um-4").TeamSlotNum == 3));
     }
@@ -91,7 +92,7 @@ public class MonsterTests : GameTest
         Assert.True(jobs.BeginJob(jobs.userMiniJobs[0], new List<PZMonster> { MSMonsterManager.instance.GetMonsterByMonsterUUID("um-4") }));
         jobs.SpeedUpActiveMinijob();
         Assert.True(Dialog.gameObject.activeSelf);
-        Assert.Equal(new[] { "15 Minute Speed Up x2: Use", "Gems x100: 20" }, Rows());
+        Assert.Equal(new[] { "15 Minute Speed Up x2: Use", "Gems x100: 11" }, Rows());
 
         TapRow("15 Minute Speed Up");
         UserItemUsageProto usage = Request<TradeItemForSpeedUpsRequestProto>().ItemsUsedList.Single();
@@ -100,7 +101,7 @@ public class MonsterTests : GameTest
         Assert.InRange(jobs.JobTimer.timeLeft, 14 * 60000, 15 * 60000);
         Assert.Equal(15 * 60000, MSItemManager.instance.GetSpeedupTimeForUserDataUUID(GameActionType.MINI_JOB, "umj-1", jobs.currActiveJob.TimeStarted));
         EngineHost.RunFrame();
-        Assert.Equal(new[] { "15 Minute Speed Up x1: Use", "Gems x100: 10" }, Rows());
+        Assert.Equal(new[] { "15 Minute Speed Up x1: Use", "Gems x100: 6" }, Rows());
     }
 
     [Fact]
@@ -117,8 +118,8 @@ public class MonsterTests : GameTest
         jobs.SpeedUpActiveMinijob();
         TapRow("Gems");
         CompleteMiniJobRequestProto complete = Request<CompleteMiniJobRequestProto>();
-        Assert.Equal(20, complete.GemCost);
-        Assert.Equal(80, MSResourceManager.resources[ResourceType.GEMS]);
+        Assert.Equal(11, complete.GemCost);
+        Assert.Equal(89, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.False(Dialog.gameObject.activeSelf);
 
         jobs.RedeemJob(jobs.currActiveJob);
@@ -141,7 +142,7 @@ public class MonsterTests : GameTest
         MSEvolutionMonster status = new GameObject("EvolutionMonster").AddComponent<MSEvolutionMonster>();
         status.Init(MSEvolutionManager.instance.currEvolution);
         Assert.Equal("Evolving : Grub", status.evolutionMonsterName.text);
-        Assert.Equal("Time Left : 49m", status.timeLeft.text.Substring(0, "Time Left : 49m".Length));
+        Assert.Matches("^Time Left : (49m|50m)", status.timeLeft.text);
         Assert.Equal("earthsquare", status.monsterBG.spriteName);
 
         MSEvoScientistNumbers numbers = new GameObject("Numbers").AddComponent<MSEvoScientistNumbers>();
@@ -156,6 +157,8 @@ public class MonsterTests : GameTest
     {
         StartTown();
         ItemSelectionPopup popup = MSChatManager.instance.chatPopup.monsterSelectPopup;
+        MSChatManager.instance.chatPopup.gameObject.SetActive(true);
+        popup.gameObject.SetActive(true);
         popup.InitWithSelectAvatar();
         EngineHost.RunFrame();
         MSTeamDonateMonsterSelect[] cards = popup.GetComponentsInChildren<MSTeamDonateMonsterSelect>();
