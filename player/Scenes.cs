@@ -21,6 +21,8 @@ public static partial class Scenes
         // carrying the tracker's component
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
         Singleton<MSTermsViewPopup>();
+        // sign-in: the loader asks it before the start-up request
+        Singleton<MSFacebookManager>();
         Singleton<MSPopupManager>();
         Singleton<UMQLoader>();
     }
@@ -63,10 +65,9 @@ public static partial class Scenes
         // clans, chat, sign-in
         Singleton<MSClanManager>();
         Chat(Singleton<MSChatManager>());
-        Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        Shop();
+        Shop(hud);
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -132,7 +133,7 @@ public static partial class Scenes
     /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
     /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
     /// </summary>
-    static void Shop()
+    static void Shop(MSUIManager hud)
     {
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         MSShopManager shop = Singleton<MSShopManager>();
@@ -141,7 +142,7 @@ public static partial class Scenes
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
+        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>

@@ -105,7 +105,7 @@ public class UWSNetworkManager : MonoBehaviour
 
     /// <summary>
     /// Opens the socket on a worker thread. A still-running previous connect thread is aborted
-    /// first. ConnectAsync returns immediately, so connectionReady becomes true only later, in
+    /// first. The connection opens on that thread, so connectionReady becomes true only later, in
     /// WS_OnOpen.
     /// </summary>
     public void StartSocketConnection ()
@@ -128,7 +128,7 @@ public class UWSNetworkManager : MonoBehaviour
 
                 connection.OnClose += WS_OnClose;
 
-                connection.ConnectAsync();
+                connection.Connect();
 
                 // Deleting the saved key here keeps a forced new user from reusing an earlier
                 // stored login.
