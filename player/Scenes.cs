@@ -43,18 +43,18 @@ public static partial class Scenes
         Singleton<MSTownCamera>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSBuildingManager>();
+        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
+        TownScreens(Singleton<MSBuildingManager>());
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
         Singleton<MSHospitalManager>();
-        Singleton<MSGridManager>();
         // features: research, battle items, PvP board, mini events, leaderboard
         Singleton<MSResearchManager>();
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform);
+        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();
@@ -73,6 +73,38 @@ public static partial class Scenes
         Singleton<PZCombatScheduler>();
         Singleton<PZPuzzleManager>();
         Singleton<PZSkillManagerNew>();
+    }
+
+    /// <summary>
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
+    /// shop's building list and the event schedule, hidden until opened.
+    /// </summary>
+    static void TownScreens(MSBuildingManager town)
+    {
+        GameObject ground = new GameObject("CityGround");
+        ground.SetActive(false);
+        ground.AddComponent<MSCityBackground>();
+        ground.GetComponentInChildren<SpriteRenderer>(true).sprite = Resources.Load<Sprite>("cityground");
+        ground.AddComponent<MSGround>();
+        ground.SetActive(true);
+
+        Object.Destroy(town.upgradeScreen.gameObject);
+        town.upgradeScreen = Singleton<TaskInfoScreen>();
+        TaskInfoScreen upgrade = town.upgradeScreen;
+        TaskStateTab tab = upgrade.bottomTab;
+        tab.buyButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked"));
+        upgrade.improvementsPrefab.detailsButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.improvementsPrefab, "OnDetailsClicked"));
+        upgrade.requirementsPrefab.goToRequirementButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(upgrade.requirementsPrefab, "Go"));
+        tab.getHelpButton.AddComponent<MSGetHelpButton>();
+        tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSBuildingMenu menu = Singleton<MSBuildingMenu>();
+        menu.cardPrefab.gameObject.SetActive(false);
+        menu.gameObject.SetActive(false);
+        MSEventScheduleScreen schedule = Singleton<MSEventScheduleScreen>();
+        schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
+        schedule.gameObject.SetActive(false);
     }
 
     /// <summary>
