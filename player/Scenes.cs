@@ -9,8 +9,7 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
-        // The prefabs that scripts load by path, each with its script.
-        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
+        SocialPrefabs();
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -105,84 +104,6 @@ public static partial class Scenes
         MSEventScheduleScreen schedule = Singleton<MSEventScheduleScreen>();
         schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
         schedule.gameObject.SetActive(false);
-    }
-
-    /// <summary>
-    /// The chat as its screen would hold it: a chat button, the chat popup (tabs, messages, input,
-    /// inbox, bubble options, donation request, clan helps, the monster picker), the private chat
-    /// toast with its avatars, and the cells' buttons wired to their scripts; the profile popup's
-    /// message button.
-    /// </summary>
-    static void Chat(MSChatManager chat)
-    {
-        MSChatPopup popup = chat.chatPopup;
-        Button(chat.gameObject, "ChatButton", () => popup.Popup(com.lorvolin.proto.ChatScope.GLOBAL));
-        Button(popup.gameObject, "GlobalTab", popup.ShowGlobal);
-        Button(popup.gameObject, "ClanTab", popup.ShowClan);
-        Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
-        Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
-        new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
-        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
-        popup.monsterSelectPopup.gameObject.SetActive(false);
-
-        MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
-        helps.gameObject.SetActive(false);
-        helps.transform.SetParent(popup.transform, false);
-        helps.helpAllButton.gameObject.AddComponent<MSLoadLock>();
-        helps.helpAllButton.onClick.Add(new EventDelegate(helps.HelpAllClicked));
-        Button(popup.gameObject, "ClanHelpsButton", () => helps.gameObject.SetActive(true));
-        popup.gameObject.SetActive(false);
-
-        MSClanHelpCell helpCell = chat.squadPopupHelpCellPrefab;
-        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
-        helpButton.gameObject.AddComponent<MSLoadLock>();
-        SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
-        SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
-        SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
-        SceneButton.Wire(log.gameObject, log, "HandleTap");
-
-        var avatars = new MSChatAvatar[5];
-        for (int i = 0; i < avatars.Length; i++)
-        {
-            avatars[i] = new GameObject("Avatar" + i).AddComponent<MSChatAvatar>();
-            avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
-            avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
-        }
-        Set(chat.privateChatNotification, "avatarList", avatars);
-
-        MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
-        if (profile != null)
-        {
-            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
-            profile.gameObject.SetActive(false);
-        }
-    }
-
-    /// <summary>
-    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
-    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
-    /// </summary>
-    static void Shop(MSUIManager hud)
-    {
-        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
-        MSShopManager shop = Singleton<MSShopManager>();
-        Object.Destroy(rewards.shopManager.gameObject);
-        rewards.shopManager = shop;
-        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
-        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
-        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
-    }
-
-    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
-    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
-    {
-        var button = new GameObject(name).AddComponent<UIButton>();
-        button.transform.SetParent(parent.transform, false);
-        button.onClick.Add(new EventDelegate(handler));
     }
 
     /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>

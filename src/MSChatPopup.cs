@@ -63,6 +63,7 @@ public class MSChatPopup : MonoBehaviour {
 	/// <summary>Redraws the tab: a bubble per message, each marked read; the inbox in its list.</summary>
 	public void Reload() {
 		foreach (MSChatBubble bubble in bubbles) {
+			bubble.gameObject.SetActive(false);
 			Destroy(bubble.gameObject);
 		}
 		bubbles.Clear();

@@ -1,0 +1,102 @@
+// The social part of the scenes: the chat with its cells and popups, the private chat toast, the
+// profile's message button, the shop, and the prefabs that the social scripts load by path.
+using UnityEngine;
+using com.lorvolin.proto;
+
+public static partial class Scenes
+{
+    /// <summary>The prefabs that scripts load by path, each with its script: the attacked alert.</summary>
+    static void SocialPrefabs()
+    {
+        MSAttackAlertPopup alert = Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
+        PrefabFrom<MSAttackAlertCell>(alert, "attackAlertPrefab", "Prefabs/AttackAlertCell");
+    }
+
+    /// <summary>
+    /// The chat as its screen would hold it: a chat button, the chat popup (tabs, messages, input,
+    /// inbox, bubble options, donation request, clan helps, the monster picker), the cells' prefabs
+    /// with their buttons wired, the private chat toast with its avatars; the profile's message button.
+    /// </summary>
+    static void Chat(MSChatManager chat)
+    {
+        MSChatPopup popup = chat.chatPopup;
+        Button(chat.gameObject, "ChatButton", () => popup.Popup(ChatScope.GLOBAL));
+        Button(popup.gameObject, "GlobalTab", popup.ShowGlobal);
+        Button(popup.gameObject, "ClanTab", popup.ShowClan);
+        Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
+        Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
+        new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
+        Object.Destroy((GameObject)Get(popup.monsterSelectPopup, "teamDonateMonsterPrefab"));
+        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
+        popup.monsterSelectPopup.gameObject.SetActive(false);
+        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
+        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
+        SceneButton.Wire(entry.gameObject, entry, "HandleTap");
+        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
+        SceneButton.Wire(log.gameObject, log, "HandleTap");
+
+        MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
+        helps.gameObject.SetActive(false);
+        helps.transform.SetParent(popup.transform, false);
+        helps.helpAllButton.gameObject.AddComponent<MSLoadLock>();
+        helps.helpAllButton.onClick.Add(new EventDelegate(helps.HelpAllClicked));
+        Button(popup.gameObject, "ClanHelpsButton", () => helps.gameObject.SetActive(true));
+        popup.gameObject.SetActive(false);
+
+        MSClanHelpCell helpCell = PrefabFrom<MSClanHelpCell>(chat, "squadPopupHelpCellPrefab", "Prefabs/ClanHelpCell");
+        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
+        helpButton.gameObject.AddComponent<MSLoadLock>();
+        SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
+        MSChatClanHelpCell chatHelpCell = PrefabFrom<MSChatClanHelpCell>(chat, "chatClanHelpCell", "Prefabs/ChatClanHelpCell");
+        SceneButton.Wire((GameObject)Get(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
+        PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell");
+        PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
+        PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
+        PrefabFrom<MSChatGiftCell>(chat, "chatGiftCellPrefab", "Prefabs/ChatGiftCell");
+        PrefabFrom<MSChatTeamDonateCell>(chat, "chatTeamDonationPrefab", "Prefabs/ChatTeamDonateCell");
+
+        var avatars = new MSChatAvatar[5];
+        for (int i = 0; i < avatars.Length; i++)
+        {
+            avatars[i] = new GameObject("Avatar" + i).AddComponent<MSChatAvatar>();
+            avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
+            avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
+        }
+        Set(chat.privateChatNotification, "avatarList", avatars);
+
+        MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
+        if (profile != null)
+        {
+            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
+            profile.gameObject.SetActive(false);
+        }
+    }
+
+    /// <summary>
+    /// The shop as its screen would hold it: the card prefabs and grids, the popup that shows a
+    /// verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// </summary>
+    static void Shop(MSUIManager hud)
+    {
+        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
+        PrefabFrom<MSSalesItemCard>(rewards, "saleItemCard", "Prefabs/SalesItemCard");
+        MSShopManager shop = Singleton<MSShopManager>();
+        Object.Destroy(rewards.shopManager.gameObject);
+        rewards.shopManager = shop;
+        Object.Destroy(shop.gemPackContainer);
+        shop.gemPackContainer = Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject;
+        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
+        PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
+        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
+    }
+
+    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
+    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
+    {
+        var button = new GameObject(name).AddComponent<UIButton>();
+        button.transform.SetParent(parent.transform, false);
+        button.onClick.Add(new EventDelegate(handler));
+    }
+}
