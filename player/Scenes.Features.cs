@@ -40,8 +40,8 @@ public static partial class Scenes
         Replace(active, "helper", screen.activeResearchHelper);
         Replace(active, "taskInfoScreen", info);
         Wire(active, active, "GotoInfoScreen");
-        Wire((Component)Get(active, "getHelpButton"), Get(active, "getHelpButton"), "OnGetHelpClicked");
-        Wire((Component)Get(active, "speedUpButton"), Get(active, "speedUpButton"), "OnSpeedUpClicked");
+        Wire((Component)Field<object>(active, "getHelpButton"), Field<object>(active, "getHelpButton"), "OnGetHelpClicked");
+        Wire((Component)Field<object>(active, "speedUpButton"), Field<object>(active, "speedUpButton"), "OnSpeedUpClicked");
 
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
         ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
@@ -82,21 +82,28 @@ public static partial class Scenes
         Wire(queue.getHelpButton, queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Wire(queue.speedUpButton, queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
-        ItemSelectionPopup items = screen.itemSelectionPopop;
+        ItemPopup(screen.itemSelectionPopop);
+    }
+
+    /// <summary>An item selection popup (the factory's, or the battle's) with its buttons and info panel;
+    /// gives its entry prefab, which every such popup shares.</summary>
+    static BattleItemSelectionEntry ItemPopup(ItemSelectionPopup items)
+    {
         items.gameObject.SetActive(false);
         Replace(items, "selfPopup", items.gameObject.AddComponent<MSPopup>());
-        ((MSFillBar)Get(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
-        GameObject edit = (GameObject)Get(items, "editButton");
+        ((MSFillBar)Field<object>(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
+        GameObject edit = (GameObject)Field<object>(items, "editButton");
         edit.AddComponent<UILabel>();
         SceneButton.Wire(edit, items, "ToggelEditMode");
         Wire(Add<UIWidget>(items.transform, "CloseButton"), items, "CloseItemPopup");
         BattleItemSelectionEntry entry = PrefabFrom<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
-        SceneButton.Wire(((Component)Get(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
-        SceneButton.Wire(((Component)Get(entry, "button")).gameObject, entry, "OnInfoClick");
-        ItemInfoScreen info = ((GameObject)Get(items, "infoPanel")).AddComponent<ItemInfoScreen>();
+        SceneButton.Wire(((Component)Field<object>(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
+        SceneButton.Wire(((Component)Field<object>(entry, "button")).gameObject, entry, "OnInfoClick");
+        ItemInfoScreen info = ((GameObject)Field<object>(items, "infoPanel")).AddComponent<ItemInfoScreen>();
         info.popup = items;
         info.icon.gameObject.AddComponent<SizeAdjust>();
         Wire(info.backButton, info, "OnBackButtonClicked");
+        return entry;
     }
 
     static void BoardBuilderScreen(Transform parent)
@@ -115,25 +122,25 @@ public static partial class Scenes
         Wire(Add<UIWidget>(popup.transform, "CloseButton"), popup, "ClosePopup");
         foreach (string[] tab in new[] { new[] { "EventTab", "EventTabOnTap" }, new[] { "EarnPointsTab", "EarnPointTabOnTap" } })
         {
-            var miniEventTab = (MiniEventTab)Get(popup, tab[0]);
+            var miniEventTab = (MiniEventTab)Field<object>(popup, tab[0]);
             miniEventTab.associatedGameObjects.Add(Add<UIWidget>(miniEventTab.transform, "Underline").gameObject);
             Wire(miniEventTab, popup, tab[1]);
         }
-        var details = (MiniEventDetailsSection)Get(popup, "EventDetailsSection");
-        ((Component)Get(details, "EventInfoImage")).gameObject.AddComponent<SizeAdjust>();
-        var bar = (UIProgressBar)Get(details, "ProgressBar");
+        var details = (MiniEventDetailsSection)Field<object>(popup, "EventDetailsSection");
+        ((Component)Field<object>(details, "EventInfoImage")).gameObject.AddComponent<SizeAdjust>();
+        var bar = (UIProgressBar)Field<object>(details, "ProgressBar");
         bar.foregroundWidget = Add<UISprite>(bar.transform, "Foreground");
         foreach (string tier in new[] { "Tier1PrizeList", "Tier2PrizeList", "Tier3PrizeList" })
-            PrizeCell((Component)Get(details, tier));
-        MiniEventCollectRewardSection collect = ((GameObject)Get(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
+            PrizeCell((Component)Field<object>(details, tier));
+        MiniEventCollectRewardSection collect = ((GameObject)Field<object>(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
         PrizeCell(collect);
-        Wire((Component)Get(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
-        PrefabFrom<MiniEventPointsActionCell>((Component)Get(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
+        Wire((Component)Field<object>(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
+        PrefabFrom<MiniEventPointsActionCell>((Component)Field<object>(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
 
         MSMiniEventButton button = Add<MSMiniEventButton>(hud, "MiniEventButton");
         Replace(button, "MiniEventPopup", popup);
-        ((Component)Get(button, "EventTextLabel")).gameObject.AddComponent<MSUIHelper>();
-        ((Component)Get(button, "EventTimerLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Field<object>(button, "EventTextLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Field<object>(button, "EventTimerLabel")).gameObject.AddComponent<MSUIHelper>();
         Wire(button, button, "OnMiniEventButtonTap");
         MSMiniEventManager manager = Object.FindObjectOfType<MSMiniEventManager>();
         Replace(manager, "miniEventButton", button);
@@ -146,28 +153,28 @@ public static partial class Scenes
         MiniEventPrizeTierCell cell = PrefabFrom<MiniEventPrizeTierCell>(list, "TierCellPrefab", "Prefabs/MiniEventPrizeTierCell");
         if (cell.GetComponent<UIWidget>() != null) return;
         cell.gameObject.AddComponent<UIWidget>();
-        ((Component)Get(cell, "PrizeIcon")).gameObject.AddComponent<SizeAdjust>();
+        ((Component)Field<object>(cell, "PrizeIcon")).gameObject.AddComponent<SizeAdjust>();
     }
 
     static void Strength(Transform popups, Transform hud)
     {
         MSExpBar bar = Add<MSExpBar>(hud, "ExpBar");
-        var info = (GameObject)Get(bar, "InfoWidget");
+        var info = (GameObject)Field<object>(bar, "InfoWidget");
         info.SetActive(false);
         Replace(bar, "selfPopup", info.AddComponent<MSPopup>());
-        ((GameObject)Get(bar, "TapWall")).SetActive(false);
+        ((GameObject)Field<object>(bar, "TapWall")).SetActive(false);
 
         MSLeaderboardPopup leaderboard = Add<MSLeaderboardPopup>(popups, "LeaderboardPopup");
         leaderboard.gameObject.SetActive(false);
         Replace(leaderboard, "selfPopup", leaderboard.gameObject.AddComponent<MSPopup>());
-        ((GameObject)Get(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
-        ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
-        ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
+        ((GameObject)Field<object>(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
+        ((GameObject)Field<object>(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
+        ((Component)Field<object>(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
         MSLeaderboardItem row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
         SceneButton.Wire(row.gameObject, row, "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
-        bubble.scrollView = (UIScrollView)Get(leaderboard, "LeaderboardScroll");
+        bubble.scrollView = (UIScrollView)Field<object>(leaderboard, "LeaderboardScroll");
         Wire(Add<UIWidget>(bubble.transform, "MessageButton"), bubble, "Message");
         Wire(Add<UIWidget>(bubble.transform, "ProfileButton"), bubble, "Profile");
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
@@ -177,36 +184,5 @@ public static partial class Scenes
         stage.gameObject.SetActive(false);
         Replace(stage, "selfPopup", stage.gameObject.AddComponent<MSPopup>());
         Wire(Add<UIWidget>(stage.transform, "ContinueButton"), stage, "CloseScreen");
-    }
-
-    /// <summary>A screen: an object under the parent carrying T, closed until its host opens it.</summary>
-    static T Screen<T>(Transform parent, string name) where T : Component
-    {
-        T screen = Add<T>(parent, name);
-        screen.gameObject.SetActive(false);
-        return screen;
-    }
-
-    /// <summary>A new child object carrying T.</summary>
-    static T Add<T>(Transform parent, string name) where T : Component
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent, false);
-        return go.AddComponent<T>();
-    }
-
-    /// <summary>The object's taps run each script's named method in turn.</summary>
-    static void Wire(Object button, params object[] handlers)
-    {
-        GameObject go = button as GameObject ?? ((Component)button).gameObject;
-        for (int i = 0; i + 1 < handlers.Length; i += 2) SceneButton.Wire(go, (MonoBehaviour)handlers[i], (string)handlers[i + 1]);
-    }
-
-    /// <summary>Sets a serialized field as the scene did; the placeholder that it held goes.</summary>
-    static void Replace(object script, string field, Component value)
-    {
-        System.Reflection.FieldInfo f = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        if (f.GetValue(script) is Component old && old.gameObject != value.gameObject) Object.Destroy(old.gameObject);
-        f.SetValue(script, value);
     }
 }

@@ -26,8 +26,7 @@ public static partial class Scenes
         Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
         Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
         new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
-        Object.Destroy((GameObject)Get(popup.monsterSelectPopup, "teamDonateMonsterPrefab"));
-        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
+        Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
         popup.monsterSelectPopup.gameObject.SetActive(false);
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
@@ -44,11 +43,11 @@ public static partial class Scenes
         popup.gameObject.SetActive(false);
 
         MSClanHelpCell helpCell = PrefabFrom<MSClanHelpCell>(chat, "squadPopupHelpCellPrefab", "Prefabs/ClanHelpCell");
-        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
+        UIButton helpButton = Field<UIButton>(helpCell, "helpButton");
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         MSChatClanHelpCell chatHelpCell = PrefabFrom<MSChatClanHelpCell>(chat, "chatClanHelpCell", "Prefabs/ChatClanHelpCell");
-        SceneButton.Wire((GameObject)Get(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
+        SceneButton.Wire(Field<GameObject>(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
         PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell");
         PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
         PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
@@ -62,12 +61,12 @@ public static partial class Scenes
             avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
             avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
         }
-        Set(chat.privateChatNotification, "avatarList", avatars);
+        Replace(chat.privateChatNotification, "avatarList", avatars);
 
         MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
         if (profile != null)
         {
-            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
+            Replace(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
             profile.gameObject.SetActive(false);
         }
     }
@@ -81,22 +80,12 @@ public static partial class Scenes
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         PrefabFrom<MSSalesItemCard>(rewards, "saleItemCard", "Prefabs/SalesItemCard");
         MSShopManager shop = Singleton<MSShopManager>();
-        Object.Destroy(rewards.shopManager.gameObject);
-        rewards.shopManager = shop;
-        Object.Destroy(shop.gemPackContainer);
-        shop.gemPackContainer = Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject;
+        Replace(rewards, "shopManager", shop);
+        Replace(shop, "gemPackContainer", Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject);
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         Button(hud.gameObject, "ShopButton", shop.RefreshShop);
-    }
-
-    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
-    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
-    {
-        var button = new GameObject(name).AddComponent<UIButton>();
-        button.transform.SetParent(parent.transform, false);
-        button.onClick.Add(new EventDelegate(handler));
     }
 }
