@@ -63,9 +63,9 @@ public static partial class Scenes
     }
 
     /// <summary>The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs.</summary>
-    static void ShopTrigger(MSShopManager shop)
+    static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
-        MSTriggerShopPopupButton trigger = MSUIManager.instance.transform.Find("ShopButton").gameObject.AddComponent<MSTriggerShopPopupButton>();
+        MSTriggerShopPopupButton trigger = hud.transform.Find("ShopButton").gameObject.AddComponent<MSTriggerShopPopupButton>();
         trigger.popup = shop.gameObject.AddComponent<MSPopup>();
         shop.gameObject.SetActive(false);
     }

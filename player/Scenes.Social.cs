@@ -75,7 +75,7 @@ public static partial class Scenes
     /// The shop as its screen would hold it: the card prefabs and grids, the popup that shows a
     /// verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
     /// </summary>
-    static void Shop(MSUIManager hud)
+    static MSShopManager Shop(MSUIManager hud)
     {
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         PrefabFrom<MSSalesItemCard>(rewards, "saleItemCard", "Prefabs/SalesItemCard");
@@ -87,5 +87,6 @@ public static partial class Scenes
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         Button(hud.gameObject, "ShopButton", shop.RefreshShop);
+        return shop;
     }
 }

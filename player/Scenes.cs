@@ -21,10 +21,8 @@ public static partial class Scenes
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
         Built<MSTermsViewPopup>(TermsPopup);
         Built<MSPopupManager>(PopupScreens);
-        Singleton<MSTermsViewPopup>();
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
-        Singleton<MSPopupManager>();
         Singleton<UMQLoader>();
     }
 
@@ -70,9 +68,7 @@ public static partial class Scenes
         Chat(Singleton<MSChatManager>());
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        Shop();
-        ShopTrigger(MSShopManager.Instance);
-        Shop(hud);
+        ShopTrigger(hud, Shop(hud));
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -253,22 +249,3 @@ public static partial class Scenes
     }
 }
 
-/// <summary>
-/// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
-/// click (a method that takes a GameObject gets the button's). Unlike a callback, it survives
-/// Instantiate: a copy calls its own copy of the script.
-/// </summary>
-public class SceneButton : MonoBehaviour
-{
-    public MonoBehaviour target;
-    public string method;
-
-    void OnClick() { target.SendMessage(method, gameObject); }
-
-    public static void Wire(GameObject button, MonoBehaviour target, string method)
-    {
-        SceneButton wiring = button.AddComponent<SceneButton>();
-        wiring.target = target;
-        wiring.method = method;
-    }
-}

@@ -49,7 +49,7 @@ public class GameServerTests : EngineTest
             socket.OnMessage += (sender, e) => answer.TrySetResult(e.RawData);
             socket.Connect();
             socket.Send(frame);
-            Assert.True(answer.Task.Wait(30000), "no answer from the server");
+            Assert.True(answer.Task.Wait(10000), "no answer from the server");
         }
 
         byte[] data = answer.Task.Result;

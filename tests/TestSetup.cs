@@ -13,6 +13,21 @@ public abstract class EngineTest : IDisposable
     {
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
         EngineHost.Reset();
+        ForgetHandlers();
+    }
+
+    /// <summary>
+    /// The game's events (MSActionManager's hub and the like) are static, as in the engine, where they
+    /// last as long as the process: a test starts as a new process would, with no handler left over
+    /// from the objects of an earlier test.
+    /// </summary>
+    static void ForgetHandlers()
+    {
+        foreach (Type type in typeof(MSActionManager).Assembly.GetTypes())
+            foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                if (typeof(Delegate).IsAssignableFrom(field.FieldType) && !field.IsInitOnly && !field.IsLiteral && type.Namespace == null && !type.IsGenericTypeDefinition
+                    && !type.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false) && !type.Name.Contains("<"))
+                    field.SetValue(null, null);
     }
 
     public virtual void Dispose()

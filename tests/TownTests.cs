@@ -31,7 +31,6 @@ public class TownTests : GameTest
         UMQLoader.StartUp(response);
         MSResourceManager.instance.Init(response.Sender.Level, response.Sender.Experience, response.Sender.Cash,
             response.Sender.Oil, response.Sender.Gems, response.Sender.GachaCredits);
-        MSWhiteboard.NumberOfBuilders = 1;
         bool loaded = false;
         System.Action onLoaded = () => loaded = true;
         MSActionManager.Loading.OnBuildingsLoaded += onLoaded;

@@ -1,4 +1,6 @@
-// A plain stand-in for the game server, not a game server: a WebSocket server on loopback that reads
+// A plain stand-in for the game server, not a game server: a WebSocket server on loopback (the BCL's
+// HttpListener: the WebSocketSharp package's server loses a message that comes in while it opens a
+// connection, as it hands it on through a delegate's BeginInvoke, which .NET does not have) that reads
 // the client's frames (a 4-byte big-endian length, then an EventProto), parses each request with the
 // generated message classes and answers it with the matching response event (C_X_EVENT with
 // XRequestProto gets S_X_EVENT with XResponseProto): status SUCCESS and the fields that the request
@@ -10,12 +12,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Net.WebSockets;
 using System.Reflection;
 using System.Text.Json;
+using System.Threading;
+using Task = System.Threading.Tasks.Task;
 using com.lorvolin.proto;
 using Google.ProtocolBuffers;
-using WebSocketSharp;
-using WebSocketSharp.Server;
 
 namespace GameServer
 {
@@ -27,7 +30,8 @@ namespace GameServer
             .Where(t => t.Namespace == "com.lorvolin.proto" && !t.IsNested && typeof(IMessage).IsAssignableFrom(t)).ToArray();
 
         readonly Dictionary<EventProtocolRequest, Action<IMessage, object>> handlers = new Dictionary<EventProtocolRequest, Action<IMessage, object>>();
-        WebSocketServer socket;
+        HttpListener listener;
+        readonly List<WebSocket> clients = new List<WebSocket>();
 
         /// <summary>The device id of the one known user (the data file's "udid" unless set).</summary>
         public string Udid { get; set; }
@@ -81,9 +85,10 @@ namespace GameServer
                 port = ((IPEndPoint)probe.LocalEndpoint).Port;
                 probe.Stop();
             }
-            socket = new WebSocketServer(IPAddress.Loopback, port);
-            socket.AddWebSocketService(Path, () => new Connection { server = this });
-            socket.Start();
+            listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + Path + "/");
+            listener.Start();
+            Task.Run(Accept);
             Url = "ws://127.0.0.1:" + port + Path;
             Log("listening at " + Url);
             return Url;
@@ -91,7 +96,9 @@ namespace GameServer
 
         public void Stop()
         {
-            if (socket != null && socket.IsListening) socket.Stop();
+            if (listener == null || !listener.IsListening) return;
+            listener.Stop();
+            lock (clients) foreach (WebSocket client in clients) client.Abort();
         }
 
         /// <summary>Sends an event that no request asked for to every connected client, as the server
@@ -99,26 +106,63 @@ namespace GameServer
         public string Push(EventProtocolResponse type, IMessage message)
         {
             string uuid = Guid.NewGuid().ToString();
-            socket.WebSocketServices[Path].Sessions.Broadcast(Frame((int)type, message, uuid, 0));
+            byte[] frame = Frame((int)type, message, uuid, 0);
+            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open)) Send(client, frame);
             return uuid;
         }
 
-        /// <summary>One client connection: each message holds one or more request frames.</summary>
-        class Connection : WebSocketBehavior
+        async Task Accept()
         {
-            public Server server;
-
-            protected override void OnMessage(MessageEventArgs e)
+            while (listener.IsListening)
             {
-                byte[] data = e.RawData;
-                for (int index = 0; index + 4 <= data.Length;)
+                HttpListenerContext context;
+                try { context = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                if (!context.Request.IsWebSocketRequest) { context.Response.StatusCode = 400; context.Response.Close(); continue; }
+                WebSocket client = (await context.AcceptWebSocketAsync(null)).WebSocket;
+                lock (clients) clients.Add(client);
+                _ = Task.Run(() => Serve(client));
+            }
+        }
+
+        /// <summary>One client connection: each message holds one or more request frames.</summary>
+        async Task Serve(WebSocket client)
+        {
+            var buffer = new byte[1 << 16];
+            try
+            {
+                while (client.State == WebSocketState.Open)
                 {
-                    int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
-                    byte[] answer = server.Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
-                    if (answer != null) Send(answer);
-                    index += 4 + length;
+                    var message = new MemoryStream();
+                    WebSocketReceiveResult received;
+                    do
+                    {
+                        received = await client.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                        if (received.MessageType == WebSocketMessageType.Close)
+                        {
+                            await client.CloseAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                            return;
+                        }
+                        message.Write(buffer, 0, received.Count);
+                    } while (!received.EndOfMessage);
+                    byte[] data = message.ToArray();
+                    for (int index = 0; index + 4 <= data.Length;)
+                    {
+                        int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
+                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
+                        if (answer != null) Send(client, answer);
+                        index += 4 + length;
+                    }
                 }
             }
+            catch (Exception e) when (e is WebSocketException || e is ObjectDisposedException || e is OperationCanceledException) { }
+            finally { lock (clients) clients.Remove(client); }
+        }
+
+        /// <summary>Sends one message; sends to a client go one at a time, as a WebSocket needs.</summary>
+        static void Send(WebSocket client, byte[] data)
+        {
+            lock (client) client.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
         }
 
         /// <summary>The framed answer to one request event, or null where the request has none.</summary>
