@@ -18,8 +18,6 @@ public class MSDataManager : MonoBehaviour {
 	/// <summary>Adds the static data to what is kept; an entry with an id already kept replaces it.</summary>
 	public void LoadStaticData(StaticDataProto staticData) {
 		Add(staticData.AllMonstersList, x => x.MonsterId);
-		Add(staticData.SkillsList, x => x.SkillId);
-		Add(staticData.AllTasksList, x => x.TaskId);
 		Add(staticData.ItemsList, x => x.ItemId);
 		Add(staticData.StructureItemPricesList, x => x.ItemId);
 		Add(staticData.BattleItemList, x => x.BattleItemId);
