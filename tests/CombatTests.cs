@@ -13,17 +13,16 @@ public class CombatTests : GameTest
     PZCombatManager Combat { get { return PZCombatManager.instance; } }
     PZPuzzleManager Board { get { return PZPuzzleManager.instance; } }
 
-    /// <summary>The game started and in its town.</summary>
+    /// <summary>The game started as the player starts it (terms accepted), in its town.</summary>
     void StartGame()
     {
+        bool inCity = false;
         SceneManager.LoadScene("SplashScene");
-        EngineHost.RunFrame();
-        UWSNetworkManager.Instance.StartSocketConnection();
-        SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);
-        EngineHost.RunFrame();
-        StartupResponseProto r = server.Common.ToBuilder().MergeFrom(server.Player.Clone().Build()).Build();
-        MSWhiteboard.Init(r);
-        UMQLoader.StartUp(r);
+        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
+        MSTermsViewPopup.Instance.OnAcceptClicked();
+        Assert.True(WaitFor(() => PZCombatManager.instance != null));
+        MSActionManager.Scene.OnCity += () => inCity = true;
+        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
     }
 
     void Tap(string path)
