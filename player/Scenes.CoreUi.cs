@@ -34,14 +34,16 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The HUD's popups and the back key's handler: the sale pack alert (closed, a popup itself, its
-    /// close button closing the top layer), and the handler's popups closed.
+    /// The HUD's popups and the back key's handler: the sale pack alert (closed, a popup itself, with
+    /// the whole of its pack card, its close button closing the top layer), and the handler's popups
+    /// closed.
     /// </summary>
     static void Hud(MSUIManager hud)
     {
         var sale = (MSSoloSalePackAlertPopup)Get(hud, "soloSalesPackPopup");
         sale.gameObject.SetActive(false);
         Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());
+        Replace(sale, "salesPackCard", Add<MSSalesPackCard>(sale.transform, "salesPackCard"));
         MSClosePopupButton close = Add<MSClosePopupButton>(sale.transform, "CloseButton");
         Set(close, "all", false);
         Set(sale, "closeButtons", new[] { close });
@@ -62,11 +64,18 @@ public static partial class Scenes
         Singleton<MSTutorialArrow>();
     }
 
-    /// <summary>The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs.</summary>
-    static void ShopTrigger(MSShopManager shop)
+    /// <summary>
+    /// The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs; its
+    /// button's handlers (the shop's refresh) run once the shop is open.
+    /// </summary>
+    static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
-        MSTriggerShopPopupButton trigger = MSUIManager.instance.transform.Find("ShopButton").gameObject.AddComponent<MSTriggerShopPopupButton>();
-        trigger.popup = shop.gameObject.AddComponent<MSPopup>();
+        GameObject shopButton = hud.transform.Find("ShopButton").gameObject;
+        UIButton button = shopButton.GetComponent<UIButton>();
+        Object.DestroyImmediate(button);
+        MSTriggerShopPopupButton trigger = shopButton.AddComponent<MSTriggerShopPopupButton>();
+        shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
+        Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
         shop.gameObject.SetActive(false);
     }
 

@@ -67,8 +67,7 @@ public static partial class Scenes
         Singleton<MSFacebookManager>();
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        Shop();
-        ShopTrigger(MSShopManager.Instance);
+        ShopTrigger(hud, Shop());
         // combat
         Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -168,7 +167,7 @@ public static partial class Scenes
     /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
     /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
     /// </summary>
-    static void Shop()
+    static MSShopManager Shop()
     {
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         MSShopManager shop = Singleton<MSShopManager>();
@@ -177,7 +176,8 @@ public static partial class Scenes
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(MSUIManager.instance.gameObject, "ShopButton", shop.RefreshShop);
+        Button(Object.FindObjectOfType<MSUIManager>().gameObject, "ShopButton", shop.RefreshShop);
+        return shop;
     }
 
     /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
