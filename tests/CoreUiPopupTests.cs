@@ -94,6 +94,23 @@ public class CoreUiPopupTests : EngineTest
     }
 
     [Fact]
+    public void AMessagePopupsCoroutineButtonIsLockedWhileItRunsAndThePopupClosesWhenItEnds()
+    {
+        bool done = false;
+        System.Collections.IEnumerator SpeedUp() { yield return null; yield return null; done = true; }
+        manager.CreatePopup("Research In Progress!", "Speed research up?", new[] { "Cancel", "Speed Up" }, new[] { "greymenuoption", "purplemenuoption" },
+            new WaitFunction[] { MSUtil.QuickCloseTop, SpeedUp }, "purple", true, false);
+        GameObject speedUp = EngineHost.FindByPath("MSPopupManager/GenericPopup/buttons/Speed Up");
+
+        Assert.True(UICamera.Tap(speedUp));
+        Assert.True(speedUp.GetComponent<MSLoadLock>().locked);
+        Assert.Equal(1, manager.topLayer);
+        EngineHost.RunFrames(3);
+        Assert.True(done);
+        Assert.Equal(0, manager.topLayer);
+    }
+
+    [Fact]
     public void APooledCellIsHandedOutAndPooledBackForTheNextGet()
     {
         new GameObject("MSPoolManager").AddComponent<MSPoolManager>();
