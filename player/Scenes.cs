@@ -28,7 +28,7 @@ public static partial class Scenes
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>
     static void TownScene()
     {
-        // core: HUD, data, pools, popups, tutorial, camera
+        // core: HUD, data, pools, popups, tutorial, task bar (the town camera is on the city's camera)
         MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
         Singleton<MSPoolManager>();
@@ -38,11 +38,12 @@ public static partial class Scenes
         Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
-        Singleton<MSTownCamera>();
         Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
+        Camera cityCamera = Singleton<MSGridManager>().cityCamera;
+        cityCamera.tag = "MainCamera";
+        cityCamera.gameObject.AddComponent<MSTownCamera>();
         TownScreens(Singleton<MSBuildingManager>());
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
