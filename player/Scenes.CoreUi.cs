@@ -56,12 +56,11 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>The tutorials: their dialogues and popups closed, the camera's zoom on a building; their arrow.</summary>
+    /// <summary>The tutorials: their dialogues and popups closed, the camera's zoom on a building.</summary>
     static void Tutorial(MSTutorialManager tutorial)
     {
         foreach (Transform part in tutorial.transform) part.gameObject.SetActive(false);
         tutorial.TutorialValues.cameraSize = 11f;
-        Singleton<MSTutorialArrow>();
     }
 
     /// <summary>
