@@ -33,7 +33,8 @@ public class CoreStateTests : GameTest
     [Fact]
     public void ATimersTimeLeftShowsInItsRunningTimerRowAndAFreeOneOffersFree()
     {
-        UnityEngine.SceneManagement.SceneManager.LoadScene("TownScene");
+        UnityEngine.SceneManagement.SceneManager.LoadScene("SplashScene");
+        UnityEngine.SceneManagement.SceneManager.LoadScene("TownScene", UnityEngine.SceneManagement.LoadSceneMode.Additive);
         Assert.True(WaitFor(() => MSAllRunningTimersList.Instance != null));
         MSWhiteboard.Init(server.Common);   // speed-ups are free in the last 5 minutes
         MSAllRunningTimersList list = MSAllRunningTimersList.Instance;

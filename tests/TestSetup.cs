@@ -17,17 +17,54 @@ public abstract class EngineTest : IDisposable
     }
 
     /// <summary>
-    /// The game's events (MSActionManager's hub and the like) are static, as in the engine, where they
-    /// last as long as the process: a test starts as a new process would, with no handler left over
-    /// from the objects of an earlier test.
+    /// The game's scripts keep their state in statics (MSActionManager's events, the singletons'
+    /// `instance`, MSWhiteboard's user ...), as in the engine, where they last as long as the process:
+    /// each test starts as a new process would, with the statics of the global scripts as they were
+    /// before the first test.
     /// </summary>
     static void ForgetHandlers()
     {
-        foreach (Type type in typeof(MSActionManager).Assembly.GetTypes())
-            foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
-                if (typeof(Delegate).IsAssignableFrom(field.FieldType) && !field.IsInitOnly && !field.IsLiteral && type.Namespace == null && !type.IsGenericTypeDefinition
-                    && !type.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false) && !type.Name.Contains("<"))
-                    field.SetValue(null, null);
+        if (pristine == null)
+        {
+            pristine = new List<(System.Reflection.FieldInfo, object)>();
+            foreach (Type type in typeof(MSActionManager).Assembly.GetTypes())
+            {
+                if (type.Namespace != null || type.IsGenericTypeDefinition || type.Name.Contains("<")) continue;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (!field.IsLiteral) pristine.Add((field, Copy(field.GetValue(null))));
+            }
+        }
+        foreach ((System.Reflection.FieldInfo field, object value) in pristine)
+        {
+            object copy = Copy(value);
+            if (!field.IsInitOnly) field.SetValue(null, copy);
+            else if (field.GetValue(null) is Array array && copy is Array saved && array.Length == saved.Length) Array.Copy(saved, array, array.Length);
+            else if (field.GetValue(null) is System.Collections.IList list && copy is System.Collections.IList items)
+            {
+                list.Clear();
+                foreach (object item in items) list.Add(item);
+            }
+            else if (field.GetValue(null) is System.Collections.IDictionary map && copy is System.Collections.IDictionary entries)
+            {
+                map.Clear();
+                foreach (System.Collections.DictionaryEntry entry in entries) map.Add(entry.Key, entry.Value);
+            }
+        }
+    }
+
+    static List<(System.Reflection.FieldInfo, object)> pristine;
+
+    /// <summary>A new array, list or dictionary holding the same items; any other value as it is.</summary>
+    static object Copy(object value)
+    {
+        if (value is Array array) return array.Clone();
+        if (value == null || !(value is System.Collections.IList || value is System.Collections.IDictionary)) return value;
+        if (value.GetType().GetConstructor(Type.EmptyTypes) == null) return value;
+        object copy = Activator.CreateInstance(value.GetType());
+        if (value is System.Collections.IList list) foreach (object item in list) ((System.Collections.IList)copy).Add(item);
+        else foreach (System.Collections.DictionaryEntry entry in (System.Collections.IDictionary)value) ((System.Collections.IDictionary)copy).Add(entry.Key, entry.Value);
+        return copy;
     }
 
     public virtual void Dispose()
