@@ -42,7 +42,7 @@ public static partial class Scenes
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
-        TownScreens(Singleton<MSBuildingManager>());
+        TownScreens(Singleton<MSBuildingManager>(), hud.transform);
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
@@ -78,10 +78,10 @@ public static partial class Scenes
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
     /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
     /// sharing its level details screen), the selected building's
-    /// task bar with its upgrade button, the arrow that points at buildings, the shop's building list
-    /// and the event schedule, hidden until opened.
+    /// task bar with its upgrade button, the arrow that points at buildings, the HUD's free builders,
+    /// the shop's building list and the event schedule, hidden until opened.
     /// </summary>
-    static void TownScreens(MSBuildingManager town)
+    static void TownScreens(MSBuildingManager town, Transform hud)
     {
         GameObject ground = new GameObject("CityGround");
         ground.SetActive(false);
@@ -112,6 +112,10 @@ public static partial class Scenes
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
         Singleton<MSTutorialArrow>();
+        GameObject builders = new GameObject("BuildersLabel");
+        builders.transform.SetParent(hud, false);
+        builders.AddComponent<UILabel>();
+        builders.AddComponent<MSBuildersAvailableLabel>();
 
         MSBuildingMenu menu = Singleton<MSBuildingMenu>();
         menu.cardPrefab.gameObject.SetActive(false);

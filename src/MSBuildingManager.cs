@@ -172,7 +172,12 @@ public class MSBuildingManager : MonoBehaviour {
 				busy++;
 			}
 		}
+		// One builder, and one more with the builder pack.
+		MSWhiteboard.NumberOfBuilders = MSItemManager.instance.hasBuilderPack ? 2 : 1;
 		buildersAvailable = MSWhiteboard.NumberOfBuilders - busy;
+		if (MSBuildersAvailableLabel.Instance != null) {
+			MSBuildersAvailableLabel.Instance.UpdateLabel();
+		}
 		MSHospitalManager.instance.UpdateHospitals(hospitals);
 
 		// The town hall holds some of each resource; storages hold the rest.

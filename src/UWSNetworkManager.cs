@@ -1173,9 +1173,9 @@ public class UWSNetworkManager : MonoBehaviour
         }
     }
     /// <summary>
-    /// Frames one request and sends it, then registers the callback under the event's UUID. The
-    /// callback runs from Update once a response with that UUID arrives. actionDict.Add throws if
-    /// the UUID is already registered, and that happens after the bytes have gone out.
+    /// Frames one request, registers the callback under the event's UUID and sends it, so that an
+    /// answer can't come before its callback is known. The callback runs from Update once a response
+    /// with that UUID arrives. actionDict.Add throws if the UUID is already registered.
     /// </summary>
     public string SendEvent(FullEvent fulleEvent, Action<string> callback = null, bool flushQueue = false)
     {
@@ -1217,11 +1217,11 @@ public class UWSNetworkManager : MonoBehaviour
             j++;
         }
         MSUtil.Log("Message Length ------>" +  byteMsg.Length);
-        connection.Send(byteMsg);
 
         // A null callback is still stored, so the UUID counts as registered. ReceiveResponse then
         // neither invokes it nor falls through to the unsolicited handlers for that UUID.
         actionDict.Add(fulleEvent.eventUuid, callback);
+        connection.Send(byteMsg);
 
         return fulleEvent.eventUuid;
     }

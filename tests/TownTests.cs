@@ -24,19 +24,18 @@ public class TownTests : GameTest
         SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);
         EngineHost.RunFrame();
         UWSNetworkManager.Instance.StartSocketConnection();
-        Assert.True(WaitFor(() => UWSNetworkManager.Instance.connectionReady));
+        Assert.True(Until(() => UWSNetworkManager.Instance.connectionReady));
         StartupResponseProto response = Answer<StartupResponseProto>(EventProtocolRequest.C_STARTUP_EVENT,
             StartupRequestProto.CreateBuilder().SetUdid(UWSNetworkManager.Instance.udid).Build());
         MSWhiteboard.Init(response);
         UMQLoader.StartUp(response);
         MSResourceManager.instance.Init(response.Sender.Level, response.Sender.Experience, response.Sender.Cash,
             response.Sender.Oil, response.Sender.Gems, response.Sender.GachaCredits);
-        MSWhiteboard.NumberOfBuilders = 1;
         bool loaded = false;
         System.Action onLoaded = () => loaded = true;
         MSActionManager.Loading.OnBuildingsLoaded += onLoaded;
         Town.RunLoadPlayerCity(true);
-        Assert.True(WaitFor(() => loaded));
+        Assert.True(Until(() => loaded));
         MSActionManager.Loading.OnBuildingsLoaded -= onLoaded;
     }
 
@@ -48,10 +47,16 @@ public class TownTests : GameTest
         base.Dispose();
     }
 
+    /// <summary>Frames until done, with room for a busy machine.</summary>
+    bool Until(System.Func<bool> done)
+    {
+        return WaitFor(done, 3000);
+    }
+
     T Answer<T>(EventProtocolRequest type, StartupRequestProto request)
     {
         string tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)type);
-        Assert.True(WaitFor(() => UWSNetworkManager.responseDict.ContainsKey(tag)));
+        Assert.True(Until(() => UWSNetworkManager.responseDict.ContainsKey(tag)));
         return UWSNetworkManager.GetResponse<T>(tag);
     }
 
@@ -91,7 +96,7 @@ public class TownTests : GameTest
         Assert.Contains(StructureInfoProto.Types.StructType.BATTLE_ITEM_FACTORY, Town.UserStructTypesUnlockedList);
         // The town hall's capacity and the vault's.
         Assert.Equal(10000 + 10000, MSResourceManager.maxes[ResourceType.CASH]);
-        Assert.Equal(1, Town.buildersAvailable);
+        Assert.Equal("1/1", EngineHost.FindByPath("MSUIManager/BuildersLabel").GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -106,12 +111,12 @@ public class TownTests : GameTest
 
         UICamera.Tap(screen.bottomTab.buyButton);
         Assert.Equal(5000 - 2000, Cash);
-        Assert.True(WaitFor(() => !townHall.userStructProto.IsComplete));
+        Assert.True(Until(() => !townHall.userStructProto.IsComplete));
         UpgradeNormStructureRequestProto request = Sent<UpgradeNormStructureRequestProto>();
         Assert.Equal(townHall.structUUID, request.UserStructUuid);
         Assert.Equal(-2000, request.ResourceChange);
         Assert.Equal(2, townHall.combinedProto.structInfo.Level);
-        Assert.Equal(0, Town.buildersAvailable);
+        Assert.Equal("0/1", EngineHost.FindByPath("MSUIManager/BuildersLabel").GetComponent<UILabel>().text);
         // Being built, the town hall still counts at level 1.
         Assert.Equal(1, MSBuildingManager.currTownHall.StructInfo.Level);
         Assert.Equal(3000, server.Player.Sender.Cash);
@@ -124,7 +129,7 @@ public class TownTests : GameTest
         MSBuildingCard card = MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House");
         UICamera.Tap(card.gameObject);
         Assert.Equal(5000 - 300, Cash);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         MSBuilding clanHouse = Building("Clan House");
         Assert.False(clanHouse.userStructProto.IsComplete);
         Assert.Equal(100, Sent<PurchaseNormStructureRequestProto>().StructId);
@@ -140,7 +145,7 @@ public class TownTests : GameTest
         UICamera.Tap(printer.gameObject);
         // Full since long ago: its capacity.
         Assert.Equal(5000 + 1000, Cash);
-        Assert.True(WaitFor(() => server.Player.Sender.Cash == 6000));
+        Assert.True(Until(() => server.Player.Sender.Cash == 6000));
         Assert.Equal(1000, Sent<RetrieveCurrencyFromNormStructureRequestProto>().StructRetrievalsList[0].AmountCollected);
         Assert.Equal(0, printer.combinedProto.numResourcesAvailable(printer.userStructProto.LastRetrieved));
         Assert.Null(Town.selected);
@@ -154,7 +159,7 @@ public class TownTests : GameTest
         server.Structures[index] = server.Structures[index].ToBuilder().SetLastRetrieved(MSUtil.timeNowMillis).Build();
         UICamera.Tap(Building("Cash Printer").gameObject);
         Assert.Equal(6000, Cash);
-        Assert.True(WaitFor(() => Cash == 5000));
+        Assert.True(Until(() => Cash == 5000));
         Assert.Equal(5000, server.Player.Sender.Cash);
     }
 
@@ -199,12 +204,12 @@ public class TownTests : GameTest
         bool finished = false;
         townHall.upgrade.OnFinishUpgrade += () => finished = true;
         Town.Upgrade(townHall);
-        Assert.True(WaitFor(() => !townHall.userStructProto.IsComplete));
+        Assert.True(Until(() => !townHall.userStructProto.IsComplete));
         int gems = MSMath.GemsForTime(townHall.upgrade.BuildTimer.timeLeft, true);
         Assert.True(gems > 0);
         Town.SpeedUpBuilding(townHall.structUUID);
         Assert.Equal(100 - gems, MSResourceManager.resources[ResourceType.GEMS]);
-        Assert.True(WaitFor(() => finished));
+        Assert.True(Until(() => finished));
         Assert.Equal(gems, Sent<FinishNormStructWaittimeWithDiamondsRequestProto>().GemCostToSpeedup);
         Assert.True(townHall.userStructProto.IsComplete);
         Assert.Equal(2, MSBuildingManager.currTownHall.StructInfo.Level);
@@ -217,10 +222,10 @@ public class TownTests : GameTest
     {
         Root("MSBuildingMenu").SetActive(true);
         Town.Purchase(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").building);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         MSBuilding clanHouse = Building("Clan House");
         Town.SpeedUpBuilding(clanHouse.structUUID);
-        Assert.True(WaitFor(() => clanHouse.userStructProto.IsComplete));
+        Assert.True(Until(() => clanHouse.userStructProto.IsComplete));
         Assert.Contains(clanHouse.structUUID, Sent<NormStructWaitCompleteRequestProto>().UserStructUuidList);
         Assert.Equal(100, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.Equal(5, MSBuildingManager.currClanHouse.MaxHelpersPerSolicitation);
@@ -249,7 +254,7 @@ public class TownTests : GameTest
         // Town hall 1 allows one hospital, and the player has it.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Hospital").gameObject);
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").gameObject);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         // The one builder is busy now.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Evo Chamber").gameObject);
         EngineHost.RunFrames(5);
@@ -331,6 +336,6 @@ public class TownTests : GameTest
         UICamera.Tap(fresh.gameObject);
         // Two gems an hour for ten hours.
         Assert.Equal(100 + 20, MSResourceManager.resources[ResourceType.GEMS]);
-        Assert.True(WaitFor(() => server.Player.Sender.Gems == 120));
+        Assert.True(Until(() => server.Player.Sender.Gems == 120));
     }
 }
