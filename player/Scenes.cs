@@ -78,8 +78,9 @@ public static partial class Scenes
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
     /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
     /// sharing its level details screen), the selected building's
-    /// task bar with its upgrade button, the arrow that points at buildings, the HUD's free builders,
-    /// the shop's building list and the event schedule, hidden until opened.
+    /// task bar with its upgrade button, the arrow that points at buildings, the leaderboard's building
+    /// on the map, the HUD's free builders, the shop's building list and the event schedule, hidden
+    /// until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town, Transform hud)
     {
@@ -112,6 +113,7 @@ public static partial class Scenes
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
         Singleton<MSTutorialArrow>();
+        Singleton<MSLeaderboard>();
         GameObject builders = new GameObject("BuildersLabel");
         builders.transform.SetParent(hud, false);
         builders.AddComponent<UILabel>();

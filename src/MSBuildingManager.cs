@@ -41,6 +41,22 @@ public class MSBuildingManager : MonoBehaviour {
 		instance = this;
 	}
 
+	void OnEnable() {
+		MSActionManager.Town.OnStaticBuildingSelect += SelectStaticBuilding;
+	}
+
+	void OnDisable() {
+		MSActionManager.Town.OnStaticBuildingSelect -= SelectStaticBuilding;
+	}
+
+	/// <summary>A building of the map: no building of the city stays selected, and the leaderboard shows its board.</summary>
+	void SelectStaticBuilding(MSStaticBuilding building) {
+		FullDeselect();
+		if (building.buildingType == StaticBuilding.LEADERBOARD) {
+			MSPopupManager.instance.popups.leaderboardPopup.ShowLeaderboard();
+		}
+	}
+
 	/// <summary>Asks the server for the player's city and builds it; OnBuildingsLoaded tells the town.</summary>
 	public Coroutine RunLoadPlayerCity(bool firstLoad) {
 		return StartCoroutine(LoadPlayerCity());

@@ -338,4 +338,39 @@ public class TownTests : GameTest
         Assert.Equal(100 + 20, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.True(Until(() => server.Player.Sender.Gems == 120));
     }
+
+    [Fact]
+    public void AHospitalsQueueHealsAtOnceWhenSpedUp()
+    {
+        // A toon healing in the hospital since start-up, as the monster manager keeps it.
+        MSBuilding hospital = Building("Hospital");
+        PZMonster toon = MSMonsterManager.instance.GetMonsterByMonsterUUID("um-3");
+        toon.currHP = toon.maxHP - 50;
+        toon.healingMonster = UserMonsterHealingProto.CreateBuilder().SetUserMonsterUuid("um-3").SetUserHospitalStructUuid(hospital.structUUID)
+            .SetQueuedTimeMillis(MSUtil.timeNowMillis).Build();
+        Town.AddOrUpdateUserStructureList(new List<FullUserStructureProto>());
+        MSHospital queue = MSHospitalManager.instance.hospitals.Single();
+        Assert.Same(toon, queue.healQueue.Single());
+        // Fifty hit points at five a second.
+        Assert.InRange(queue.healQueueTimer.timeLeft, 9000, 10000);
+
+        MSHospitalManager.instance.SpeedUpHealQueueForHospital(hospital.structUUID);
+        Assert.True(Until(() => toon.healingMonster == null));
+        Assert.Equal(toon.maxHP, toon.currHP);
+        Assert.Empty(queue.healQueue);
+        HealMonsterRequestProto request = Sent<HealMonsterRequestProto>();
+        Assert.True(request.IsSpeedup);
+        Assert.Equal(toon.maxHP, request.UmchpList.Single().CurrentHealth);
+        // Within the free minutes.
+        Assert.Equal(0, request.GemsForSpeedup);
+    }
+
+    [Fact]
+    public void TheLeaderboardsBuildingOpensTheBoard()
+    {
+        UICamera.Tap(MSBuildingManager.townHall.gameObject);
+        UICamera.Tap(Root("MSLeaderboard"));
+        Assert.Null(Town.selected);
+        Assert.True(Until(() => Sent<RetrieveStrengthLeaderBoardRequestProto>() != null));
+    }
 }
