@@ -139,6 +139,29 @@ public class TownTests : GameTest
     }
 
     [Fact]
+    public void ShortOfCashThePlayerMayPayTheRestInGems()
+    {
+        MSResourceManager.instance.SpendAll(ResourceType.CASH);
+        MSResourceManager.instance.ResourceStateUpdate(ResourceType.CASH, 100, false, true);
+        server.Player.Sender = server.Player.Sender.ToBuilder().SetCash(100).Build();
+        Root("MSBuildingMenu").SetActive(true);
+        UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").gameObject);
+        Assert.Null(Sent<PurchaseNormStructureRequestProto>());
+        GameObject popup = EngineHost.FindByPath("MSPopupManager/GenericPopup");
+        Assert.Equal("Not Enough Cash", popup.transform.Find("title").GetComponent<UILabel>().text);
+
+        // The 200 cash missing, at 10 gems for 1000.
+        UICamera.Tap(popup.transform.Find("buttons/(g)2").gameObject);
+        Assert.Equal(0, Cash);
+        Assert.Equal(98, MSResourceManager.resources[ResourceType.GEMS]);
+        Assert.True(Until(() => Building("Clan House") != null));
+        PurchaseNormStructureRequestProto request = Sent<PurchaseNormStructureRequestProto>();
+        Assert.Equal(-100, request.ResourceChange);
+        Assert.Equal(2, request.GemsSpent);
+        Assert.Equal(98, server.Player.Sender.Gems);
+    }
+
+    [Fact]
     public void TappingAGeneratorCollectsWhatItMade()
     {
         MSBuilding printer = Building("Cash Printer");
