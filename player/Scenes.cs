@@ -202,10 +202,9 @@ public static partial class Scenes
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
     /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
-    /// sharing its level details screen), the selected building's
-    /// task bar with its upgrade button, the arrow that points at buildings, the leaderboard's building
-    /// on the map, the HUD's free builders, the shop's building list and the event schedule, hidden
-    /// until opened.
+    /// sharing its level details screen), the upgrade button of the selected building's task bar, the
+    /// leaderboard's building on the map, the HUD's free builders, the shop's building list and the
+    /// event schedule, hidden until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town, Transform hud)
     {
@@ -233,13 +232,12 @@ public static partial class Scenes
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
 
-        MSTaskBar bar = Singleton<MSTaskBar>();
+        MSTaskBar bar = Object.FindObjectOfType<MSTaskBar>();
         MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
         upgradeButton.transform.SetParent(bar.transform, false);
         upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
-        Singleton<MSTutorialArrow>();
         Singleton<MSLeaderboard>();
         GameObject builders = new GameObject("BuildersLabel");
         builders.transform.SetParent(hud, false);

@@ -188,8 +188,6 @@ public class MSBuildingManager : MonoBehaviour {
 				busy++;
 			}
 		}
-		// One builder, and one more with the builder pack.
-		MSWhiteboard.NumberOfBuilders = MSItemManager.instance.hasBuilderPack ? 2 : 1;
 		buildersAvailable = MSWhiteboard.NumberOfBuilders - busy;
 		if (MSBuildersAvailableLabel.Instance != null) {
 			MSBuildersAvailableLabel.Instance.UpdateLabel();
