@@ -24,7 +24,7 @@ public class TownTests : GameTest
         SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);
         EngineHost.RunFrame();
         UWSNetworkManager.Instance.StartSocketConnection();
-        Assert.True(WaitFor(() => UWSNetworkManager.Instance.connectionReady));
+        Assert.True(Until(() => UWSNetworkManager.Instance.connectionReady));
         StartupResponseProto response = Answer<StartupResponseProto>(EventProtocolRequest.C_STARTUP_EVENT,
             StartupRequestProto.CreateBuilder().SetUdid(UWSNetworkManager.Instance.udid).Build());
         MSWhiteboard.Init(response);
@@ -35,7 +35,7 @@ public class TownTests : GameTest
         System.Action onLoaded = () => loaded = true;
         MSActionManager.Loading.OnBuildingsLoaded += onLoaded;
         Town.RunLoadPlayerCity(true);
-        Assert.True(WaitFor(() => loaded));
+        Assert.True(Until(() => loaded));
         MSActionManager.Loading.OnBuildingsLoaded -= onLoaded;
     }
 
@@ -47,10 +47,16 @@ public class TownTests : GameTest
         base.Dispose();
     }
 
+    /// <summary>Frames until done, with room for a busy machine.</summary>
+    bool Until(System.Func<bool> done)
+    {
+        return WaitFor(done, 3000);
+    }
+
     T Answer<T>(EventProtocolRequest type, StartupRequestProto request)
     {
         string tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)type);
-        Assert.True(WaitFor(() => UWSNetworkManager.responseDict.ContainsKey(tag)));
+        Assert.True(Until(() => UWSNetworkManager.responseDict.ContainsKey(tag)));
         return UWSNetworkManager.GetResponse<T>(tag);
     }
 
@@ -90,7 +96,7 @@ public class TownTests : GameTest
         Assert.Contains(StructureInfoProto.Types.StructType.BATTLE_ITEM_FACTORY, Town.UserStructTypesUnlockedList);
         // The town hall's capacity and the vault's.
         Assert.Equal(10000 + 10000, MSResourceManager.maxes[ResourceType.CASH]);
-        Assert.Equal(1, Town.buildersAvailable);
+        Assert.Equal("1/1", EngineHost.FindByPath("MSUIManager/BuildersLabel").GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -105,12 +111,12 @@ public class TownTests : GameTest
 
         UICamera.Tap(screen.bottomTab.buyButton);
         Assert.Equal(5000 - 2000, Cash);
-        Assert.True(WaitFor(() => !townHall.userStructProto.IsComplete));
+        Assert.True(Until(() => !townHall.userStructProto.IsComplete));
         UpgradeNormStructureRequestProto request = Sent<UpgradeNormStructureRequestProto>();
         Assert.Equal(townHall.structUUID, request.UserStructUuid);
         Assert.Equal(-2000, request.ResourceChange);
         Assert.Equal(2, townHall.combinedProto.structInfo.Level);
-        Assert.Equal(0, Town.buildersAvailable);
+        Assert.Equal("0/1", EngineHost.FindByPath("MSUIManager/BuildersLabel").GetComponent<UILabel>().text);
         // Being built, the town hall still counts at level 1.
         Assert.Equal(1, MSBuildingManager.currTownHall.StructInfo.Level);
         Assert.Equal(3000, server.Player.Sender.Cash);
@@ -123,7 +129,7 @@ public class TownTests : GameTest
         MSBuildingCard card = MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House");
         UICamera.Tap(card.gameObject);
         Assert.Equal(5000 - 300, Cash);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         MSBuilding clanHouse = Building("Clan House");
         Assert.False(clanHouse.userStructProto.IsComplete);
         Assert.Equal(100, Sent<PurchaseNormStructureRequestProto>().StructId);
@@ -133,13 +139,36 @@ public class TownTests : GameTest
     }
 
     [Fact]
+    public void ShortOfCashThePlayerMayPayTheRestInGems()
+    {
+        MSResourceManager.instance.SpendAll(ResourceType.CASH);
+        MSResourceManager.instance.ResourceStateUpdate(ResourceType.CASH, 100, false, true);
+        server.Player.Sender = server.Player.Sender.ToBuilder().SetCash(100).Build();
+        Root("MSBuildingMenu").SetActive(true);
+        UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").gameObject);
+        Assert.Null(Sent<PurchaseNormStructureRequestProto>());
+        GameObject popup = EngineHost.FindByPath("MSPopupManager/GenericPopup");
+        Assert.Equal("Not Enough Cash", popup.transform.Find("title").GetComponent<UILabel>().text);
+
+        // The 200 cash missing, at 10 gems for 1000.
+        UICamera.Tap(popup.transform.Find("buttons/(g)2").gameObject);
+        Assert.Equal(0, Cash);
+        Assert.Equal(98, MSResourceManager.resources[ResourceType.GEMS]);
+        Assert.True(Until(() => Building("Clan House") != null));
+        PurchaseNormStructureRequestProto request = Sent<PurchaseNormStructureRequestProto>();
+        Assert.Equal(-100, request.ResourceChange);
+        Assert.Equal(2, request.GemsSpent);
+        Assert.Equal(98, server.Player.Sender.Gems);
+    }
+
+    [Fact]
     public void TappingAGeneratorCollectsWhatItMade()
     {
         MSBuilding printer = Building("Cash Printer");
         UICamera.Tap(printer.gameObject);
         // Full since long ago: its capacity.
         Assert.Equal(5000 + 1000, Cash);
-        Assert.True(WaitFor(() => server.Player.Sender.Cash == 6000));
+        Assert.True(Until(() => server.Player.Sender.Cash == 6000));
         Assert.Equal(1000, Sent<RetrieveCurrencyFromNormStructureRequestProto>().StructRetrievalsList[0].AmountCollected);
         Assert.Equal(0, printer.combinedProto.numResourcesAvailable(printer.userStructProto.LastRetrieved));
         Assert.Null(Town.selected);
@@ -153,7 +182,7 @@ public class TownTests : GameTest
         server.Structures[index] = server.Structures[index].ToBuilder().SetLastRetrieved(MSUtil.timeNowMillis).Build();
         UICamera.Tap(Building("Cash Printer").gameObject);
         Assert.Equal(6000, Cash);
-        Assert.True(WaitFor(() => Cash == 5000));
+        Assert.True(Until(() => Cash == 5000));
         Assert.Equal(5000, server.Player.Sender.Cash);
     }
 
@@ -198,12 +227,12 @@ public class TownTests : GameTest
         bool finished = false;
         townHall.upgrade.OnFinishUpgrade += () => finished = true;
         Town.Upgrade(townHall);
-        Assert.True(WaitFor(() => !townHall.userStructProto.IsComplete));
+        Assert.True(Until(() => !townHall.userStructProto.IsComplete));
         int gems = MSMath.GemsForTime(townHall.upgrade.BuildTimer.timeLeft, true);
         Assert.True(gems > 0);
         Town.SpeedUpBuilding(townHall.structUUID);
         Assert.Equal(100 - gems, MSResourceManager.resources[ResourceType.GEMS]);
-        Assert.True(WaitFor(() => finished));
+        Assert.True(Until(() => finished));
         Assert.Equal(gems, Sent<FinishNormStructWaittimeWithDiamondsRequestProto>().GemCostToSpeedup);
         Assert.True(townHall.userStructProto.IsComplete);
         Assert.Equal(2, MSBuildingManager.currTownHall.StructInfo.Level);
@@ -216,10 +245,10 @@ public class TownTests : GameTest
     {
         Root("MSBuildingMenu").SetActive(true);
         Town.Purchase(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").building);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         MSBuilding clanHouse = Building("Clan House");
         Town.SpeedUpBuilding(clanHouse.structUUID);
-        Assert.True(WaitFor(() => clanHouse.userStructProto.IsComplete));
+        Assert.True(Until(() => clanHouse.userStructProto.IsComplete));
         Assert.Contains(clanHouse.structUUID, Sent<NormStructWaitCompleteRequestProto>().UserStructUuidList);
         Assert.Equal(100, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.Equal(5, MSBuildingManager.currClanHouse.MaxHelpersPerSolicitation);
@@ -248,7 +277,7 @@ public class TownTests : GameTest
         // Town hall 1 allows one hospital, and the player has it.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Hospital").gameObject);
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").gameObject);
-        Assert.True(WaitFor(() => Building("Clan House") != null));
+        Assert.True(Until(() => Building("Clan House") != null));
         // The one builder is busy now.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Evo Chamber").gameObject);
         EngineHost.RunFrames(5);
@@ -330,6 +359,41 @@ public class TownTests : GameTest
         UICamera.Tap(fresh.gameObject);
         // Two gems an hour for ten hours.
         Assert.Equal(100 + 20, MSResourceManager.resources[ResourceType.GEMS]);
-        Assert.True(WaitFor(() => server.Player.Sender.Gems == 120));
+        Assert.True(Until(() => server.Player.Sender.Gems == 120));
+    }
+
+    [Fact]
+    public void AHospitalsQueueHealsAtOnceWhenSpedUp()
+    {
+        // A toon healing in the hospital since start-up, as the monster manager keeps it.
+        MSBuilding hospital = Building("Hospital");
+        PZMonster toon = MSMonsterManager.instance.GetMonsterByMonsterUUID("um-3");
+        toon.currHP = toon.maxHP - 50;
+        toon.healingMonster = UserMonsterHealingProto.CreateBuilder().SetUserMonsterUuid("um-3").SetUserHospitalStructUuid(hospital.structUUID)
+            .SetQueuedTimeMillis(MSUtil.timeNowMillis).Build();
+        Town.AddOrUpdateUserStructureList(new List<FullUserStructureProto>());
+        MSHospital queue = MSHospitalManager.instance.hospitals.Single();
+        Assert.Same(toon, queue.healQueue.Single());
+        // Fifty hit points at five a second.
+        Assert.InRange(queue.healQueueTimer.timeLeft, 9000, 10000);
+
+        MSHospitalManager.instance.SpeedUpHealQueueForHospital(hospital.structUUID);
+        Assert.True(Until(() => toon.healingMonster == null));
+        Assert.Equal(toon.maxHP, toon.currHP);
+        Assert.Empty(queue.healQueue);
+        HealMonsterRequestProto request = Sent<HealMonsterRequestProto>();
+        Assert.True(request.IsSpeedup);
+        Assert.Equal(toon.maxHP, request.UmchpList.Single().CurrentHealth);
+        // Within the free minutes.
+        Assert.Equal(0, request.GemsForSpeedup);
+    }
+
+    [Fact]
+    public void TheLeaderboardsBuildingOpensTheBoard()
+    {
+        UICamera.Tap(MSBuildingManager.townHall.gameObject);
+        UICamera.Tap(Root("MSLeaderboard"));
+        Assert.Null(Town.selected);
+        Assert.True(Until(() => Sent<RetrieveStrengthLeaderBoardRequestProto>() != null));
     }
 }
