@@ -173,7 +173,6 @@ public class MSBuildingManager : MonoBehaviour {
 			}
 		}
 		buildersAvailable = MSWhiteboard.NumberOfBuilders - busy;
-		MSEnhancementManager.instance.currLabBuilding = enhanceLabs.Count > 0 ? enhanceLabs[0] : null;
 		MSHospitalManager.instance.UpdateHospitals(hospitals);
 
 		// The town hall holds some of each resource; storages hold the rest.
