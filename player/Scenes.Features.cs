@@ -7,12 +7,23 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>The screens hosted by the goon screen, the feature popups, and the HUD parts.</summary>
-    static void FeatureScreens(Transform screens, Transform popups, Transform hud)
+    /// <summary>
+    /// The screens that the goon screen hosts (research, the item factory, the PvP board), opened by
+    /// the HUD's buttons for each, the feature popups, and the HUD parts.
+    /// </summary>
+    static void FeatureScreens(Transform popups, Transform hud)
     {
-        ResearchScreen(screens);
-        ItemFactoryScreen(screens);
-        BoardBuilderScreen(screens);
+        MSGoonScreen goonScreen = MSPopupManager.instance.popups.goonScreen;
+        MSPopup goonPopup = goonScreen.GetComponent<MSPopup>() ?? goonScreen.gameObject.AddComponent<MSPopup>();
+        ResearchScreen(goonScreen.transform);
+        ItemFactoryScreen(goonScreen.transform);
+        BoardBuilderScreen(goonScreen.transform);
+        foreach (GoonScreenMode mode in new[] { GoonScreenMode.RESEARCH, GoonScreenMode.MAKE_ITEM, GoonScreenMode.PVP_BOARD })
+        {
+            var button = Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, mode + "Button");
+            button.popup = goonPopup;
+            Set(button, "mode", mode);
+        }
         MiniEvent(popups, hud);
         Strength(popups, hud);
     }

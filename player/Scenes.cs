@@ -52,7 +52,7 @@ public static partial class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform, hud.transform);
+        FeatureScreens(hud.transform, hud.transform);
         // monsters and items
         Singleton<MSItemManager>();
         Singleton<MSMonsterManager>();

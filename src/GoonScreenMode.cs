@@ -2,5 +2,7 @@
 public enum GoonScreenMode {
 	TEAM,
 	SELL,
-	MAKE_ITEM
+	MAKE_ITEM,
+	RESEARCH,
+	PVP_BOARD
 }

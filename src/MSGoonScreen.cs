@@ -20,7 +20,8 @@ public class MSGoonScreen : MonoBehaviour {
 		MSActionManager.UI.UpdateTopIcon -= UpdateTop;
 	}
 
-	/// <summary>Opens on the mode: the team screen, or the item factory.</summary>
+	/// <summary>Opens on the mode: the team screen, or one of its functional screens (the item factory,
+	/// research, the PvP board).</summary>
 	public void Init(GoonScreenMode mode) {
 		gameObject.SetActive(true);
 		UpdateTop(mode);
@@ -28,14 +29,20 @@ public class MSGoonScreen : MonoBehaviour {
 		teamScreen.gameObject.SetActive(mode == GoonScreenMode.TEAM);
 		if (mode == GoonScreenMode.TEAM) {
 			teamScreen.UpdateTeamSlotViews(false);
-		} else if (mode == GoonScreenMode.MAKE_ITEM && MSItemFactoryScreen.Instance != null) {
-			MSItemFactoryScreen.Instance.gameObject.SetActive(true);
-			MSItemFactoryScreen.Instance.Init();
+		}
+		foreach (MSFunctionalScreen screen in GetComponentsInChildren<MSFunctionalScreen>(true)) {
+			bool open = screen is MSItemFactoryScreen ? mode == GoonScreenMode.MAKE_ITEM
+				: screen is MSResearchScreen ? mode == GoonScreenMode.RESEARCH : mode == GoonScreenMode.PVP_BOARD;
+			screen.gameObject.SetActive(open);
+			if (open) {
+				screen.Init();
+			}
 		}
 	}
 
 	void UpdateTop(GoonScreenMode mode) {
-		title.text = mode == GoonScreenMode.TEAM ? "MANAGE TEAM" : mode == GoonScreenMode.SELL ? "SELL TOONS" : "ITEM FACTORY";
+		title.text = mode == GoonScreenMode.TEAM ? "MANAGE TEAM" : mode == GoonScreenMode.SELL ? "SELL TOONS"
+			: mode == GoonScreenMode.RESEARCH ? "RESEARCH" : mode == GoonScreenMode.PVP_BOARD ? "DEFENSE BOARD" : "ITEM FACTORY";
 	}
 
 	public void TopFadeIn() {

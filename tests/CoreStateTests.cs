@@ -103,7 +103,7 @@ public class CoreStateTests : GameTest
         Assert.Equal("15m", speedUp.iconText);
         Assert.Equal("1K", cash.iconText);
         Assert.Equal(10, speedUp.costToPurchase());
-        Assert.Equal("10", speedUp.buttonText());
+        Assert.Equal("10", speedUp.buttonText);
         Assert.Equal(3, tokens.costToPurchase());   // 250 x 0.01 gems a resource, rounded up
     }
 
