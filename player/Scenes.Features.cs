@@ -18,11 +18,13 @@ public static partial class Scenes
         ResearchScreen(goonScreen.transform);
         ItemFactoryScreen(goonScreen.transform);
         BoardBuilderScreen(goonScreen.transform);
-        foreach (GoonScreenMode mode in new[] { GoonScreenMode.RESEARCH, GoonScreenMode.MAKE_ITEM, GoonScreenMode.PVP_BOARD })
+        var modes = new[] { GoonScreenMode.RESEARCH, GoonScreenMode.MAKE_ITEM, GoonScreenMode.PVP_BOARD };
+        string[] names = { "ResearchButton", "ItemFactoryButton", "DefenseBoardButton" };
+        for (int i = 0; i < modes.Length; i++)
         {
-            var button = Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, mode + "Button");
+            var button = Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, names[i]);
             button.popup = goonPopup;
-            Set(button, "mode", mode);
+            Set(button, "mode", modes[i]);
         }
         MiniEvent(popups, hud);
         Strength(popups, hud);
@@ -37,7 +39,8 @@ public static partial class Scenes
         screen.researchTypePrefab = type.gameObject;
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
-        PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        Clear(info, "propertyDetailScreen", "buildingTile", "currentBuilding");
+        Clear(PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField"), "buildingDetailScreen");
         PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");
@@ -57,6 +60,8 @@ public static partial class Scenes
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
         ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
         node.gameObject.AddComponent<UIWidget>();
+        node.lockSprite.gameObject.SetActive(false);
+        Clear(tree, "currentSelectedNode");
         SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
         tree.researchRowGrid.gameObject.SetActive(false);
         for (int i = 0; i < 2; i++)
@@ -213,11 +218,21 @@ public static partial class Scenes
         for (int i = 0; i + 1 < handlers.Length; i += 2) SceneButton.Wire(go, (MonoBehaviour)handlers[i], (string)handlers[i + 1]);
     }
 
+    /// <summary>Fields that the scene left empty: their placeholders go.</summary>
+    static void Clear(Component script, params string[] fields)
+    {
+        foreach (string field in fields)
+        {
+            Object.DestroyImmediate(((Component)Get(script, field)).gameObject);
+            Set(script, field, null);
+        }
+    }
+
     /// <summary>Sets a serialized field as the scene did; the placeholder that it held goes.</summary>
     static void Replace(object script, string field, Component value)
     {
         System.Reflection.FieldInfo f = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        if (f.GetValue(script) is Component old && old.gameObject != value.gameObject) Object.Destroy(old.gameObject);
+        if (f.GetValue(script) is Component old && old.gameObject != value.gameObject) Object.DestroyImmediate(old.gameObject);
         f.SetValue(script, value);
     }
 }

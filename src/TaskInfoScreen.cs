@@ -133,8 +133,8 @@ public class TaskInfoScreen : MonoBehaviour
 	}
 
 	/// <summary>
-	/// node is the research already owned. The header, strength and requirements show its successor
-	/// (proto), while the improvements row and the bottom tab are built from node itself. Rows are
+	/// node is the research already owned. The header, strength, requirements and the bottom tab
+	/// (which buys it) show its successor (proto), while the improvements row is built from node itself. Rows are
 	/// added to the existing lists, so the previous contents must have been pooled first, either by
 	/// OnDisable or by Reset.
 	/// </summary>
@@ -167,7 +167,7 @@ public class TaskInfoScreen : MonoBehaviour
         {
             screenTitle.text = "Research for Rank " + proto.Level;
         }
-		bottomTab.InitForResearch(node, OnBuyResearchTap,GetHelpForResearch,OnResearchSpeedUp);
+		bottomTab.InitForResearch(proto, OnBuyResearchTap,GetHelpForResearch,OnResearchSpeedUp);
 		ImprovementsField field = MSPoolManager.instance.Get(improvementsPrefab, Vector3.zero, improvementsGrid.transform) as ImprovementsField;
 		field.transform.localScale = Vector3.one;
 		field.Init(node);
