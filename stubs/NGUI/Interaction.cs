@@ -5,30 +5,17 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>One handler in a list: a callback, or, as a scene saves it, a script and the name of its
-/// public method (Instantiate points a copy's handler at the copy's script); a method that takes a
-/// GameObject gets the script's object.</summary>
-[System.Serializable]
+/// <summary>One handler in a list: a callback. (A scene would also save a script and a method name;
+/// there are no scenes here, so nothing makes that form.)</summary>
 public partial class EventDelegate
 {
     public delegate void Callback();
 
     readonly Callback mCallback;
-    [SerializeField] MonoBehaviour mTarget;
-    [SerializeField] string mMethodName;
 
     public EventDelegate(Callback call) { mCallback = call; }
-    public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
-    public void Execute()
-    {
-        if (mCallback != null) mCallback();
-        else if (mTarget != null)
-        {
-            System.Reflection.MethodInfo method = mTarget.GetType().GetMethod(mMethodName);
-            method.Invoke(mTarget, method.GetParameters().Length == 1 ? new object[] { mTarget.gameObject } : null);
-        }
-    }
+    public void Execute() { if (mCallback != null) mCallback(); }
 
     /// <summary>Runs each handler of the list in order.</summary>
     public static void Execute(List<EventDelegate> list)
