@@ -61,10 +61,9 @@ public class ActiveResearchTab : MonoBehaviour {
 
         var timer = MSResearchManager.Instance.researchTimer;
 
-        // The completion callback adds a speed-up equal to the timer's whole remaining time, read
-        // when the callback runs.
+        // Paying with gems finishes the research for the gems that the time left costs.
         MSItemManager.instance.Init(timer.timerType, timer, timer.UserDataUuid, null, () => {
-            timer.AddSpeedUp(timer.timeLeft);
+            MSResearchManager.Instance.SpeedUpActiveResearchWithGems();
         });
     }
 

@@ -1,0 +1,81 @@
+using System.Linq;
+using com.lorvolin.proto;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The features' tests: the game started as the player starts it (terms accepted, start-up, the
+/// city) on the server's stand-in, then driven by taps on the scene's objects.
+/// </summary>
+public abstract class FeatureTest : GameTest
+{
+    protected const string Goon = "MSPopupManager/goonScreen/";
+    protected const string Hud = "MSUIManager/";
+
+    /// <summary>Starts the game and waits for the town; a change to the server's data comes first.</summary>
+    protected void StartTown()
+    {
+        MSWhiteboard.localUser = null;   // as in a fresh process, before start-up gives the user
+        SceneManager.LoadScene("SplashScene");
+        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
+        MSTermsViewPopup.Instance.OnAcceptClicked();
+        Assert.True(WaitFor(() => MSBuildingManager.instance != null && MSBuildingManager.instance.buildings.Count == server.Structures.Count, 1200));
+        EngineHost.RunFrames(10);
+    }
+
+    protected static GameObject Find(string path)
+    {
+        GameObject found = EngineHost.FindByPath(path);
+        Assert.True(found != null, path + " not found");
+        return found;
+    }
+
+    /// <summary>A tap on the object, then a few frames.</summary>
+    protected static void Tap(string path) { Tap(Find(path)); }
+
+    protected static void Tap(Component component) { Tap(component.gameObject); }
+
+    protected static void Tap(GameObject go)
+    {
+        Assert.True(UICamera.Tap(go), go.name + " takes no taps");
+        EngineHost.RunFrames(5);
+    }
+
+    protected static string Text(string path) { return Find(path).GetComponent<UILabel>().text; }
+
+    /// <summary>Runs frames until the label shows the text (the server's answer may take a few).</summary>
+    protected void Shows(string expected, System.Func<string> label)
+    {
+        WaitFor(() => label() == expected);
+        Assert.Equal(expected, label());
+    }
+
+    protected void Shows(string expected, string path) { Shows(expected, () => Text(path)); }
+
+    /// <summary>The requests of that kind that the server got.</summary>
+    protected T[] Sent<T>()
+    {
+        lock (server.Requests) return server.Requests.OfType<T>().ToArray();
+    }
+
+    /// <summary>Waits for the n-th request of that kind and gives it.</summary>
+    protected T WaitSent<T>(int n = 1)
+    {
+        Assert.True(WaitFor(() => Sent<T>().Length >= n), typeof(T).Name + " not sent");
+        lock (server) { }   // the server answers a request under this lock: its state is the answer's
+        EngineHost.RunFrames(5);
+        return Sent<T>()[n - 1];
+    }
+
+    /// <summary>The clock moves on (the game's time is the server's, from the device's clock).</summary>
+    protected static void Later(int minutes) { MSDate.delta += minutes * 60; }
+
+    public override void Dispose()
+    {
+        MSDate.delta = 0;
+        base.Dispose();
+    }
+
+    protected static int Cash { get { return MSResourceManager.resources[ResourceType.CASH]; } }
+}
