@@ -15,6 +15,7 @@ public static partial class Scenes
     {
         MSGoonScreen goonScreen = MSPopupManager.instance.popups.goonScreen;
         MSPopup goonPopup = goonScreen.GetComponent<MSPopup>() ?? goonScreen.gameObject.AddComponent<MSPopup>();
+        if (goonScreen.GetComponentInChildren<MSClosePopupButton>(true) == null) Add<MSClosePopupButton>(goonScreen.transform, "CloseButton");
         ResearchScreen(goonScreen.transform);
         ItemFactoryScreen(goonScreen.transform);
         BoardBuilderScreen(goonScreen.transform);
@@ -28,6 +29,14 @@ public static partial class Scenes
         }
         MiniEvent(popups, hud);
         Strength(popups, hud);
+
+        // The HUD's list of running timers (research, the item queue, ...), which the managers tell
+        // of the timers that end.
+        MSAllRunningTimersList timers = Add<MSAllRunningTimersList>(hud, "RunningTimersList");
+        MSRunningTimerCell cell = PrefabFrom<MSRunningTimerCell>(timers, "RunningTimerCellPrefab", "Prefabs/RunningTimerCell");
+        cell.gameObject.AddComponent<UIWidget>();
+        ((GameObject)Get(cell, "progressBar")).AddComponent<UIProgressBar>();
+        ((GameObject)Get(cell, "progressBar")).AddComponent<UISprite>();
     }
 
     static void ResearchScreen(Transform parent)
@@ -86,21 +95,25 @@ public static partial class Scenes
         MSItemFactoryScreen screen = Screen<MSItemFactoryScreen>(parent, "ItemFactoryScreen");
         BattleItemTile tile = PrefabFrom<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
         tile.gameObject.AddComponent<UIWidget>();
+        Clear(tile, "myPrefab");
         SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
         SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
         SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
         Wire(screen.allItemModeButton, screen, "ActivateAllItemsMode");
         Wire(screen.potionModeButton, screen, "ActivatePotionMode");
         Wire(screen.puzzleModeButton, screen, "ActivatePuzzleMode");
-        Wire(screen.ownedItems, screen, "OpenItemsInventory");
 
         BattleItemQueue queue = screen.battleItemQueue;
+        Clear(queue.queuedItemGrid, "parentTransform");
         Wire(queue.getHelpButton, queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Wire(queue.speedUpButton, queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
         ItemSelectionPopup items = screen.itemSelectionPopop;
         items.gameObject.SetActive(false);
         Replace(items, "selfPopup", items.gameObject.AddComponent<MSPopup>());
+        // The inventory button opens the popup, then fills it.
+        screen.ownedItems.gameObject.AddComponent<MSTriggerPopupButton>().popup = items.GetComponent<MSPopup>();
+        Wire(screen.ownedItems, screen, "OpenItemsInventory");
         ((MSFillBar)Get(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
         GameObject edit = (GameObject)Get(items, "editButton");
         edit.AddComponent<UILabel>();
@@ -109,8 +122,11 @@ public static partial class Scenes
         BattleItemSelectionEntry entry = PrefabFrom<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
         SceneButton.Wire(((Component)Get(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
         SceneButton.Wire(((Component)Get(entry, "button")).gameObject, entry, "OnInfoClick");
+        var use = (GameObject)Get(entry, "useButton");
+        use.AddComponent<UISprite>();
+        Add<UILabel>(use.transform, "label");
         ItemInfoScreen info = ((GameObject)Get(items, "infoPanel")).AddComponent<ItemInfoScreen>();
-        info.popup = items;
+        Replace(info, "popup", items);
         info.icon.gameObject.AddComponent<SizeAdjust>();
         Wire(info.backButton, info, "OnBackButtonClicked");
     }

@@ -515,10 +515,10 @@ public class MSBattleItemsManager : MonoBehaviour {
 
 	/// <summary>
 	/// Every queued entry is added to the completed list first, since each add also advances
-	/// elapsed times on the rest of the queue.
+	/// elapsed times on the rest of the queue (so the loop runs over a copy of it).
 	/// </summary>
 	void OnCreationOfQueueComplete( List<BattleItemQueueForUserProto> currentQueue){
-		foreach (BattleItemQueueForUserProto item in battleItemQueueForUser) {
+		foreach (BattleItemQueueForUserProto item in new List<BattleItemQueueForUserProto>(battleItemQueueForUser)) {
 			AddToCompletedBattleItemQueue (item);
 		}
 		// Gems are charged for the whole-queue timer's remaining time, and completion is sent only

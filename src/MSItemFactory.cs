@@ -40,6 +40,7 @@ public class MSItemFactory : MSBuildingFrame
         bar.transform.localScale = buildingScale;
         bar.gameObject.SetActive(false);
         thisBuilding = GetComponent<MSBuilding>();
+        MSBattleItemsManager.Instance.currentBattleItemFactory = thisBuilding;
     }
     public void Init()
     {

@@ -33,6 +33,9 @@ public class MSPopupManager : MonoBehaviour {
 	[HideInInspector]
 	public int topLayer;
 
+	/// <summary>The line over everything where the red, green and purple messages show.</summary>
+	public UILabel errorLabel;
+
 	readonly List<MSPopup> layers = new List<MSPopup>();
 
 	void Awake() {
@@ -40,12 +43,27 @@ public class MSPopupManager : MonoBehaviour {
 		MSActionManager.Popup.OnPopup += OnPopup;
 		MSActionManager.Popup.CloseTopPopupLayer += CloseTopPopupLayer;
 		MSActionManager.Popup.CloseAllPopups += CloseAllPopups;
+		MSActionManager.Popup.DisplayRedError += DisplayRedError;
+		MSActionManager.Popup.DisplayGreenError += DisplayGreenError;
+		MSActionManager.Popup.DisplayPurpleError += DisplayPurpleError;
 	}
 
 	void OnDestroy() {
 		MSActionManager.Popup.OnPopup -= OnPopup;
 		MSActionManager.Popup.CloseTopPopupLayer -= CloseTopPopupLayer;
 		MSActionManager.Popup.CloseAllPopups -= CloseAllPopups;
+		MSActionManager.Popup.DisplayRedError -= DisplayRedError;
+		MSActionManager.Popup.DisplayGreenError -= DisplayGreenError;
+		MSActionManager.Popup.DisplayPurpleError -= DisplayPurpleError;
+	}
+
+	void DisplayRedError(string message) { DisplayMessage(message, Color.red); }
+	void DisplayGreenError(string message) { DisplayMessage(message, Color.green); }
+	void DisplayPurpleError(string message) { DisplayMessage(message, new Color(0.5f, 0f, 0.5f)); }
+
+	void DisplayMessage(string message, Color color) {
+		errorLabel.text = message;
+		errorLabel.color = color;
 	}
 
 	/// <summary>Opens the popup on a new top layer; one already open moves up to the top.</summary>

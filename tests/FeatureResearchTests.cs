@@ -77,6 +77,7 @@ public class FeatureResearchTests : FeatureTest
         OpenInfo("Tough Hides");
         Tap(Info + "bottomTab/buyButton");
         Assert.Equal(2, WaitSent<PerformResearchRequestProto>().ResearchId);
+        Shows("Tough Hides", Screen + "activeResearchHelper/activeResearchTab/researchName");
         GameObject tab = Find(Screen + "activeResearchHelper/activeResearchTab");
         Assert.False(tab.transform.Find("getHelpButton").gameObject.activeSelf);
 

@@ -20,7 +20,8 @@ public abstract class FeatureTest : GameTest
         SceneManager.LoadScene("SplashScene");
         Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
         MSTermsViewPopup.Instance.OnAcceptClicked();
-        Assert.True(WaitFor(() => MSBuildingManager.instance != null && MSBuildingManager.instance.buildings.Count == server.Structures.Count, 1200));
+        Assert.True(WaitFor(() => MSBuildingManager.instance != null && MSBuildingManager.instance.buildings.Count == server.Structures.Count, 1200),
+            "no town: " + string.Join(", ", server.Requests.Select(r => r.GetType().Name)));
         EngineHost.RunFrames(10);
     }
 

@@ -1,0 +1,147 @@
+using System.Linq;
+using com.lorvolin.proto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Battle items: the item factory in the goon screen, its queue, the inventory, and the manager's requests.</summary>
+public class FeatureBattleItemTests : FeatureTest
+{
+    const string Factory = Goon + "ItemFactoryScreen/";
+    const string Queue = Factory + "battleItemQueue/";
+
+    void OpenFactory() { Tap(Hud + "ItemFactoryButton"); }
+
+    static BattleItemTile Tile(string name)
+    {
+        return Find(Factory + "itemsGrid").GetComponentsInChildren<BattleItemTile>().First(t => t.battleItemName.text == name);
+    }
+
+    static BattleItemTile[] Queued() { return Find(Queue + "queuedItemGrid").GetComponentsInChildren<BattleItemTile>(); }
+
+    void CloseAll() { Tap(Goon + "CloseButton"); }
+
+    static string Message { get { return MSPopupManager.instance.errorLabel.text; } }
+
+    /// <summary>The user starts with no items (their power would count against the factory's limit).</summary>
+    void NoItemsOwned() { server.Player.ClearBattleItem(); }
+
+    [Fact]
+    public void AnItemQueuedFromItsTileIsPaidForAndMadeWhenItsTimeIsUp()
+    {
+        StartTown();
+        OpenFactory();
+        Assert.Equal("2", Text(Factory + "ownedItems"));
+        Assert.Equal(" (4/10 POWER)", Text(Factory + "title"));
+        Tap(Tile("Board Shuffle"));
+        Assert.Equal(4850, Cash);
+        Assert.Equal("1", Queued().Single().name);
+        Assert.Equal("5m", Text(Queue + "timeLabel"));
+        Assert.Empty(Sent<CreateBattleItemRequestProto>());
+
+        Later(5);
+        CreateBattleItemRequestProto create = WaitSent<CreateBattleItemRequestProto>();
+        Assert.Equal(2, create.BiqfuNewList.Single().BattleItemId);
+        Assert.Equal(-150, create.CashChange);
+        CompleteBattleItemRequestProto complete = WaitSent<CompleteBattleItemRequestProto>();
+        Assert.False(complete.IsSpeedup);
+        Assert.Equal(1, complete.BiqfuCompletedList.Single().Priority);
+        Shows("3", Factory + "ownedItems");
+        Assert.Empty(Queued());
+        Assert.Equal(4850, server.Player.Sender.Cash);
+        Assert.Equal(1, server.Player.BattleItemList.Single(i => i.BattleItemId == 2).Quantity);
+        Assert.Empty(server.Player.BattleItemQueueList);
+    }
+
+    [Fact]
+    public void ALockedItemAndOneOverThePowerLimitAreRefusedWithTheirReasons()
+    {
+        StartTown();
+        OpenFactory();
+        Tap(Tile("Orb Hammer"));
+        Assert.Equal("Research Sharp Claws Rank 1 to unlock this Item!", Message);
+        Tap(Tile("Board Shuffle"));
+        Tap(Tile("Board Shuffle"));
+        Assert.Equal(4700, Cash);
+        Tap(Tile("Board Shuffle"));
+        Assert.Equal("You need higher Power Limit to create Board Shuffle Upgrade your Item Factory!", Message);
+        Assert.Equal(4700, Cash);
+        Assert.Equal(2, Queued().Length);
+    }
+
+    [Fact]
+    public void RemovingAQueuedItemRefundsItsOwnCostAndTheItemsBehindMoveUp()
+    {
+        NoItemsOwned();
+        server.Player.AddUserResearchs(UserResearchProto.CreateBuilder().SetUserResearchUuid("ur-3").SetUserUuid("user-1").SetResearchId(3).SetComplete(true));
+        StartTown();
+        OpenFactory();
+        foreach (string item in new[] { "Board Shuffle", "Orb Hammer", "Board Shuffle", "Orb Hammer" }) Tap(Tile(item));
+        Assert.Equal(4300, Cash);
+        Later(5);
+        Assert.Equal(-700, WaitSent<CreateBattleItemRequestProto>().CashChange);
+        WaitSent<CompleteBattleItemRequestProto>();
+        Shows("2 3 4", () => string.Join(" ", Queued().Select(t => t.name)));
+
+        Tap(Queued().Single(t => t.name == "3").cancelButton);
+        Assert.Equal(new[] { "2", "3" }, Queued().Select(t => t.name));
+        Assert.Equal("Orb Hammer", Queued()[1].battleItemProto.Name);
+        Later(5);
+        CreateBattleItemRequestProto removal = WaitSent<CreateBattleItemRequestProto>(2);
+        Assert.Equal(150, removal.CashChange);
+        Assert.Empty(removal.BiqfuNewList);
+        WaitSent<CompleteBattleItemRequestProto>(2);
+        Assert.Equal(4450, server.Player.Sender.Cash);
+        Assert.Equal(3, server.Player.BattleItemQueueList.Single().Priority);
+        Assert.Equal(3, server.Player.BattleItemQueueList.Single().BattleItemId);
+    }
+
+    [Fact]
+    public void TheQueueIsSpedUpWithGemsAndHelpIsOfferedOnlyInAClan()
+    {
+        StartTown();
+        OpenFactory();
+        Tap(Tile("Board Shuffle"));
+        Tap(Tile("Board Shuffle"));
+        Assert.False(Find(Queue + "getHelpButton").activeSelf);
+        Tap(Queue + "speedUpButton");
+        Tap(MSItemManager.instance.itemSelectionPopup.GetComponentsInChildren<UILabel>().Last());
+        CompleteBattleItemRequestProto complete = WaitSent<CompleteBattleItemRequestProto>();
+        Assert.True(complete.IsSpeedup);
+        Assert.True(complete.GemsForSpeedup > 0);
+        Assert.Equal(2, complete.BiqfuCompletedCount);
+        Shows("4", Factory + "ownedItems");
+        Assert.Equal(100 - complete.GemsForSpeedup, server.Player.Sender.Gems);
+        Assert.Empty(Queued());
+    }
+
+    [Fact]
+    public void OwnedItemsAreListedShownInDetailAndDiscardedOneAtATime()
+    {
+        StartTown();
+        OpenFactory();
+        Tap(Factory + "ownedItems");
+        BattleItemSelectionEntry entry = Find(Factory + "itemSelectionPopop").GetComponentsInChildren<BattleItemSelectionEntry>().Single();
+        Assert.Equal("Health Potion", entry.transform.Find("nameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("2", entry.transform.Find("amount").GetComponent<UILabel>().text);
+
+        Tap(entry.transform.Find("button").gameObject);
+        ItemInfoScreen info = Find(Factory + "itemSelectionPopop/infoPanel").GetComponent<ItemInfoScreen>();
+        Assert.Equal("Health Potion", info.itemName.text);
+        Assert.Equal("2", info.itemsOwned.text);
+        Assert.Equal("2", info.itemPower.text);
+        Tap(info.backButton);
+
+        Tap(entry.transform.Find("discardButton").gameObject);
+        Tap(Find("MSPopupManager/GenericPopup/buttons/Discard"));
+        Assert.Equal("1", entry.transform.Find("amount").GetComponent<UILabel>().text);
+        Assert.Equal("1", Text(Factory + "ownedItems"));
+
+        // The discard goes to the server with the queue's next update: when its first item is made.
+        CloseAll();
+        OpenFactory();
+        Tap(Tile("Board Shuffle"));
+        Later(5);
+        Assert.Equal(1, WaitSent<DiscardBattleItemRequestProto>().DiscardedBattleItemIdsList.Single());
+        Assert.Equal(1, server.Player.BattleItemList.Single(i => i.BattleItemId == 1).Quantity);
+    }
+}
