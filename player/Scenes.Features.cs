@@ -135,7 +135,7 @@ public static partial class Scenes
     {
         MSBoardBuilderScreen screen = Screen<MSBoardBuilderScreen>(parent, "BoardBuilderScreen");
         PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
-        PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>();
+        Clear(PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>(), "root");
         Wire(Add<UIWidget>(screen.transform, "CloseButton"), screen, "OnCloseBuilderScreen");
     }
 

@@ -29,12 +29,16 @@ public class MSBoardBuilderScreen : MSFunctionalScreen {
 			return _MAX_POWER;
 		}
 		private set {
-			// The label and fill are refreshed from both backing fields. If MAX_POWER is 0, the
-			// float division gives a non-finite fill rather than throwing.
+			// The label and fill are refreshed from both backing fields, and the obstacle cards
+			// from both. If MAX_POWER is 0, the float division gives a non-finite fill rather than
+			// throwing.
 			_MAX_POWER = value;
 			string controlText = "power: " + CURRENT_POWER + "/" + MAX_POWER;
 			PowerLabel.text = controlText;
 			powerFillBar.fill = (float) CURRENT_POWER/ (float) MAX_POWER;
+			if(MSActionManager.BoardBuilder.OnCurrentPowerChanged != null){
+				MSActionManager.BoardBuilder.OnCurrentPowerChanged.Invoke(CURRENT_POWER);
+			}
 		}
 	}
 	private int _CURRENT_POWER;

@@ -188,14 +188,14 @@ public class MSPvPObstacleItem : UIDragDropItem
 	{
 		if(isAvailable){
 			if(root.MAX_POWER < (root.CURRENT_POWER + itemData.PowerAmt)){
-				ObstacleNameLabel.text = "[B2B2B2]"+ObstacleNameLabel.text;
+				ObstacleNameLabel.text = "[B2B2B2]"+itemData.Name;
 				PowerCostLabel.text = "[B2B2B2]POWER: [DB2C2C]"+itemData.PowerAmt;
 			}else{
-				ObstacleNameLabel.text = "[6F9F11]"+ObstacleNameLabel.text;
+				ObstacleNameLabel.text = "[6F9F11]"+itemData.Name;
 				PowerCostLabel.text = "[6F9F11]POWER: "+itemData.PowerAmt;
 			}
 		}else{
-			ObstacleNameLabel.text = "[B2B2B2]"+ObstacleNameLabel.text;
+			ObstacleNameLabel.text = "[B2B2B2]"+itemData.Name;
 			PowerCostLabel.text = "[B2B2B2]LOCKED";
 		}
 	}
