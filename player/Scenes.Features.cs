@@ -152,11 +152,17 @@ public static partial class Scenes
             Wire(miniEventTab, popup, tab[1]);
         }
         var details = (MiniEventDetailsSection)Get(popup, "EventDetailsSection");
+        // The time left and each tier's label sit in boxes of their own, which the sections show and move.
+        Box(details, "TimeLeft", "EventInfoTimeLeft");
+        Box((Component)Get(popup, "EventPointsSection"), "TimeLeft", "EventInfoTimeLeft");
+        for (int tier = 1; tier <= 3; tier++) Box(details, "Tier" + tier + "Indicator", "Tier" + tier + "IndicatorLabel", "Tier" + tier + "IndicatorTickmark");
         ((Component)Get(details, "EventInfoImage")).gameObject.AddComponent<SizeAdjust>();
         var bar = (UIProgressBar)Get(details, "ProgressBar");
         bar.foregroundWidget = Add<UISprite>(bar.transform, "Foreground");
         foreach (string tier in new[] { "Tier1PrizeList", "Tier2PrizeList", "Tier3PrizeList" })
             PrizeCell((Component)Get(details, tier));
+        for (int tier = 1; tier <= 3; tier++) ((Component)Get(details, "Tier" + tier + "IndicatorTickmark")).gameObject.SetActive(false);
+        ((GameObject)Get(details, "CollectRewardSection")).SetActive(false);
         MiniEventCollectRewardSection collect = ((GameObject)Get(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
         PrizeCell(collect);
         Wire((Component)Get(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
@@ -166,10 +172,18 @@ public static partial class Scenes
         Replace(button, "MiniEventPopup", popup);
         ((Component)Get(button, "EventTextLabel")).gameObject.AddComponent<MSUIHelper>();
         ((Component)Get(button, "EventTimerLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Get(button, "BadgeCountLabel")).transform.SetParent(((GameObject)Get(button, "BadgeContainer")).transform, false);
         Wire(button, button, "OnMiniEventButtonTap");
         MSMiniEventManager manager = Object.FindObjectOfType<MSMiniEventManager>();
         Replace(manager, "miniEventButton", button);
         Replace(manager, "miniEventPopup", popup);
+    }
+
+    /// <summary>A new child of the script's object holding the objects of those fields.</summary>
+    static void Box(Component script, string name, params string[] fields)
+    {
+        Transform box = Add<UIWidget>(script.transform, name).transform;
+        foreach (string field in fields) ((Component)Get(script, field)).transform.SetParent(box, false);
     }
 
     /// <summary>A prize list's cell prefab: a widget whose icon can be resized.</summary>
