@@ -213,16 +213,21 @@ public static partial class Scenes
         SceneButton.Wire(row.gameObject, row, "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
-        bubble.scrollView = (UIScrollView)Get(leaderboard, "LeaderboardScroll");
+        Replace(bubble, "scrollView", (UIScrollView)Get(leaderboard, "LeaderboardScroll"));
+        Replace(bubble, "PanelParent", leaderboard.transform);
         Wire(Add<UIWidget>(bubble.transform, "MessageButton"), bubble, "Message");
         Wire(Add<UIWidget>(bubble.transform, "ProfileButton"), bubble, "Profile");
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
-        Wire(Add<UIWidget>(hud, "LeaderboardButton"), leaderboard, "ShowLeaderboard");
+        // The leaderboard button opens the popup, then loads it.
+        Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();
+        Wire(hud.Find("LeaderboardButton"), leaderboard, "ShowLeaderboard");
 
+        // The stage-complete screen waits, on, for its flag; what it shows is its popup.
         MSStageCompleteScreen stage = Add<MSStageCompleteScreen>(popups, "StageCompleteScreen");
-        stage.gameObject.SetActive(false);
-        Replace(stage, "selfPopup", stage.gameObject.AddComponent<MSPopup>());
-        Wire(Add<UIWidget>(stage.transform, "ContinueButton"), stage, "CloseScreen");
+        var panel = (MSPopup)Get(stage, "selfPopup");
+        panel.gameObject.SetActive(false);
+        foreach (string field in new[] { "sectionNameLabel", "itemNameLabel", "rewardIcon" }) ((Component)Get(stage, field)).transform.SetParent(panel.transform, false);
+        Wire(Add<UIWidget>(panel.transform, "ContinueButton"), stage, "CloseScreen");
     }
 
     /// <summary>A screen: an object under the parent carrying T, closed until its host opens it.</summary>

@@ -214,14 +214,15 @@ public static partial class Scenes
 
 /// <summary>
 /// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
-/// click. Unlike a callback, it survives Instantiate: a copy calls its own copy of the script.
+/// click (a method that takes a GameObject gets the button's). Unlike a callback, it survives
+/// Instantiate: a copy calls its own copy of the script.
 /// </summary>
 public class SceneButton : MonoBehaviour
 {
     public MonoBehaviour target;
     public string method;
 
-    void OnClick() { target.SendMessage(method); }
+    void OnClick() { target.SendMessage(method, gameObject); }
 
     public static void Wire(GameObject button, MonoBehaviour target, string method)
     {

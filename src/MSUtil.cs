@@ -54,13 +54,13 @@ public static class MSUtil {
 
 	public static string LeagueRankSuffix(int rank) {
 		if (rank % 100 >= 11 && rank % 100 <= 13) {
-			return rank + "th";
+			return "th";
 		}
 		switch (rank % 10) {
-			case 1: return rank + "st";
-			case 2: return rank + "nd";
-			case 3: return rank + "rd";
-			default: return rank + "th";
+			case 1: return "st";
+			case 2: return "nd";
+			case 3: return "rd";
+			default: return "th";
 		}
 	}
 

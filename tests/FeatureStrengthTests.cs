@@ -1,0 +1,92 @@
+using System.Linq;
+using com.lorvolin.proto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Strength: the HUD's total and its report, the strength leaderboard, a league row, and the stage-complete screen.</summary>
+public class FeatureStrengthTests : FeatureTest
+{
+    const string Board = Hud + "LeaderboardPopup/";
+
+    [Fact]
+    public void TheTownsStrengthIsShownBrokenDownAndReportedAgainWhenResearchAddsToIt()
+    {
+        StartTown();
+        UpdateUserStrengthRequestProto report = WaitSent<UpdateUserStrengthRequestProto>();
+        Assert.Equal(31, report.UpdatedStrength);
+        Shows("31", Hud + "ExpBar/expLabel");
+        Tap(Hud + "ExpBar/strengthInfoClick");
+        Assert.True(Find(Hud + "ExpBar/InfoWidget").activeSelf);
+        Assert.Equal("31", Text(Hud + "ExpBar/ToonsStatLabel"));
+        Assert.Equal("0", Text(Hud + "ExpBar/ResearchStatLabel"));
+
+        MSResearchManager.Instance.BuyResearch(MSResearchManager.Instance.GetResearchById(1));
+        Assert.True(WaitFor(() => MSResearchManager.Instance.ActiveUserResearch != null));
+        Later(5);
+        Assert.Equal(36, WaitSent<UpdateUserStrengthRequestProto>(2).UpdatedStrength);
+        Assert.Equal("5", Text(Hud + "ExpBar/ResearchStatLabel"));
+        Shows("36", Hud + "ExpBar/expLabel");
+        Assert.Equal(36, server.Strength);
+    }
+
+    [Fact]
+    public void TheLeaderboardLoadsTwentyFiveRanksAPageWithTheUsersOwnRow()
+    {
+        StartTown();
+        WaitSent<UpdateUserStrengthRequestProto>();
+        Tap(Hud + "LeaderboardButton");
+        RetrieveStrengthLeaderBoardRequestProto first = WaitSent<RetrieveStrengthLeaderBoardRequestProto>();
+        Assert.Equal(new[] { 1, 25 }, new[] { first.MinRank, first.MaxRank });
+        MSLeaderboardItem[] rows = null;
+        Assert.True(WaitFor(() => (rows = Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 25));
+        Assert.Equal("Rival 1", rows[0].transform.Find("NameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("1stplacebg", rows[0].transform.Find("CellBG").GetComponent<UISprite>().spriteName);
+        Assert.False(rows[3].transform.Find("RankBG").gameObject.activeSelf);
+        Assert.Equal("30", Text(Board + "MyLeaderboardItem/RankLabel"));
+        Assert.Equal("Player", Text(Board + "MyLeaderboardItem/NameLabel"));
+
+        ((UIScrollView)Find(Board + "LeaderboardScroll").GetComponent<UIScrollView>()).onStoppedMoving();
+        RetrieveStrengthLeaderBoardRequestProto second = WaitSent<RetrieveStrengthLeaderBoardRequestProto>(2);
+        Assert.Equal(new[] { 26, 50 }, new[] { second.MinRank, second.MaxRank });
+        Assert.True(WaitFor(() => (rows = Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 31));
+        Assert.Equal("Player", rows[29].transform.Find("NameLabel").GetComponent<UILabel>().text);
+        Assert.True(rows[29].transform.Find("StarImage").gameObject.activeSelf);
+        Assert.Equal("31", rows[30].transform.Find("RankLabel").GetComponent<UILabel>().text);
+        Assert.False(rows[30].transform.Find("StarImage").gameObject.activeSelf);
+
+        Tap(rows[4]);
+        Assert.True(MSLeaderboardBubbleOptions.instance.open);
+        Assert.Equal("rival-5", MSLeaderboardBubbleOptions.instance.messageSender.UserUuid);
+        Tap(Board + "CloseButton");
+        Assert.False(Find(Hud + "LeaderboardPopup").activeSelf);
+        Assert.Empty(Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>(true));
+    }
+
+    [Fact]
+    public void ALeagueRowNamesTheLeagueAndThePlayersPlaceInItsOwnLeague()
+    {
+        StartTown();
+        MSPvPLeagueInfo row = new GameObject("LeagueRow").AddComponent<MSPvPLeagueInfo>();
+        row.Init(MSDataManager.instance.Get<PvpLeagueProto>(1));
+        row.UpdateForUserPvPData(1, 3);
+        Assert.Equal(MSColors.PlayerLeagueColor[1] + "Bronze League - 3rd Place", row.transform.Find("leagueName").GetComponent<UILabel>().text);
+        Assert.Equal("bronzebig", row.transform.Find("leagueIcon").GetComponent<UISprite>().spriteName);
+        row.UpdateForUserPvPData(2, 3);
+        Assert.Equal(MSColors.PlayerLeagueColor[1] + "Bronze League", row.transform.Find("leagueName").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void AStageCompletedOnTheTreasureMapShowsItsRewardUntilContinued()
+    {
+        StartTown();
+        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.TRESAURE_CITY_MAP;
+        MSWhiteboard.BattleEndValues["BattleSectionItem"] = 2;
+        MSWhiteboard.BattleEndValues["BattleSectionName"] = "Old Town";
+        MSStageCompleteScreen.Instance.ShowStageCompleteScreen = true;
+        Assert.Equal("Cash Pack", Text(Hud + "StageCompleteScreen/selfPopup/itemNameLabel"));
+        Assert.False(MSStageCompleteScreen.Instance.ShowStageCompleteScreen);
+        EngineHost.RunSeconds(3);
+        Tap(Hud + "StageCompleteScreen/selfPopup/ContinueButton");
+        Assert.False(Find(Hud + "StageCompleteScreen/selfPopup").activeSelf);
+    }
+}
