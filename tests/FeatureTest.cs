@@ -76,6 +76,7 @@ public abstract class FeatureTest : GameTest
     {
         MSDate.delta = 0;
         base.Dispose();
+        MSWhiteboard.localUser = null;
     }
 
     protected static int Cash { get { return MSResourceManager.resources[ResourceType.CASH]; } }
