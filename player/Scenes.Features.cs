@@ -29,14 +29,6 @@ public static partial class Scenes
         }
         MiniEvent(popups, hud);
         Strength(popups, hud);
-
-        // The HUD's list of running timers (research, the item queue, ...), which the managers tell
-        // of the timers that end.
-        MSAllRunningTimersList timers = Add<MSAllRunningTimersList>(hud, "RunningTimersList");
-        MSRunningTimerCell cell = PrefabFrom<MSRunningTimerCell>(timers, "RunningTimerCellPrefab", "Prefabs/RunningTimerCell");
-        cell.gameObject.AddComponent<UIWidget>();
-        ((GameObject)Get(cell, "progressBar")).AddComponent<UIProgressBar>();
-        ((GameObject)Get(cell, "progressBar")).AddComponent<UISprite>();
     }
 
     static void ResearchScreen(Transform parent)
@@ -108,12 +100,18 @@ public static partial class Scenes
         Wire(queue.getHelpButton, queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Wire(queue.speedUpButton, queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
-        ItemSelectionPopup items = screen.itemSelectionPopop;
+        ItemPopup(screen.itemSelectionPopop);
+        // The inventory button opens the popup, then fills it.
+        screen.ownedItems.gameObject.AddComponent<MSTriggerPopupButton>().popup = screen.itemSelectionPopop.GetComponent<MSPopup>();
+        Wire(screen.ownedItems, screen, "OpenItemsInventory");
+    }
+
+    /// <summary>An item selection popup (the factory's, or the battle's) with its buttons and info panel;
+    /// gives its entry prefab, which every such popup shares.</summary>
+    static BattleItemSelectionEntry ItemPopup(ItemSelectionPopup items)
+    {
         items.gameObject.SetActive(false);
         Replace(items, "selfPopup", items.gameObject.AddComponent<MSPopup>());
-        // The inventory button opens the popup, then fills it.
-        screen.ownedItems.gameObject.AddComponent<MSTriggerPopupButton>().popup = items.GetComponent<MSPopup>();
-        Wire(screen.ownedItems, screen, "OpenItemsInventory");
         ((MSFillBar)Get(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
         GameObject edit = (GameObject)Get(items, "editButton");
         edit.AddComponent<UILabel>();
@@ -129,6 +127,7 @@ public static partial class Scenes
         Replace(info, "popup", items);
         info.icon.gameObject.AddComponent<SizeAdjust>();
         Wire(info.backButton, info, "OnBackButtonClicked");
+        return entry;
     }
 
     static void BoardBuilderScreen(Transform parent)
@@ -230,29 +229,6 @@ public static partial class Scenes
         Wire(Add<UIWidget>(panel.transform, "ContinueButton"), stage, "CloseScreen");
     }
 
-    /// <summary>A screen: an object under the parent carrying T, closed until its host opens it.</summary>
-    static T Screen<T>(Transform parent, string name) where T : Component
-    {
-        T screen = Add<T>(parent, name);
-        screen.gameObject.SetActive(false);
-        return screen;
-    }
-
-    /// <summary>A new child object carrying T.</summary>
-    static T Add<T>(Transform parent, string name) where T : Component
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent, false);
-        return go.AddComponent<T>();
-    }
-
-    /// <summary>The object's taps run each script's named method in turn.</summary>
-    static void Wire(Object button, params object[] handlers)
-    {
-        GameObject go = button as GameObject ?? ((Component)button).gameObject;
-        for (int i = 0; i + 1 < handlers.Length; i += 2) SceneButton.Wire(go, (MonoBehaviour)handlers[i], (string)handlers[i + 1]);
-    }
-
     /// <summary>Fields that the scene left empty: their placeholders go.</summary>
     static void Clear(Component script, params string[] fields)
     {
@@ -261,13 +237,5 @@ public static partial class Scenes
             Object.DestroyImmediate(((Component)Get(script, field)).gameObject);
             Set(script, field, null);
         }
-    }
-
-    /// <summary>Sets a serialized field as the scene did; the placeholder that it held goes.</summary>
-    static void Replace(object script, string field, Component value)
-    {
-        System.Reflection.FieldInfo f = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        if (f.GetValue(script) is Component old && old.gameObject != value.gameObject) Object.DestroyImmediate(old.gameObject);
-        f.SetValue(script, value);
     }
 }

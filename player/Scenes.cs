@@ -9,8 +9,7 @@ public static partial class Scenes
     {
         EngineHost.RegisterScene("SplashScene", SplashScene);
         EngineHost.RegisterScene("TownScene", TownScene);
-        // The prefabs that scripts load by path, each with its script.
-        Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
+        SocialPrefabs();
     }
 
     /// <summary>Start-up: UMQLoader drives it (terms, connection, start-up request, TownScene).</summary>
@@ -20,10 +19,10 @@ public static partial class Scenes
         // core state: the analytics manager instantiates its attribution tracker from a prefab
         // carrying the tracker's component
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
-        Singleton<MSTermsViewPopup>();
+        Built<MSTermsViewPopup>(TermsPopup);
+        Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
-        Singleton<MSPopupManager>();
         Singleton<UMQLoader>();
     }
 
@@ -31,16 +30,18 @@ public static partial class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        MSUIManager hud = Singleton<MSUIManager>();
+        MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
+        RunningTimers(hud.transform);
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
-        Singleton<MSTutorialManager>();
+        Built<MSTutorialManager>(Tutorial);
         Singleton<MSHudNotificationManager>();
-        Singleton<MSSceneManager>();
+        Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         Singleton<MSTownCamera>();
+        Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
@@ -54,9 +55,10 @@ public static partial class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform);
         // monsters and items
-        Singleton<MSItemManager>();
+        MonsterScreens(hud.transform, Singleton<MSItemManager>());
+        // features: the screens that go into the goon screen above, the popups, the HUD parts
+        FeatureScreens(hud.transform, hud.transform);
         Singleton<MSMonsterManager>();
         Singleton<MSRequestManager>();
         Singleton<MSEnhancementManager>();
@@ -67,18 +69,143 @@ public static partial class Scenes
         Chat(Singleton<MSChatManager>());
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        Shop(hud);
+        ShopTrigger(hud, Shop(hud));
         // combat
-        Singleton<PZCombatManager>();
+        PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
-        Singleton<PZPuzzleManager>();
-        Singleton<PZSkillManagerNew>();
+        PZPuzzleManager puzzle = Singleton<PZPuzzleManager>();
+        PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
+        BattleScreen(combat, puzzle, skills);
+    }
+
+    /// <summary>
+    /// The battle screen, hidden until a battle starts: the two units, the board (gems "Board/Gem x,y" to
+    /// tap, one then a neighbour, as a finger swipes), the turn display, the skill, item and swap buttons,
+    /// the skill banners and the win/lose popup; and the board's gem and tile prefabs.
+    /// </summary>
+    static void BattleScreen(PZCombatManager combat, PZPuzzleManager puzzle, PZSkillManagerNew skills)
+    {
+        GameObject battle = new GameObject("Battle");
+        battle.SetActive(false);
+        PZSkillVisualManager visuals = battle.AddComponent<PZSkillVisualManager>();
+        Replace(combat, "battleScreen", battle);
+        Replace(combat, "activePlayer", Unit(battle, "Player"));
+        Replace(combat, "activeEnemy", Unit(battle, "Enemy"));
+        Replace(visuals, "playerUnit", combat.activePlayer);
+        Replace(visuals, "enemyUnit", combat.activeEnemy);
+        UILabel enemyCount = Add<UILabel>(battle, "EnemyCount");
+        enemyCount.gameObject.AddComponent<PZMobsterCounter>();
+        Replace(combat, "enemyCountLabel", enemyCount);
+        Replace(combat, "messageLabel", Add<UILabel>(battle, "Message"));
+        PZTurnDisplay turns = Add<PZTurnDisplay>(battle, "TurnDisplay");
+        turns.playerIcons = IconSlots(turns, "PlayerIcon");
+        turns.enemyIcons = IconSlots(turns, "EnemyIcon");
+        PZTurnsLeftCounter counter = Add<PZTurnsLeftCounter>(battle, "TurnsLeft");
+        Replace(counter, "ParentAlphaTween", counter.gameObject.AddComponent<TweenAlpha>());
+        Replace(counter, "isActivePlayer", true);
+        PZScrollingBackground background = Add<PZScrollingBackground>(battle, "Background");
+        foreach (bool top in new[] { true, false })
+            foreach (bool left in new[] { true, false })
+            {
+                PZBackground part = Add<SpriteRenderer>(background, "Part").gameObject.AddComponent<PZBackground>();
+                Replace(part, "top", top);
+                Replace(part, "left", left);
+            }
+
+        UIPanel board = Add<UIPanel>(battle, "Board");
+        board.gameObject.AddComponent<PZClearGems>();
+        board.gameObject.AddComponent<PZScalePuzzleBoard>();
+        Replace(puzzle, "boardPanel", board);
+        Replace(puzzle, "dropIcon", Add<UISprite>(battle, "DropIcon").gameObject);
+        puzzle.dropIcon.GetComponent<UISprite>().spriteName = "dropicon";
+        puzzle.dropIcon.SetActive(false);
+        PZGem gem = Add<PZGem>(puzzle, "Gem");
+        gem.gameObject.SetActive(false);
+        Replace(gem, "sprite", gem.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "gemPrefab", gem);
+        PZGemBackground tile = Add<PZGemBackground>(puzzle, "Tile");
+        tile.gameObject.SetActive(false);
+        Replace(tile, "sprite", tile.gameObject.AddComponent<UISprite>());
+        Replace(puzzle, "backgroundPrefab", tile);
+
+        UISprite skillButton = Add<UISprite>(battle, "SkillButton");
+        skillButton.spriteName = "skillbutton";
+        Wire(skillButton, combat, "OnPlayerSkillButton");
+        Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
+        Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
+        Replace(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
+        PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
+        items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
+        Wire(items, items, "OnClickBattleItem");
+        ItemSelectionPopup itemPopup = Field<ItemSelectionPopup>(items, "BattleSelectPopUp");
+        itemPopup.transform.SetParent(battle.transform, false);
+        Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
+        BattleItemSelectionEntry entry = ItemPopup(itemPopup);
+        foreach (string button in new[] { "useButton", "buyWithGemsButton" })
+        {
+            Field<GameObject>(entry, button).AddComponent<UISprite>();
+            Add<UILabel>(Field<GameObject>(entry, button), "Label").text = button == "useButton" ? "USE" : "BUY";
+        }
+        Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+        Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
+        swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
+        Replace(combat, "swapButton", swap);
+        Add<UISprite>(battle, "RetreatButton").gameObject.AddComponent<PZCityModeButton>().GetComponent<UISprite>().spriteName = "retreatbutton";
+        PZQuitPvPButton quit = Add<PZQuitPvPButton>(battle, "QuitButton");
+        quit.gameObject.AddComponent<UISprite>().spriteName = "quitbutton";
+        Replace(combat, "quitButton", quit);
+        SkillBanner(skills.playerSkillAnimator, battle, "PlayerSkillBanner");
+        SkillBanner(skills.enemySkillAnimator, battle, "EnemySkillBanner");
+
+        PZWinLosePopup winLose = Add<PZWinLosePopup>(battle, "WinLosePopup");
+        winLose.titleLabel.name = "Title";
+        winLose.rewardsLabel.name = "Rewards";
+        UILabel done = Add<UILabel>(winLose, "DoneButton");
+        done.text = "Done";
+        Wire(done, winLose, "OnDoneButton");
+        winLose.gameObject.SetActive(false);
+        Replace(combat, "winLosePopup", winLose);
+    }
+
+    static PZCombatUnit Unit(GameObject battle, string name)
+    {
+        PZCombatUnit unit = Add<PZCombatUnit>(battle, name);
+        unit.nameLabel.name = "Name";
+        unit.healthLabel.name = "Health";
+        unit.damageLabel.name = "Damage";
+        unit.skillAnim.gameObject.AddComponent<SpriteRenderer>();
+        return unit;
+    }
+
+    /// <summary>The turn display's skill icon slots of one side.</summary>
+    static PZSkillEffectIndicator[] IconSlots(PZTurnDisplay turns, string name)
+    {
+        var slots = new PZSkillEffectIndicator[3];
+        for (int i = 0; i < slots.Length; i++) slots[i] = Add<PZSkillEffectIndicator>(turns, name + (i + 1));
+        return slots;
+    }
+
+    /// <summary>A skill banner on the battle screen, with the tweens that play it in and out.</summary>
+    static void SkillBanner(PZSkillAnimator banner, GameObject battle, string name)
+    {
+        banner.name = name;
+        banner.transform.SetParent(battle.transform, false);
+        banner.inAlphaTween = Tween<TweenAlpha>(banner.gameObject);
+        banner.outAlphaTween = banner.inAlphaTween;
+        banner.outPosition = Tween<TweenPosition>(banner.gameObject);
+        banner.BGInTween = Tween<TweenScale>(Add<UISprite>(banner, "Background").gameObject);
+        banner.CharacterInTween = Tween<TweenPosition>(Field<UI2DSprite>(banner, "character").gameObject);
+        banner.TextInScaleTween = Tween<TweenScale>(Field<UILabel>(banner, "skillLabel").gameObject);
+        banner.gameObject.SetActive(false);
     }
 
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
-    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
-    /// shop's building list and the event schedule, hidden until opened.
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
+    /// sharing its level details screen), the selected building's
+    /// task bar with its upgrade button, the arrow that points at buildings, the shop's building list
+    /// and the event schedule, hidden until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town)
     {
@@ -89,15 +216,30 @@ public static partial class Scenes
         ground.AddComponent<MSGround>();
         ground.SetActive(true);
 
+        Singleton<MSLocalizationManager>();
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
+        Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
-        SceneButton.Wire(upgrade.improvementsPrefab.detailsButton, upgrade.improvementsPrefab, "OnDetailsClicked");
+        ImprovementsField row = upgrade.improvementsPrefab;
+        SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
+        Object.Destroy(row.buildingDetailScreen.gameObject);
+        row.buildingDetailScreen = upgrade.propertyDetailScreen;
+        upgrade.propertyDetailScreen.InitInstance();
         SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSTaskBar bar = Singleton<MSTaskBar>();
+        MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
+        upgradeButton.transform.SetParent(bar.transform, false);
+        upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
+        bar.taskButtons.Add(upgradeButton);
+        bar.CloseTaskBar();
+        Singleton<MSTutorialArrow>();
 
         MSBuildingMenu menu = Singleton<MSBuildingMenu>();
         menu.cardPrefab.gameObject.SetActive(false);
@@ -106,128 +248,5 @@ public static partial class Scenes
         schedule.transform.Find("dailyEventElement").gameObject.AddComponent<DailyEventElement>();
         schedule.gameObject.SetActive(false);
     }
-
-    /// <summary>
-    /// The chat as its screen would hold it: a chat button, the chat popup (tabs, messages, input,
-    /// inbox, bubble options, donation request, clan helps, the monster picker), the private chat
-    /// toast with its avatars, and the cells' buttons wired to their scripts; the profile popup's
-    /// message button.
-    /// </summary>
-    static void Chat(MSChatManager chat)
-    {
-        MSChatPopup popup = chat.chatPopup;
-        Button(chat.gameObject, "ChatButton", () => popup.Popup(com.lorvolin.proto.ChatScope.GLOBAL));
-        Button(popup.gameObject, "GlobalTab", popup.ShowGlobal);
-        Button(popup.gameObject, "ClanTab", popup.ShowClan);
-        Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
-        Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
-        new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
-        Set(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
-        popup.monsterSelectPopup.gameObject.SetActive(false);
-
-        MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
-        helps.gameObject.SetActive(false);
-        helps.transform.SetParent(popup.transform, false);
-        helps.helpAllButton.gameObject.AddComponent<MSLoadLock>();
-        helps.helpAllButton.onClick.Add(new EventDelegate(helps.HelpAllClicked));
-        Button(popup.gameObject, "ClanHelpsButton", () => helps.gameObject.SetActive(true));
-        popup.gameObject.SetActive(false);
-
-        MSClanHelpCell helpCell = chat.squadPopupHelpCellPrefab;
-        UIButton helpButton = (UIButton)Get(helpCell, "helpButton");
-        helpButton.gameObject.AddComponent<MSLoadLock>();
-        SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
-        SceneButton.Wire((GameObject)Get(chat.chatClanHelpCell, "helpButton"), chat.chatClanHelpCell, "HandleHelpButtonTap");
-        PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
-        MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
-        SceneButton.Wire(entry.gameObject, entry, "HandleTap");
-        MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
-        SceneButton.Wire(log.gameObject, log, "HandleTap");
-
-        var avatars = new MSChatAvatar[5];
-        for (int i = 0; i < avatars.Length; i++)
-        {
-            avatars[i] = new GameObject("Avatar" + i).AddComponent<MSChatAvatar>();
-            avatars[i].transform.SetParent(chat.privateChatNotification.transform, false);
-            avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
-        }
-        Set(chat.privateChatNotification, "avatarList", avatars);
-
-        MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
-        if (profile != null)
-        {
-            Set(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
-            profile.gameObject.SetActive(false);
-        }
-    }
-
-    /// <summary>
-    /// The shop as its screen would hold it: the gem packs' container and grids, the popup that shows
-    /// a verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
-    /// </summary>
-    static void Shop(MSUIManager hud)
-    {
-        var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
-        MSShopManager shop = Singleton<MSShopManager>();
-        Object.Destroy(rewards.shopManager.gameObject);
-        rewards.shopManager = shop;
-        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
-        new GameObject("grid").AddComponent<UIGrid>().transform.SetParent(shop.gemPackContainer.transform, false);
-        shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
-    }
-
-    /// <summary>A child object with a UIButton that runs the handler when clicked.</summary>
-    static void Button(GameObject parent, string name, EventDelegate.Callback handler)
-    {
-        var button = new GameObject(name).AddComponent<UIButton>();
-        button.transform.SetParent(parent.transform, false);
-        button.onClick.Add(new EventDelegate(handler));
-    }
-
-    /// <summary>A prefab in a script's field: the game's prefab asset, in place of the placeholder.</summary>
-    static T PrefabFrom<T>(Component script, string field, string path) where T : Component
-    {
-        Object.Destroy(((Component)Get(script, field)).gameObject);
-        T prefab = Resources.Load<T>(path);
-        Set(script, field, prefab);
-        return prefab;
-    }
-
-    /// <summary>A script's serialized field, as the scene file holds it.</summary>
-    static object Get(Component script, string field)
-    {
-        return script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
-    }
-
-    static void Set(Component script, string field, object value)
-    {
-        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(script, value);
-    }
-
-    /// <summary>A root object named after the script, carrying it.</summary>
-    static T Singleton<T>() where T : Component
-    {
-        return new GameObject(typeof(T).Name).AddComponent<T>();
-    }
 }
 
-/// <summary>
-/// A button's handler as a scene or prefab saves it: the script and its method's name, called on a
-/// click (a method that takes a GameObject gets the button's). Unlike a callback, it survives
-/// Instantiate: a copy calls its own copy of the script.
-/// </summary>
-public class SceneButton : MonoBehaviour
-{
-    public MonoBehaviour target;
-    public string method;
-
-    void OnClick() { target.SendMessage(method, gameObject); }
-
-    public static void Wire(GameObject button, MonoBehaviour target, string method)
-    {
-        SceneButton wiring = button.AddComponent<SceneButton>();
-        wiring.target = target;
-        wiring.method = method;
-    }
-}

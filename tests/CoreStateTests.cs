@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using com.lorvolin.proto;
 using UnityEngine;
 using Welnoren.Analytics;
@@ -17,11 +18,42 @@ public class CoreStateTests : GameTest
         Assert.True(WaitFor(() => MSAnalyticsManager.instance != null && AnalyticsManager.IsInitialized));
 
         EngineHost.Pause(true);   // the analytics manager publishes the end of the session
+        // A purchase of the store's product that the server verified: its price goes in cents.
+        MSIAPManager.RequestProductData(new List<string> { "gems.small" });
+        MSActionManager.IAP.OnIAPVerificationSuccess(InAppPurchaseResponseProto.CreateBuilder()
+            .SetPackageName("gems.small").SetPackagePrice(4.99).SetDiamondsGained(100).Build());
         MSAnalyticsManager.Upload();
 
         string uploaded = File.ReadAllText(Path.Combine(Application.persistentDataPath, "analytics-events.jsonl"));
         Assert.Contains("\"eventName\":\"sessionEnd\"", uploaded);
         Assert.Contains("\"cashBalance\":0", uploaded);
+        Assert.Contains("\"usdCost\":499", uploaded);
+    }
+
+    [Fact]
+    public void ATimersTimeLeftShowsInItsRunningTimerRowAndAFreeOneOffersFree()
+    {
+        UnityEngine.SceneManagement.SceneManager.LoadScene("TownScene");
+        Assert.True(WaitFor(() => MSAllRunningTimersList.Instance != null));
+        MSWhiteboard.Init(server.Common);   // speed-ups are free in the last 5 minutes
+        MSAllRunningTimersList list = MSAllRunningTimersList.Instance;
+        MSRunningTimerCell prefab = (MSRunningTimerCell)typeof(MSAllRunningTimersList)
+            .GetField("RunningTimerCellPrefab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+        MSRunningTimerCell row = (MSRunningTimerCell)prefab.Make(Vector3.zero);
+
+        row.SetTimerInfo(new MSTimer(GameActionType.UPGRADE_STRUCT, "us-1", 1, MSUtil.timeNowMillis - 360000, 600000), "Town Hall", list);
+        row.UpdateTimers();
+
+        Assert.Equal("4m", Child<UILabel>(row, "TimeRemainingLabel").text);
+        Assert.Equal(0.6f, Child<UIProgressBar>(row, "progressBar").value, 2);
+        Assert.True(Child<UILabel>(row, "FreeLabel").gameObject.activeSelf);
+        Assert.False(Child<UISprite>(row, "SpeedUpIconSprite").gameObject.activeSelf);
+        Assert.Equal("timerspurplebig", Child<UISprite>(row, "progressBar").spriteName);
+    }
+
+    static T Child<T>(Component owner, string name) where T : Component
+    {
+        return owner.transform.Find(name).GetComponent<T>();
     }
 
     [Fact]
@@ -42,6 +74,38 @@ public class CoreStateTests : GameTest
         Assert.Equal("Big Potion", data.Get<BattleItemProto>(1).Name);
         Assert.Null(data.Get<BattleItemProto>(2));
         Assert.Empty(data.GetAll<ResearchProto>());
+    }
+
+    [Fact]
+    public void AResourceChangeTaggedWithItsRequestIsUndoneWhenTheRequestIsRefusedAndKeptWhenConfirmed()
+    {
+        UWSNetworkManager network = new GameObject("UWSNetworkManager").AddComponent<UWSNetworkManager>();
+        new GameObject("MSResourceManager").AddComponent<MSResourceManager>().Init(1, 0, 1000, 500, 50, 0);
+        MSResourceManager.maxes[ResourceType.CASH] = 5000;
+        List<int> cashShown = new List<int>();
+        MSActionManager.UI.OnChangeResource[ResourceType.CASH] += cashShown.Add;
+        try
+        {
+            ResourceStateUpdate spend = new ResourceStateUpdate(), earn = new ResourceStateUpdate();
+            spend.updateWithTag(ResourceType.CASH, "refused-request", -300);
+            earn.updateWithTag(ResourceType.CASH, "confirmed-request", 200);
+            network.AddToUnrespondedUpdate(spend);
+            network.AddToUnrespondedUpdate(earn);
+            Assert.Equal(900, MSResourceManager.resources[ResourceType.CASH]);
+
+            network.RemoveAllUpdatesForTag("confirmed-request");
+            network.RemoveAndUndoAllUpdatesForTag("refused-request");
+            network.RemoveAndUndoAllUpdatesForTag("confirmed-request");   // already confirmed: nothing left to undo
+            Assert.Equal(1200, MSResourceManager.resources[ResourceType.CASH]);
+
+            new ResourceStateUpdateQueueObject(2000, 100, 5, 60).Update();   // balances as the server states them
+            Assert.Equal(100, MSResourceManager.resources[ResourceType.OIL]);
+            Assert.Equal(new[] { 700, 900, 1200, 2000 }, cashShown);
+        }
+        finally
+        {
+            MSActionManager.UI.OnChangeResource[ResourceType.CASH] -= cashShown.Add;
+        }
     }
 
     [Fact]

@@ -13,20 +13,21 @@ public class FeatureStrengthTests : FeatureTest
     {
         StartTown();
         UpdateUserStrengthRequestProto report = WaitSent<UpdateUserStrengthRequestProto>();
-        Assert.Equal(31, report.UpdatedStrength);
-        Shows("31", Hud + "ExpBar/expLabel");
+        int toons = MSWhiteboard.ToonStrength(), buildings = MSWhiteboard.BuildingStrength();
+        Assert.Equal(toons + buildings, report.UpdatedStrength);
+        Shows(MSUtil.CommafyNumber(toons + buildings), Hud + "ExpBar/expLabel");
         Tap(Hud + "ExpBar/strengthInfoClick");
         Assert.True(Find(Hud + "ExpBar/InfoWidget").activeSelf);
-        Assert.Equal("31", Text(Hud + "ExpBar/ToonsStatLabel"));
+        Assert.Equal(MSUtil.CommafyNumber(toons), Text(Hud + "ExpBar/ToonsStatLabel"));
         Assert.Equal("0", Text(Hud + "ExpBar/ResearchStatLabel"));
 
         MSResearchManager.Instance.BuyResearch(MSResearchManager.Instance.GetResearchById(1));
         Assert.True(WaitFor(() => MSResearchManager.Instance.ActiveUserResearch != null));
         Later(5);
-        Assert.Equal(36, WaitSent<UpdateUserStrengthRequestProto>(2).UpdatedStrength);
+        Assert.Equal(toons + buildings + 5, WaitSent<UpdateUserStrengthRequestProto>(2).UpdatedStrength);
         Assert.Equal("5", Text(Hud + "ExpBar/ResearchStatLabel"));
-        Shows("36", Hud + "ExpBar/expLabel");
-        Assert.Equal(36, server.Strength);
+        Shows(MSUtil.CommafyNumber(toons + buildings + 5), Hud + "ExpBar/expLabel");
+        Assert.Equal(toons + buildings + 5, server.Strength);
     }
 
     [Fact]
@@ -42,17 +43,18 @@ public class FeatureStrengthTests : FeatureTest
         Assert.Equal("Rival 1", rows[0].transform.Find("NameLabel").GetComponent<UILabel>().text);
         Assert.Equal("1stplacebg", rows[0].transform.Find("CellBG").GetComponent<UISprite>().spriteName);
         Assert.False(rows[3].transform.Find("RankBG").gameObject.activeSelf);
-        Assert.Equal("30", Text(Board + "MyLeaderboardItem/RankLabel"));
+        int rank = 1 + server.Data.GetProperty("leaderboard").EnumerateArray().Count(p => p.GetProperty("strength").GetInt32() > server.Strength);
+        Assert.Equal(rank.ToString(), Text(Board + "MyLeaderboardItem/RankLabel"));
         Assert.Equal("Player", Text(Board + "MyLeaderboardItem/NameLabel"));
 
         ((UIScrollView)Find(Board + "LeaderboardScroll").GetComponent<UIScrollView>()).onStoppedMoving();
         RetrieveStrengthLeaderBoardRequestProto second = WaitSent<RetrieveStrengthLeaderBoardRequestProto>(2);
         Assert.Equal(new[] { 26, 50 }, new[] { second.MinRank, second.MaxRank });
         Assert.True(WaitFor(() => (rows = Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 31));
-        Assert.Equal("Player", rows[29].transform.Find("NameLabel").GetComponent<UILabel>().text);
-        Assert.True(rows[29].transform.Find("StarImage").gameObject.activeSelf);
+        Assert.Equal("Player", rows[rank - 1].transform.Find("NameLabel").GetComponent<UILabel>().text);
+        Assert.True(rows[rank - 1].transform.Find("StarImage").gameObject.activeSelf);
         Assert.Equal("31", rows[30].transform.Find("RankLabel").GetComponent<UILabel>().text);
-        Assert.False(rows[30].transform.Find("StarImage").gameObject.activeSelf);
+        Assert.False(rows[rank].transform.Find("StarImage").gameObject.activeSelf);
 
         Tap(rows[4]);
         Assert.True(MSLeaderboardBubbleOptions.instance.open);

@@ -10,7 +10,7 @@ using Xunit;
 /// </summary>
 public abstract class FeatureTest : GameTest
 {
-    protected const string Goon = "MSPopupManager/goonScreen/";
+    protected const string Goon = "MSUIManager/GoonScreen/";
     protected const string Hud = "MSUIManager/";
 
     /// <summary>Starts the game and waits for the town; a change to the server's data comes first.</summary>
@@ -49,7 +49,7 @@ public abstract class FeatureTest : GameTest
     protected void Shows(string expected, System.Func<string> label)
     {
         WaitFor(() => label() == expected);
-        Assert.Equal(expected, label());
+        Assert.True(expected == label(), "shows \"" + label() + "\", not \"" + expected + "\"; sent: " + string.Join(", ", Sent<Google.ProtocolBuffers.IMessage>().Select(r => r.GetType().Name)));
     }
 
     protected void Shows(string expected, string path) { Shows(expected, () => Text(path)); }
