@@ -57,9 +57,10 @@ public static partial class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         MonsterScreens(hud.transform, Singleton<MSItemManager>());
+        // features: the screens that go into the goon screen above, the popups, the HUD parts
+        FeatureScreens(hud.transform, hud.transform);
         Singleton<MSMonsterManager>();
         Singleton<MSRequestManager>();
         Singleton<MSEnhancementManager>();

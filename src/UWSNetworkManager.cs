@@ -1219,7 +1219,8 @@ public class UWSNetworkManager : MonoBehaviour
         MSUtil.Log("Message Length ------>" +  byteMsg.Length);
 
         // A null callback is still stored, so the UUID counts as registered. ReceiveResponse then
-        // neither invokes it nor falls through to the unsolicited handlers for that UUID.
+        // neither invokes it nor falls through to the unsolicited handlers for that UUID. It is
+        // stored before the send, so an answer that comes at once finds it.
         actionDict.Add(fulleEvent.eventUuid, callback);
         connection.Send(byteMsg);
 
