@@ -9,16 +9,16 @@ public static partial class Scenes
     {
         MSGoonScreen goon = Screen<MSGoonScreen>(hud, "GoonScreen");
         goon.gameObject.AddComponent<MSPopup>();
-        MSTeamScreen team = (MSTeamScreen)Get(goon, "teamScreen");
-        PrefabFrom<MSGoonCard>((MSGoonGrid)Get(team, "teamGrid"), "cardPrefab", "Prefabs/GoonCard");
-        PrefabFrom<MSGoonCard>((MSGoonGrid)Get(team, "benchGrid"), "cardPrefab", "Prefabs/GoonCard");
+        MSTeamScreen team = Field<MSTeamScreen>(goon, "teamScreen");
+        PrefabFrom<MSGoonCard>(Field<MSGoonGrid>(team, "teamGrid"), "cardPrefab", "Prefabs/GoonCard");
+        PrefabFrom<MSGoonCard>(Field<MSGoonGrid>(team, "benchGrid"), "cardPrefab", "Prefabs/GoonCard");
         if (MSPopupManager.instance != null) Replace(MSPopupManager.instance.popups, "goonScreen", goon);
         Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, "TeamButton");
 
         MSHomeTopBar topBar = Add<MSHomeTopBar>(hud, "HomeTopBar");
         var icons = new MSGoonCircleIcon[3];
         for (int i = 0; i < icons.Length; i++) icons[i] = Add<MSGoonCircleIcon>(topBar.transform, "TeamIcon" + (i + 1));
-        Set(topBar, "icons", icons);
+        Replace(topBar, "icons", icons);
 
         items.itemSelectionPopup.gameObject.SetActive(false);
     }
