@@ -1,6 +1,6 @@
 // The monsters and items area's part of TownScene: the goon screen with its team screen (in the popup
-// manager's place for it), the HUD's team button and team icons, and the item-use dialog, as the
-// scene file held them; the monster card that the grids copy is a prefab.
+// manager's place for it), the HUD's team button, team icons and requests badge, and the item-use
+// dialog, as the scene file held them; the monster card that the grids copy is a prefab.
 using UnityEngine;
 
 public static partial class Scenes
@@ -14,6 +14,7 @@ public static partial class Scenes
         PrefabFrom<MSGoonCard>(Field<MSGoonGrid>(team, "benchGrid"), "cardPrefab", "Prefabs/GoonCard");
         if (MSPopupManager.instance != null) Replace(MSPopupManager.instance.popups, "goonScreen", goon);
         Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, "TeamButton");
+        Add<MSRequestBadge>(hud, "RequestsBadge");
 
         MSHomeTopBar topBar = Add<MSHomeTopBar>(hud, "HomeTopBar");
         var icons = new MSGoonCircleIcon[3];

@@ -201,9 +201,10 @@ public class MonsterTests : GameTest
         server.Player.AddInvitesToMeForSlots(Invite("i-1", "friend-1")).AddInvitesToMeForSlots(Invite("i-2", "friend-2", accepted: true))
             .AddInvitesFromMeForSlots(Invite("i-3", "user-1"));
         StartTown();
-        MSBadge badge = new GameObject("RequestsBadge").AddComponent<MSRequestBadge>().GetComponent<MSBadge>();
+        MSBadge badge = EngineHost.FindByPath("MSUIManager/RequestsBadge").GetComponent<MSBadge>();
         Assert.Equal(new[] { "i-1" }, MSRequestManager.instance.invitesForMe.Select(i => i.InviteUuid));
         Assert.Equal(new[] { "i-3" }, MSRequestManager.instance.invitesFromMe.Select(i => i.InviteUuid));
+        Assert.Equal(1, badge.notifications);
 
         server.Push(EventProtocolResponse.S_INVITE_FB_FRIENDS_FOR_SLOTS_EVENT, InviteFbFriendsForSlotsResponseProto.CreateBuilder()
             .SetStatus(ResponseStatus.SUCCESS).AddInvitesNew(Invite("i-4", "friend-3")).Build());
