@@ -21,6 +21,8 @@ public static partial class Scenes
         for (int i = 0; i < icons.Length; i++) icons[i] = Add<MSGoonCircleIcon>(topBar.transform, "TeamIcon" + (i + 1));
         Replace(topBar, "icons", icons);
 
-        items.itemSelectionPopup.gameObject.SetActive(false);
+        MSItemSelectionPopup dialog = items.itemSelectionPopup;
+        Replace(Field<GenericItemsPopup>(dialog, "genericPopup"), "selfPopup", dialog.gameObject.AddComponent<MSPopup>());
+        dialog.gameObject.SetActive(false);
     }
 }

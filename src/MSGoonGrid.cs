@@ -13,20 +13,24 @@ public class MSGoonGrid : MonoBehaviour {
 	[SerializeField]
 	private UIGrid grid;
 
-	/// <summary>One card a monster, in order; a tap on a card hands its monster to onTap.</summary>
+	/// <summary>One card a monster, in order (the cards there are kept); a tap on a card hands its
+	/// monster to onTap.</summary>
 	public void Init(List<PZMonster> monsters, Action<PZMonster> onTap) {
 		cardPrefab.gameObject.SetActive(false);
-		foreach (MSGoonCard card in cards) {
-			card.gameObject.SetActive(false);
-			Destroy(card.gameObject);
+		while (cards.Count > monsters.Count) {
+			MSGoonCard extra = cards[cards.Count - 1];
+			extra.gameObject.SetActive(false);
+			Destroy(extra.gameObject);
+			cards.RemoveAt(cards.Count - 1);
 		}
-		cards.Clear();
-		foreach (PZMonster monster in monsters) {
+		while (cards.Count < monsters.Count) {
 			MSGoonCard card = Instantiate(cardPrefab, grid.transform);
 			card.gameObject.SetActive(true);
-			card.Init(monster);
-			card.onTap = onTap;
 			cards.Add(card);
+		}
+		for (int i = 0; i < monsters.Count; i++) {
+			cards[i].Init(monsters[i]);
+			cards[i].onTap = onTap;
 		}
 		grid.Reposition();
 	}

@@ -30,6 +30,7 @@ public class MSItemSelectionPopup : MonoBehaviour {
 	/// <summary>A row an item; after a use the rows show what is left.</summary>
 	void Fill(List<ItemObject> items, Action<ItemObject> onUse) {
 		foreach (UILabel row in rows) {
+			row.gameObject.SetActive(false);
 			Destroy(row.gameObject);
 		}
 		rows.Clear();
@@ -48,7 +49,6 @@ public class MSItemSelectionPopup : MonoBehaviour {
 	}
 
 	public void Close() {
-		gameObject.SetActive(false);
 		genericPopup.selfPopup.Close();
 		if (onClose != null) onClose();
 	}
