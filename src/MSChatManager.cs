@@ -233,10 +233,12 @@ public class MSChatManager : MonoBehaviour {
 			if (response.Status != ResponseStatus.SUCCESS) {
 				return;
 			}
+			bool added = false;
 			foreach (GroupChatMessageProto message in response.PostsList) {
 				if (privateChats.Exists(post => post.PrivateChatPostUuid == message.ChatUuid)) {
 					continue;
 				}
+				added = true;
 				PrivateChatPostProto.Builder post = PrivateChatPostProto.CreateBuilder();
 				post.PrivateChatPostUuid = message.ChatUuid;
 				post.Poster = message.Sender;
@@ -245,7 +247,9 @@ public class MSChatManager : MonoBehaviour {
 				post.Content = message.Content;
 				privateChats.Add(post.Build());
 			}
-			RefreshChat();
+			if (added) {
+				RefreshChat();
+			}
 		});
 	}
 

@@ -1,0 +1,97 @@
+using com.lorvolin.proto;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The game started as the player starts it, with the social data a test puts on the server first:
+/// the known user's clan, clanmates' messages, battles and gifts.
+/// </summary>
+public abstract class SocialTest : GameTest
+{
+    protected const string ClanUuid = "clan-1";
+    protected static readonly MinimumClanProto Clan = MinimumClanProto.CreateBuilder().SetClanUuid(ClanUuid).SetName("Night Owls").SetTag("OWL").Build();
+    protected static readonly MinimumUserProto Mate = MinimumUserProto.CreateBuilder().SetUserUuid("user-2").SetName("Mate").SetAvatarMonsterId(2).SetClan(Clan).Build();
+    protected static readonly FullUserProto Enemy = FullUserProto.CreateBuilder().SetUserUuid("user-3").SetName("Raider").SetAvatarMonsterId(4).Build();
+
+    protected static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
+
+    protected SocialTest()
+    {
+        ForgetPlayer();
+        // No mini event: its HUD button's start (another area's) is not what these tests are about.
+        server.Player.ClearUserMiniEvent();
+    }
+
+    public override void Dispose()
+    {
+        // The client hangs up before the server stops, as a player's app would on quitting.
+        if (UWSNetworkManager.Instance != null && UWSNetworkManager.Instance.connection != null) UWSNetworkManager.Instance.connection.Close();
+        base.Dispose();
+        ForgetPlayer();
+    }
+
+    /// <summary>The game's statics that a start sets outlive the engine's reset: one test's player
+    /// and clan would be taken for the next one's.</summary>
+    static void ForgetPlayer()
+    {
+        MSWhiteboard.localUser = null;
+        MSWhiteboard.localMup = null;
+        MSClanManager.clanHelpUtil = null;
+    }
+
+    /// <summary>The known user as a member of the clan.</summary>
+    protected void InClan()
+    {
+        server.Player.AddUserClanInfo(FullUserClanProto.CreateBuilder().SetUserUuid(server.Player.Sender.UserUuid).SetClanUuid(ClanUuid)
+            .SetStatus(UserClanStatus.MEMBER).SetRequestTime(0));
+        server.Player.Sender = server.Player.Sender.ToBuilder().SetClan(Clan).Build();
+    }
+
+    /// <summary>A battle the known user lost while away: the enemy attacked them.</summary>
+    protected PvpHistoryProto LostDefence()
+    {
+        return PvpHistoryProto.CreateBuilder().SetAttacker(Enemy).SetDefender(server.Player.Sender).SetAttackerWon(true)
+            .SetBattleEndTime(Now - 60000).SetCashStolenFromStorage(100).SetOilStolenFromGenerators(50).Build();
+    }
+
+    /// <summary>Loads SplashScene, accepts the terms and runs frames until the town is up.</summary>
+    protected void StartGame()
+    {
+        SceneManager.LoadScene("SplashScene");
+        Assert.True(WaitFor(() =>
+        {
+            if (MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen) MSTermsViewPopup.Instance.OnAcceptClicked();
+            return UMQLoader.instance != null && !UMQLoader.instance.is_Loading && MSClanManager.clanHelpUtil != null;
+        }, 3000), "the game did not start");
+    }
+
+    protected T LastRequest<T>() where T : class
+    {
+        lock (server.Requests) return server.Requests.OfType<T>().LastOrDefault();
+    }
+
+    protected bool WaitForRequest<T>() where T : class
+    {
+        return WaitFor(() => LastRequest<T>() != null);
+    }
+
+    /// <summary>The active objects under a root carrying that script.</summary>
+    protected static T[] Shown<T>(Component root) where T : Component
+    {
+        return root.GetComponentsInChildren<T>(false);
+    }
+
+    protected static MSChatPopup Chat { get { return MSChatManager.instance.chatPopup; } }
+
+    /// <summary>Taps the chat button and a tab of the chat; a frame passes before the next tap, as
+    /// it does for a player.</summary>
+    protected static void OpenChat(string tab)
+    {
+        Tap(MSChatManager.instance.transform.Find("ChatButton"));
+        Tap(Chat.transform.Find(tab));
+        EngineHost.RunFrame();
+    }
+
+    protected static bool Tap(Component button) { return UICamera.Tap(button.gameObject); }
+}
