@@ -88,4 +88,15 @@ public static partial class Scenes
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         Button(hud.gameObject, "ShopButton", shop.RefreshShop);
     }
+
+    /// <summary>The rate-us prompt of the app's launch: its popup with the feedback and rate buttons.</summary>
+    static void RateUs()
+    {
+        MSRateUsPopup popup = Field<MSRateUsPopup>(Singleton<MSRateUsManager>(), "rateUsPopup");
+        popup.gameObject.AddComponent<MSPopup>();
+        var buttons = new[] { Add<MSActionButton>(popup, "FeedbackButton"), Add<MSActionButton>(popup, "RateButton") };
+        foreach (MSActionButton button in buttons) button.gameObject.AddComponent<MSWaitButton>();
+        Replace(popup, "buttons", buttons);
+        popup.gameObject.SetActive(false);
+    }
 }

@@ -67,6 +67,7 @@ public static partial class Scenes
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
         Shop(hud);
+        RateUs();
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();

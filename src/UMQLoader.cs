@@ -325,6 +325,7 @@ public class UMQLoader : MonoBehaviour
 		MSActionManager.Scene.OnCity();
 		LocalNotificationManager.CancelAllNotification();
 		is_Loading = false;
+		MSUIManager.instance.ShowAppLaunchPopups();
 	}
 
 	private void OpenAppStoreURL(string url)

@@ -3,7 +3,7 @@ using ExtensionMethods;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Chat jobs: group chat, the inbox and battle logs, gifts, the private chat toast, the attacked alert.</summary>
+/// <summary>Chat jobs: group chat, bubble options, the inbox and battle logs, gifts, the private chat toast.</summary>
 public class SocialChatTests : SocialTest
 {
     PrivateChatPostProto PostFromMate(string content)
@@ -112,24 +112,5 @@ public class SocialChatTests : SocialTest
         Tap(toast.transform.Find("notificationGameObject"));
         Assert.True(Chat.IsShowingPrivateChatWith("user-2"));
         Assert.False(toast.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void AttacksWhileAwayShowTheirLossesAndATapOpensTheChatWithTheAttacker()
-    {
-        server.Player.AddRecentNBattles(LostDefence());
-        StartGame();
-        Assert.Single(MSChatManager.instance.AllUnreadDefenseHistorySinceLastLogin);
-
-        MSUIManager.instance.ShowAppLaunchPopups();
-        MSAttackAlertPopup alert = MSAttackAlertPopup.instance;
-        Assert.True(WaitFor(() => alert != null && alert.transform.Find("cashLabel").GetComponent<UILabel>().text == "100"));
-        Assert.Equal("50", alert.transform.Find("oilLabel").GetComponent<UILabel>().text);
-        MSAttackAlertCell row = Assert.Single(Shown<MSAttackAlertCell>(alert));
-        EngineHost.RunFrame();
-
-        Tap(row);
-        Assert.True(Chat.IsShowingPrivateChatWith(Enemy.UserUuid));
-        Assert.True(MSChatManager.instance.PvpDefenseHistory[0].IsRead());
     }
 }

@@ -63,3 +63,66 @@ public class SocialClanHelpRuleTests : EngineTest
         Assert.True(finished);
     }
 }
+
+/// <summary>The rules the chat jobs rest on: what each tab shows and sends, and what stays unread.</summary>
+public class SocialChatRuleTests : SocialTest
+{
+    static GroupChatMessageProto MateSays(string content)
+    {
+        return GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-" + content).SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent(content).Build();
+    }
+
+    [Fact]
+    public void OutsideAClanNothingIsShownOrSentToTheClanAndBlankOrOverlongMessagesAreKeptOut()
+    {
+        server.Player.AddClanChats(MateSays("Clan only")).AddGlobalChats(MateSays("Everyone"));
+        StartGame();
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+        Assert.Equal("Everyone", Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL)).Message);
+
+        MSChatManager.instance.SendGroupChat(ChatScope.CLAN, "hello clan");
+        MSChatManager.instance.SendGroupChat(ChatScope.GLOBAL, "   ");
+        MSChatManager.instance.SendGroupChat(ChatScope.GLOBAL, new string('a', 250));
+        Assert.True(WaitForRequest<SendGroupChatRequestProto>());
+        UnityEngine.EngineHost.RunFrames(5);
+        lock (server.Requests)
+            Assert.Equal(200, Assert.Single(server.Requests.OfType<SendGroupChatRequestProto>()).ChatMessage.Length);
+    }
+
+    [Fact]
+    public void AClanMessageGoesToTheClanTabOnlyAndAMutedPlayerIsHiddenEverywhere()
+    {
+        InClan();
+        server.Player.AddGlobalChats(MateSays("Everyone"));
+        StartGame();
+        server.Push(EventProtocolResponse.S_RECEIVED_GROUP_CHAT_EVENT, ReceivedGroupChatResponseProto.CreateBuilder().SetSender(Mate)
+            .SetScope(ChatScope.CLAN).SetMessage(MateSays("Clan news")).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Count == 1));
+        Assert.Equal("Clan news", MSChatManager.instance.ChatsForScope(ChatScope.CLAN)[0].Message);
+        Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL));
+
+        MSChatManager.instance.MutePlayer(Mate);
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL));
+    }
+
+    [Fact]
+    public void APrivateChatStaysUnreadUntilShownAndALaterPostOfThatPlayerIsUnreadAgain()
+    {
+        server.Player.AddPcpp(PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid("post-1").SetPoster(Mate)
+            .SetRecipient(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).SetTimeOfPost(Now - 5000).SetContent("Hi"));
+        StartGame();
+        Assert.Single(MSChatManager.instance.AllUnreadPrivateChats);
+
+        MSChatManager.instance.GoToPrivateChat(Mate, true);
+        Assert.Empty(MSChatManager.instance.AllUnreadPrivateChats);
+        Assert.All(MSChatManager.instance.PrivateChatList(), chat => Assert.True(chat.IsRead));
+
+        Chat.ShowGlobal();
+        server.Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, PrivateChatPostResponseProto.CreateBuilder().SetSender(Mate)
+            .SetStatus(ResponseStatus.SUCCESS).SetPost(PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid("post-2").SetPoster(Mate)
+                .SetRecipient(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).SetTimeOfPost(Now + 60000).SetContent("Still there?")).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.AllUnreadPrivateChats.Count == 1));
+        Assert.False(MSChatManager.instance.PrivateChatList()[0].IsRead);
+    }
+}
