@@ -87,6 +87,18 @@ public static partial class Scenes
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         Button(hud.gameObject, "ShopButton", shop.RefreshShop);
+
+        // The HUD's sale pack alert shows the same card.
+        MSSalesPackCard card = Field<MSSalesPackCard>(Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup"), "salesPackCard");
+        PrefabFrom<MSSalesItemCard>(card, "itemsCardPrefab", "Prefabs/SalesItemCard");
+        Replace(card, "iapButton", Add<MSIAPButton>(card, "iapButton"));
+    }
+
+    /// <summary>The games service's settings buttons: sign in or out, and the achievements.</summary>
+    static void GameServices(MSUIManager hud)
+    {
+        MSGooglePlayConnectButton connect = Add<MSGooglePlayConnectButton>(hud, "GooglePlay");
+        Add<UILabel>(connect.ConnectButton, "Label");
     }
 
     /// <summary>The rate-us prompt of the app's launch: its popup with the feedback and rate buttons.</summary>

@@ -68,6 +68,7 @@ public static partial class Scenes
         Singleton<MSHelpShiftHelper>();
         Shop(hud);
         RateUs();
+        GameServices(hud);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();

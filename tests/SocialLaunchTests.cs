@@ -85,3 +85,27 @@ public class SocialLaunchTests : SocialTest
         Assert.All(MSFacebookManager.instance.friendProfiles.Values, profile => Assert.True(profile.finished));
     }
 }
+
+/// <summary>The games service's settings buttons.</summary>
+public class SocialGameServiceTests : SocialTest
+{
+    [Fact]
+    public void TheConnectButtonSignsInShowsTheAchievementsAndSignsOut()
+    {
+        StartGame();
+        MSGooglePlayConnectButton connect = MSUIManager.instance.GetComponentInChildren<MSGooglePlayConnectButton>();
+        UILabel label = connect.ConnectButton.GetComponentInChildren<UILabel>();
+        Assert.Equal("Login", label.text);
+        Assert.False(connect.AchievementButton.gameObject.activeSelf);
+
+        Assert.True(UICamera.Tap(connect.ConnectButton));
+        Assert.Equal("Logout", label.text);
+        Assert.True(PlayerProfile.IsGameHubConnected);
+        Assert.True(connect.AchievementButton.gameObject.activeSelf);
+
+        UICamera.Tap(connect.ConnectButton);
+        Assert.Equal("Login", label.text);
+        Assert.False(PlayerProfile.IsGameHubConnected);
+        Assert.False(connect.AchievementButton.gameObject.activeSelf);
+    }
+}

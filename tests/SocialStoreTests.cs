@@ -32,3 +32,29 @@ public class SocialStoreTests : SocialTest
         Assert.Equal("100 GEMS", reward.itemName.text);
     }
 }
+
+public class SocialSaleTests : SocialTest
+{
+    [Fact]
+    public void ASalePackShowsAtLaunchAndInTheShopAndItsPaidPurchaseShowsItsItems()
+    {
+        server.Player.AddSalesPackages(SalesPackageProto.CreateBuilder().SetUuid("sale-1").SetSalesPackageId(1).SetName("Starter Pack")
+            .SetSalesProductId("sale.starter").SetPriority(1).SetPrice(499).SetTimeStart(Now - 1000).SetTimeEnd(Now + 86400000)
+            .AddSdip(SalesDisplayItemProto.CreateBuilder().SetSalesItemId(1).SetSalesPackageId(1)
+                .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.ITEM).SetStaticDataId(1).SetAmt(5))));
+        StartGame();
+        MSSoloSalePackAlertPopup alert = MSUIManager.instance.GetComponentInChildren<MSSoloSalePackAlertPopup>(true);
+        Assert.True(WaitFor(() => alert.GetComponentInChildren<MSIAPButton>(true).productId == "sale.starter"));
+
+        Tap(MSUIManager.instance.transform.Find("ShopButton"));
+        MSSalesPackCard card = Assert.Single(Shown<MSSalesPackCard>(MSShopManager.Instance));
+        Assert.Equal("INCLUDES THESE 1 ITEMS", card.itemGridTitle.text);
+        Assert.Equal("sale-1", MSIAPManager.GetProductById("sale.starter").saleUuid);
+
+        SoomlaStore.TestSetPurchased("sale.starter");
+        card.iapButton.OnIAPButtonClick();
+        Assert.True(WaitForRequest<InAppPurchaseRequestProto>());
+        Assert.Equal("sale-1", LastRequest<InAppPurchaseRequestProto>().Uuid);
+        Assert.True(WaitFor(() => Shown<MSSalesItemCard>(UnityEngine.Object.FindObjectOfType<MSRewardPopup>()).Length == 1));
+    }
+}
