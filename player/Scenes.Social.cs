@@ -73,7 +73,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The shop as its screen would hold it: the card prefabs and grids, the popup that shows a
-    /// verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// verified purchase's rewards, the HUD's shop button, which opens and refreshes it, and the deep
+    /// links that open it (and other screens).
     /// </summary>
     static void Shop(MSUIManager hud)
     {
@@ -86,7 +87,10 @@ public static partial class Scenes
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
+        MSTriggerShopPopupButton shopButton = Add<MSTriggerShopPopupButton>(hud, "ShopButton");
+        Replace(shopButton, "popup", shop.gameObject.AddComponent<MSPopup>());
+        shopButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(shop.RefreshShop));
+        Singleton<MSDeepLinkManager>();
 
         // The HUD's sale pack alert shows the same card.
         MSSalesPackCard card = Field<MSSalesPackCard>(Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup"), "salesPackCard");

@@ -109,3 +109,17 @@ public class SocialGameServiceTests : SocialTest
         Assert.False(connect.AchievementButton.gameObject.activeSelf);
     }
 }
+
+public class SocialDeepLinkTests : SocialTest
+{
+    [Fact]
+    public void ANotificationsDeepLinkToTheGemShopOpensTheShop()
+    {
+        StartGame();
+        MSPopup shop = MSShopManager.Instance.GetComponent<MSPopup>();
+        Assert.False(MSPopupManager.instance.IsThisTopLayer(shop));
+
+        MSDeepLinkManager.instance.HandleNotification("{\"viewName\":\"gemShopView\"}");
+        Assert.True(MSPopupManager.instance.IsThisTopLayer(shop));
+    }
+}
