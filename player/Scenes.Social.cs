@@ -73,10 +73,10 @@ public static partial class Scenes
 
     /// <summary>
     /// The shop as its screen would hold it: the card prefabs and grids, the popup that shows a
-    /// verified purchase's rewards, the HUD's shop button, which opens and refreshes it, and the deep
-    /// links that open it (and other screens).
+    /// verified purchase's rewards, the HUD's shop button (its trigger opens the shop, then the shop
+    /// refreshes), the deep links that open it (and other screens), and the HUD's sale pack alert.
     /// </summary>
-    static void Shop(MSUIManager hud)
+    static MSShopManager Shop(MSUIManager hud)
     {
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         PrefabFrom<MSSalesItemCard>(rewards, "saleItemCard", "Prefabs/SalesItemCard");
@@ -87,15 +87,14 @@ public static partial class Scenes
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        MSTriggerShopPopupButton shopButton = Add<MSTriggerShopPopupButton>(hud, "ShopButton");
-        Replace(shopButton, "popup", shop.gameObject.AddComponent<MSPopup>());
-        shopButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(shop.RefreshShop));
+        Add<UIButton>(hud, "ShopButton");
         Singleton<MSDeepLinkManager>();
 
         // The HUD's sale pack alert shows the same card.
         MSSalesPackCard card = Field<MSSalesPackCard>(Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup"), "salesPackCard");
         PrefabFrom<MSSalesItemCard>(card, "itemsCardPrefab", "Prefabs/SalesItemCard");
         Replace(card, "iapButton", Add<MSIAPButton>(card, "iapButton"));
+        return shop;
     }
 
     /// <summary>The games service's settings buttons: sign in or out, and the achievements.</summary>

@@ -19,10 +19,10 @@ public static partial class Scenes
         // core state: the analytics manager instantiates its attribution tracker from a prefab
         // carrying the tracker's component
         Singleton<MSAnalyticsManager>().AdjustPrefab.AddComponent<com.adjust.sdk.Adjust>();
-        Singleton<MSTermsViewPopup>();
+        Built<MSTermsViewPopup>(TermsPopup);
+        Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
-        Singleton<MSPopupManager>();
         Singleton<UMQLoader>();
     }
 
@@ -30,16 +30,18 @@ public static partial class Scenes
     static void TownScene()
     {
         // core: HUD, data, pools, popups, tutorial, camera
-        MSUIManager hud = Singleton<MSUIManager>();
+        MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
+        RunningTimers(hud.transform);
         Singleton<MSPoolManager>();
         Singleton<MSSpriteUtil>();
-        Singleton<MSTutorialManager>();
+        Built<MSTutorialManager>(Tutorial);
         Singleton<MSHudNotificationManager>();
-        Singleton<MSSceneManager>();
+        Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         Singleton<MSTownCamera>();
+        Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
         Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
@@ -55,7 +57,7 @@ public static partial class Scenes
         Singleton<MSMiniEventManager>();
         FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
-        Singleton<MSItemManager>();
+        MonsterScreens(hud.transform, Singleton<MSItemManager>());
         Singleton<MSMonsterManager>();
         Singleton<MSRequestManager>();
         Singleton<MSEnhancementManager>();
@@ -66,7 +68,9 @@ public static partial class Scenes
         Chat(Singleton<MSChatManager>());
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        Shop(hud);
+        MSShopManager shop = Shop(hud);
+        ShopTrigger(hud, shop);
+        Wire(hud.transform.Find("ShopButton"), shop, "RefreshShop");
         RateUs();
         GameServices(hud);
         // combat
@@ -201,8 +205,10 @@ public static partial class Scenes
 
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
-    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts), the
-    /// shop's building list and the event schedule, hidden until opened.
+    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
+    /// sharing its level details screen), the selected building's
+    /// task bar with its upgrade button, the arrow that points at buildings, the shop's building list
+    /// and the event schedule, hidden until opened.
     /// </summary>
     static void TownScreens(MSBuildingManager town)
     {
@@ -213,15 +219,30 @@ public static partial class Scenes
         ground.AddComponent<MSGround>();
         ground.SetActive(true);
 
+        Singleton<MSLocalizationManager>();
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
+        Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
-        SceneButton.Wire(upgrade.improvementsPrefab.detailsButton, upgrade.improvementsPrefab, "OnDetailsClicked");
+        ImprovementsField row = upgrade.improvementsPrefab;
+        SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
+        Object.Destroy(row.buildingDetailScreen.gameObject);
+        row.buildingDetailScreen = upgrade.propertyDetailScreen;
+        upgrade.propertyDetailScreen.InitInstance();
         SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
+
+        MSTaskBar bar = Singleton<MSTaskBar>();
+        MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
+        upgradeButton.transform.SetParent(bar.transform, false);
+        upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
+        bar.taskButtons.Add(upgradeButton);
+        bar.CloseTaskBar();
+        Singleton<MSTutorialArrow>();
 
         MSBuildingMenu menu = Singleton<MSBuildingMenu>();
         menu.cardPrefab.gameObject.SetActive(false);

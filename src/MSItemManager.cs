@@ -14,10 +14,10 @@ public class MSItemManager : MonoBehaviour {
 	public List<UserItem> userItems = new List<UserItem>();
 
 	/// <summary>The speed-up items used on tasks still running (or not yet cleaned up).</summary>
-	public List<UserItemUsageProto> itemsInUse = new List<UserItemUsageProto>();
+	public List<UserItemUsage> itemsInUse = new List<UserItemUsage>();
 
 	public bool hasBuilderPack {
-		get { return userItems.Exists(i => i.isValid && i.itemType == ItemType.BUILDER); }
+		get { return userItems.Exists(i => Owned(i, ItemType.BUILDER)); }
 	}
 
 	void Awake() {
@@ -27,7 +27,7 @@ public class MSItemManager : MonoBehaviour {
 	public void Init(StartupResponseProto response) {
 		userItems.Clear();
 		AddOrUpdateUserItems(new List<UserItemProto>(response.UserItemsList));
-		itemsInUse = new List<UserItemUsageProto>(response.ItemsInUseList);
+		itemsInUse = new List<UserItemUsageProto>(response.ItemsInUseList).ConvertAll(UserItemUsage.userItemUsageWithProto);
 	}
 
 	/// <summary>
@@ -38,9 +38,10 @@ public class MSItemManager : MonoBehaviour {
 	public void Init(GameActionType actionType, MSTimer timer, string userDataUuid, Action onItemsUsed, Action onGemsUsed, Action onClose = null) {
 		List<ItemObject> items = new List<ItemObject>();
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == ItemType.SPEED_UP && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
+			if (Owned(item, ItemType.SPEED_UP) && (item.gameActionType == actionType || item.gameActionType == GameActionType.NO_HELP)) items.Add(item);
 		}
-		items.Add(new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) });
+		GemsItemObject gems = new GemsItemObject { numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree) };
+		items.Add(gems);
 		itemSelectionPopup.Init("SPEED UP", items, item => {
 			if (item is GemsItemObject) {
 				itemSelectionPopup.Close();
@@ -48,6 +49,7 @@ public class MSItemManager : MonoBehaviour {
 				return;
 			}
 			UseSpeedUp((UserItem)item, actionType, timer, userDataUuid);
+			gems.numGems = MSMath.GemsForTime(timer.timeLeft, timer.canBeFree);
 			if (onItemsUsed != null) onItemsUsed();
 			if (timer.done) itemSelectionPopup.Close();
 		}, onClose);
@@ -56,7 +58,7 @@ public class MSItemManager : MonoBehaviour {
 	/// <summary>Opens the dialog with the items that give this resource, up to its maximum.</summary>
 	public void Init(ResourceType resourceType, int maxAmount) {
 		ItemType itemType = resourceType == ResourceType.OIL ? ItemType.ITEM_OIL : resourceType == ResourceType.CASH ? ItemType.ITEM_CASH : ItemType.ITEM_GACHA_CREDIT;
-		itemSelectionPopup.Init(MSUtil.StringForResourceType(resourceType).ToUpper(), new List<ItemObject>(userItems.FindAll(i => i.isValid && i.itemType == itemType)), item => {
+		itemSelectionPopup.Init(MSUtil.StringForResourceType(resourceType).ToUpper(), new List<ItemObject>(userItems.FindAll(i => Owned(i, itemType))), item => {
 			itemSelectionPopup.Close();
 			UseResourceItem((UserItem)item, resourceType, maxAmount);
 		}, null);
@@ -66,7 +68,7 @@ public class MSItemManager : MonoBehaviour {
 		item.quantity--;
 		UserItemUsageProto usage = UserItemUsageProto.CreateBuilder().SetUsageUuid(Guid.NewGuid().ToString()).SetUserUuid(MSWhiteboard.localMup.UserUuid)
 			.SetItemId(item.itemId).SetTimeOfEntry(MSUtil.timeNowMillis).SetUserDataUuid(userDataUuid).SetActionType(actionType).Build();
-		itemsInUse.Add(usage);
+		itemsInUse.Add(UserItemUsage.userItemUsageWithProto(usage));
 		TradeItemForSpeedUpsRequestProto request = TradeItemForSpeedUpsRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
 			.AddItemsUsed(usage).AddNuUserItems(item.toProto()).SetGemsSpent(0).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_TRADE_ITEM_FOR_SPEED_UPS_EVENT, DealWithSpeedUpResponse);
@@ -135,6 +137,11 @@ public class MSItemManager : MonoBehaviour {
 		ItemsUpdated();
 	}
 
+	/// <summary>Owned, and of that type in the game data the player has now.</summary>
+	static bool Owned(UserItem item, ItemType itemType) {
+		return item.isValid && item.staticItem != null && item.itemType == itemType;
+	}
+
 	public bool DoIOwnThisItem(int itemId) {
 		return userItems.Exists(i => i.itemId == itemId && i.isValid);
 	}
@@ -150,17 +157,17 @@ public class MSItemManager : MonoBehaviour {
 	/// items, evolutions...) and asks the server to forget them too.
 	/// </summary>
 	public void CleanUpRougueSpeedUps() {
-		List<UserItemUsageProto> rogue = itemsInUse.FindAll(u => !IsTaskRunning(u));
+		List<UserItemUsage> rogue = itemsInUse.FindAll(u => !IsTaskRunning(u));
 		if (rogue.Count == 0) return;
 		itemsInUse.RemoveAll(rogue.Contains);
 		RemoveUserItemUsedRequestProto request = RemoveUserItemUsedRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
-			.AddRangeUserItemUsedUuid(rogue.ConvertAll(u => u.UsageUuid)).Build();
+			.AddRangeUserItemUsedUuid(rogue.ConvertAll(u => u.usageUuid)).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_REMOVE_USER_ITEM_USED_EVENT);
 	}
 
-	static bool IsTaskRunning(UserItemUsageProto usage) {
-		string uuid = usage.UserDataUuid;
-		switch (usage.ActionType) {
+	static bool IsTaskRunning(UserItemUsage usage) {
+		string uuid = usage.userDataUuid;
+		switch (usage.actionType) {
 		case GameActionType.PERFORMING_RESEARCH:
 			return MSResearchManager.Instance.researchTimer != null && MSResearchManager.Instance.researchTimer.UserDataUuid == uuid;
 		case GameActionType.CREATE_BATTLE_ITEM:
@@ -185,9 +192,10 @@ public class MSItemManager : MonoBehaviour {
 	/// <summary>The milliseconds of the speed-up items used on this task since it started.</summary>
 	public long GetSpeedupTimeForUserDataUUID(GameActionType actionType, string userDataUuid, long startTime) {
 		long millis = 0;
-		foreach (UserItemUsageProto usage in itemsInUse) {
-			if (usage.ActionType == actionType && usage.UserDataUuid == userDataUuid && usage.TimeOfEntry >= startTime) {
-				millis += MSUtil.MinToMilliseconds(MSDataManager.instance.Get<ItemProto>(usage.ItemId).Amount);
+		DateTime start = new DateTime(1970, 1, 1).AddMilliseconds(startTime);
+		foreach (UserItemUsage usage in itemsInUse) {
+			if (usage.actionType == actionType && usage.userDataUuid == userDataUuid && usage.timeOfEntry >= start) {
+				millis += MSUtil.MinToMilliseconds(usage.staticItem.Amount);
 			}
 		}
 		return millis;
@@ -198,7 +206,7 @@ public class MSItemManager : MonoBehaviour {
 	public int GetTotalTokenResourceForItemType(ItemType itemType) {
 		int total = 0;
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == itemType) total += item.quantity * item.staticItem.Amount;
+			if (Owned(item, itemType)) total += item.quantity * item.staticItem.Amount;
 		}
 		return total;
 	}
@@ -207,7 +215,7 @@ public class MSItemManager : MonoBehaviour {
 	public int GetTotalTokenResourceForSpeedUp(GameActionType actionType) {
 		int total = 0;
 		foreach (UserItem item in userItems) {
-			if (item.isValid && item.itemType == ItemType.SPEED_UP && item.gameActionType == actionType) total += item.quantity * item.staticItem.Amount;
+			if (Owned(item, ItemType.SPEED_UP) && item.gameActionType == actionType) total += item.quantity * item.staticItem.Amount;
 		}
 		return total;
 	}

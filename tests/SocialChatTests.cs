@@ -84,6 +84,7 @@ public class SocialChatTests : SocialTest
         server.Player.AddUserGifts(UserGiftProto.CreateBuilder().SetUgUuid("gift-1").SetGifterUser(Mate).SetTimeReceived(Now - 1000)
             .SetGift(GiftProto.CreateBuilder().SetName("Mystery Box").SetHoursUntilExpiration(24))
             .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.ITEM).SetStaticDataId(2).SetAmt(1)));
+        server.Player.ClearUserItems();
         StartGame();
         Assert.False(MSItemManager.instance.DoIOwnThisItem(2));
         MSChatManager.instance.GoToPrivateChat(Mate, true);

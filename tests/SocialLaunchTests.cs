@@ -116,7 +116,7 @@ public class SocialDeepLinkTests : SocialTest
     public void ANotificationsDeepLinkToTheGemShopOpensTheShop()
     {
         StartGame();
-        MSPopup shop = MSShopManager.Instance.GetComponent<MSPopup>();
+        MSPopup shop = EngineHost.FindByPath("MSShopManager").GetComponent<MSPopup>();
         Assert.False(MSPopupManager.instance.IsThisTopLayer(shop));
 
         MSDeepLinkManager.instance.HandleNotification("{\"viewName\":\"gemShopView\"}");
