@@ -1,3 +1,4 @@
+// A plain stand-in for the help desk service, which cannot be had: it opens nothing and logs the request.
 using UnityEngine;
 
 /// <summary>Opens the help desk window. There is no help desk service here: a plain stand-in that

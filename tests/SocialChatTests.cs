@@ -32,7 +32,7 @@ public class SocialChatTests : SocialTest
     }
 
     [Fact]
-    public void ABubblesOptionsMuteItsSenderAndOpenAPrivateChatWithThem()
+    public void ABubblesOptionsMessageItsSenderShowTheirProfileAndMuteThem()
     {
         server.Player.AddGlobalChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent("Hi all"));
         StartGame();
@@ -44,6 +44,17 @@ public class SocialChatTests : SocialTest
         Assert.True(MSChatBubbleOptions.instance.gameObject.activeSelf);
         Assert.Equal("user-2", MSChatBubbleOptions.instance.messageSender.UserUuid);
         MSChatBubbleOptions.instance.Message();
+        Assert.True(Chat.IsShowingPrivateChatWith("user-2"));
+
+        OpenChat("GlobalTab");
+        Tap(Assert.Single(Shown<MSChatBubble>(Chat.chatTable)).avatar);
+        MSChatBubbleOptions.instance.Profile();
+        MSProfilePopup profile = MSPopupManager.instance.popups.profilePopup;
+        Assert.True(WaitFor(() => profile.gameObject.activeSelf));
+        Assert.Equal("Mate", profile.nameLabel.text);
+        Assert.Equal("Night Owls", profile.clanLabel.text);
+        Chat.ShowGlobal();
+        Tap(profile.messageButton.transform);
         Assert.True(Chat.IsShowingPrivateChatWith("user-2"));
 
         OpenChat("GlobalTab");

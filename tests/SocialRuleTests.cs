@@ -126,3 +126,28 @@ public class SocialChatRuleTests : SocialTest
         Assert.False(MSChatManager.instance.PrivateChatList()[0].IsRead);
     }
 }
+
+/// <summary>The rules of the clan's pushes: its data, and who is in it.</summary>
+public class SocialClanRuleTests : SocialTest
+{
+    [Fact]
+    public void TheClansDataFillsTheClanTabAndBeingBootedLeavesTheClan()
+    {
+        InClan();
+        StartGame();
+        server.Push(EventProtocolResponse.S_RETRIEVE_CLAN_DATA_EVENT, RetrieveClanDataResponseProto.CreateBuilder().SetMup(Mate)
+            .SetClanData(ClanDataProto.CreateBuilder()
+                .AddClanChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 2000).SetContent("Welcome"))
+                .AddClanHelpings(ClanHelpProto.CreateBuilder().SetClanHelpUuid("help-1").SetClanUuid(ClanUuid).SetMup(Mate).SetTimeRequested(Now - 1000)
+                    .SetMaxHelpers(3).SetHelpType(GameActionType.HEAL).SetUserDataUuid("um-9").SetStaticDataId(1).SetOpen(true))).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Count == 2));
+        Assert.Equal(new[] { "Welcome", "Help me heal Sparky." }, MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Select(chat => chat.Message));
+
+        server.Push(EventProtocolResponse.S_BOOT_PLAYER_FROM_CLAN_EVENT, BootPlayerFromClanResponseProto.CreateBuilder().SetSender(Mate)
+            .SetStatus(ResponseStatus.SUCCESS).SetPlayerToBoot(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).Build());
+        Assert.True(WaitFor(() => !MSClanManager.instance.isInClan));
+        Assert.Null(MSClanManager.userClanUuid);
+        Assert.Empty(MSClanManager.clanHelpUtil.allClanHelps);
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+    }
+}
