@@ -71,7 +71,11 @@ public static partial class Scenes
         Chat(Singleton<MSChatManager>());
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        ShopTrigger(hud, Shop(hud));
+        MSShopManager shop = Shop(hud);
+        ShopTrigger(hud, shop);
+        Wire(hud.transform.Find("ShopButton"), shop, "RefreshShop");
+        RateUs();
+        GameServices(hud);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();

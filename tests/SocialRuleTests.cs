@@ -63,3 +63,91 @@ public class SocialClanHelpRuleTests : EngineTest
         Assert.True(finished);
     }
 }
+
+/// <summary>The rules the chat jobs rest on: what each tab shows and sends, and what stays unread.</summary>
+public class SocialChatRuleTests : SocialTest
+{
+    static GroupChatMessageProto MateSays(string content)
+    {
+        return GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-" + content).SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent(content).Build();
+    }
+
+    [Fact]
+    public void OutsideAClanNothingIsShownOrSentToTheClanAndBlankOrOverlongMessagesAreKeptOut()
+    {
+        server.Player.AddClanChats(MateSays("Clan only")).AddGlobalChats(MateSays("Everyone"));
+        StartGame();
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+        Assert.Equal("Everyone", Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL)).Message);
+
+        MSChatManager.instance.SendGroupChat(ChatScope.CLAN, "hello clan");
+        MSChatManager.instance.SendGroupChat(ChatScope.GLOBAL, "   ");
+        MSChatManager.instance.SendGroupChat(ChatScope.GLOBAL, new string('a', 250));
+        Assert.True(WaitForRequest<SendGroupChatRequestProto>());
+        UnityEngine.EngineHost.RunFrames(5);
+        lock (server.Requests)
+            Assert.Equal(200, Assert.Single(server.Requests.OfType<SendGroupChatRequestProto>()).ChatMessage.Length);
+    }
+
+    [Fact]
+    public void AClanMessageGoesToTheClanTabOnlyAndAMutedPlayerIsHiddenEverywhere()
+    {
+        InClan();
+        server.Player.AddGlobalChats(MateSays("Everyone"));
+        StartGame();
+        server.Push(EventProtocolResponse.S_RECEIVED_GROUP_CHAT_EVENT, ReceivedGroupChatResponseProto.CreateBuilder().SetSender(Mate)
+            .SetScope(ChatScope.CLAN).SetMessage(MateSays("Clan news")).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Count == 1));
+        Assert.Equal("Clan news", MSChatManager.instance.ChatsForScope(ChatScope.CLAN)[0].Message);
+        Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL));
+
+        MSChatManager.instance.MutePlayer(Mate);
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL));
+    }
+
+    [Fact]
+    public void APrivateChatStaysUnreadUntilShownAndALaterPostOfThatPlayerIsUnreadAgain()
+    {
+        server.Player.AddPcpp(PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid("post-1").SetPoster(Mate)
+            .SetRecipient(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).SetTimeOfPost(Now - 5000).SetContent("Hi"));
+        StartGame();
+        Assert.Single(MSChatManager.instance.AllUnreadPrivateChats);
+
+        MSChatManager.instance.GoToPrivateChat(Mate, true);
+        Assert.Empty(MSChatManager.instance.AllUnreadPrivateChats);
+        Assert.All(MSChatManager.instance.PrivateChatList(), chat => Assert.True(chat.IsRead));
+
+        Chat.ShowGlobal();
+        server.Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, PrivateChatPostResponseProto.CreateBuilder().SetSender(Mate)
+            .SetStatus(ResponseStatus.SUCCESS).SetPost(PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid("post-2").SetPoster(Mate)
+                .SetRecipient(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).SetTimeOfPost(Now + 60000).SetContent("Still there?")).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.AllUnreadPrivateChats.Count == 1));
+        Assert.False(MSChatManager.instance.PrivateChatList()[0].IsRead);
+    }
+}
+
+/// <summary>The rules of the clan's pushes: its data, and who is in it.</summary>
+public class SocialClanRuleTests : SocialTest
+{
+    [Fact]
+    public void TheClansDataFillsTheClanTabAndBeingBootedLeavesTheClan()
+    {
+        InClan();
+        StartGame();
+        server.Push(EventProtocolResponse.S_RETRIEVE_CLAN_DATA_EVENT, RetrieveClanDataResponseProto.CreateBuilder().SetMup(Mate)
+            .SetClanData(ClanDataProto.CreateBuilder()
+                .AddClanChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 2000).SetContent("Welcome"))
+                .AddClanHelpings(ClanHelpProto.CreateBuilder().SetClanHelpUuid("help-1").SetClanUuid(ClanUuid).SetMup(Mate).SetTimeRequested(Now - 1000)
+                    .SetMaxHelpers(3).SetHelpType(GameActionType.HEAL).SetUserDataUuid("um-9").SetStaticDataId(1).SetOpen(true))).Build());
+        Assert.True(WaitFor(() => MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Count == 2));
+        Assert.Equal(new[] { "Welcome", "Help me heal Sparky." }, MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Select(chat => chat.Message));
+
+        server.Push(EventProtocolResponse.S_BOOT_PLAYER_FROM_CLAN_EVENT, BootPlayerFromClanResponseProto.CreateBuilder().SetSender(Mate)
+            .SetStatus(ResponseStatus.SUCCESS).SetPlayerToBoot(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).Build());
+        Assert.True(WaitFor(() => !MSClanManager.instance.isInClan));
+        Assert.Null(MSClanManager.userClanUuid);
+        Assert.Empty(MSClanManager.clanHelpUtil.allClanHelps);
+        Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
+    }
+}
