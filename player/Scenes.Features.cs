@@ -7,12 +7,26 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>The screens hosted by the goon screen, the feature popups, and the HUD parts.</summary>
-    static void FeatureScreens(Transform screens, Transform popups, Transform hud)
+    /// <summary>
+    /// The screens that the goon screen hosts (research, the item factory, the PvP board), opened by
+    /// the HUD's buttons for each, the feature popups, and the HUD parts.
+    /// </summary>
+    static void FeatureScreens(Transform popups, Transform hud)
     {
-        ResearchScreen(screens);
-        ItemFactoryScreen(screens);
-        BoardBuilderScreen(screens);
+        MSGoonScreen goonScreen = MSPopupManager.instance.popups.goonScreen;
+        MSPopup goonPopup = goonScreen.GetComponent<MSPopup>() ?? goonScreen.gameObject.AddComponent<MSPopup>();
+        if (goonScreen.GetComponentInChildren<MSClosePopupButton>(true) == null) Add<MSClosePopupButton>(goonScreen.transform, "CloseButton");
+        ResearchScreen(goonScreen.transform);
+        ItemFactoryScreen(goonScreen.transform);
+        BoardBuilderScreen(goonScreen.transform);
+        var modes = new[] { GoonScreenMode.RESEARCH, GoonScreenMode.MAKE_ITEM, GoonScreenMode.PVP_BOARD };
+        string[] names = { "ResearchButton", "ItemFactoryButton", "DefenseBoardButton" };
+        for (int i = 0; i < modes.Length; i++)
+        {
+            var button = Add<Meteor.Treasure.City.MSTriggerGoonPopup>(hud, names[i]);
+            button.popup = goonPopup;
+            Set(button, "mode", modes[i]);
+        }
         MiniEvent(popups, hud);
         Strength(popups, hud);
     }
@@ -26,7 +40,8 @@ public static partial class Scenes
         screen.researchTypePrefab = type.gameObject;
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
-        PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        Clear(info, "propertyDetailScreen", "buildingTile", "currentBuilding");
+        Clear(PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField"), "buildingDetailScreen");
         PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");
@@ -40,12 +55,14 @@ public static partial class Scenes
         Replace(active, "helper", screen.activeResearchHelper);
         Replace(active, "taskInfoScreen", info);
         Wire(active, active, "GotoInfoScreen");
-        Wire((Component)Field<object>(active, "getHelpButton"), Field<object>(active, "getHelpButton"), "OnGetHelpClicked");
-        Wire((Component)Field<object>(active, "speedUpButton"), Field<object>(active, "speedUpButton"), "OnSpeedUpClicked");
+        Wire((Component)Get(active, "getHelpButton"), Get(active, "getHelpButton"), "OnGetHelpClicked");
+        Wire((Component)Get(active, "speedUpButton"), Get(active, "speedUpButton"), "OnSpeedUpClicked");
 
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
         ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
         node.gameObject.AddComponent<UIWidget>();
+        node.lockSprite.gameObject.SetActive(false);
+        Clear(tree, "currentSelectedNode");
         SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
         tree.researchRowGrid.gameObject.SetActive(false);
         for (int i = 0; i < 2; i++)
@@ -70,21 +87,23 @@ public static partial class Scenes
         MSItemFactoryScreen screen = Screen<MSItemFactoryScreen>(parent, "ItemFactoryScreen");
         BattleItemTile tile = PrefabFrom<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
         tile.gameObject.AddComponent<UIWidget>();
+        Clear(tile, "myPrefab");
         SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
         SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
         SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
         Wire(screen.allItemModeButton, screen, "ActivateAllItemsMode");
         Wire(screen.potionModeButton, screen, "ActivatePotionMode");
         Wire(screen.puzzleModeButton, screen, "ActivatePuzzleMode");
-        Wire(screen.ownedItems, screen, "OpenItemsInventory");
 
         BattleItemQueue queue = screen.battleItemQueue;
+        Clear(queue.queuedItemGrid, "parentTransform");
         Wire(queue.getHelpButton, queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Wire(queue.speedUpButton, queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
-        BattleItemSelectionEntry entry = ItemPopup(screen.itemSelectionPopop);
-        SceneButton.Wire(((Component)Field<object>(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
-        SceneButton.Wire(((Component)Field<object>(entry, "button")).gameObject, entry, "OnInfoClick");
+        ItemPopup(screen.itemSelectionPopop);
+        // The inventory button opens the popup, then fills it.
+        screen.ownedItems.gameObject.AddComponent<MSTriggerPopupButton>().popup = screen.itemSelectionPopop.GetComponent<MSPopup>();
+        Wire(screen.ownedItems, screen, "OpenItemsInventory");
     }
 
     /// <summary>An item selection popup (the factory's, or the battle's) with its buttons and info panel;
@@ -93,14 +112,23 @@ public static partial class Scenes
     {
         items.gameObject.SetActive(false);
         Replace(items, "selfPopup", items.gameObject.AddComponent<MSPopup>());
-        ((MSFillBar)Field<object>(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
-        GameObject edit = (GameObject)Field<object>(items, "editButton");
+        ((MSFillBar)Get(items, "timeLeftBar")).gameObject.AddComponent<UISprite>();
+        GameObject edit = (GameObject)Get(items, "editButton");
         edit.AddComponent<UILabel>();
         SceneButton.Wire(edit, items, "ToggelEditMode");
         Wire(Add<UIWidget>(items.transform, "CloseButton"), items, "CloseItemPopup");
         BattleItemSelectionEntry entry = PrefabFrom<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
-        ItemInfoScreen info = ((GameObject)Field<object>(items, "infoPanel")).AddComponent<ItemInfoScreen>();
-        info.popup = items;
+        // the entry prefab is shared by the factory's popup and the battle's: its buttons are made once
+        var use = (GameObject)Get(entry, "useButton");
+        if (use.GetComponent<UISprite>() == null)
+        {
+            SceneButton.Wire(((Component)Get(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
+            SceneButton.Wire(((Component)Get(entry, "button")).gameObject, entry, "OnInfoClick");
+            use.AddComponent<UISprite>();
+            Add<UILabel>(use.transform, "label");
+        }
+        ItemInfoScreen info = ((GameObject)Get(items, "infoPanel")).AddComponent<ItemInfoScreen>();
+        Replace(info, "popup", items);
         info.icon.gameObject.AddComponent<SizeAdjust>();
         Wire(info.backButton, info, "OnBackButtonClicked");
         return entry;
@@ -110,7 +138,7 @@ public static partial class Scenes
     {
         MSBoardBuilderScreen screen = Screen<MSBoardBuilderScreen>(parent, "BoardBuilderScreen");
         PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
-        PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>();
+        Clear(PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>(), "root");
         Wire(Add<UIWidget>(screen.transform, "CloseButton"), screen, "OnCloseBuilderScreen");
     }
 
@@ -122,29 +150,43 @@ public static partial class Scenes
         Wire(Add<UIWidget>(popup.transform, "CloseButton"), popup, "ClosePopup");
         foreach (string[] tab in new[] { new[] { "EventTab", "EventTabOnTap" }, new[] { "EarnPointsTab", "EarnPointTabOnTap" } })
         {
-            var miniEventTab = (MiniEventTab)Field<object>(popup, tab[0]);
+            var miniEventTab = (MiniEventTab)Get(popup, tab[0]);
             miniEventTab.associatedGameObjects.Add(Add<UIWidget>(miniEventTab.transform, "Underline").gameObject);
             Wire(miniEventTab, popup, tab[1]);
         }
-        var details = (MiniEventDetailsSection)Field<object>(popup, "EventDetailsSection");
-        ((Component)Field<object>(details, "EventInfoImage")).gameObject.AddComponent<SizeAdjust>();
-        var bar = (UIProgressBar)Field<object>(details, "ProgressBar");
+        var details = (MiniEventDetailsSection)Get(popup, "EventDetailsSection");
+        // The time left and each tier's label sit in boxes of their own, which the sections show and move.
+        Box(details, "TimeLeft", "EventInfoTimeLeft");
+        Box((Component)Get(popup, "EventPointsSection"), "TimeLeft", "EventInfoTimeLeft");
+        for (int tier = 1; tier <= 3; tier++) Box(details, "Tier" + tier + "Indicator", "Tier" + tier + "IndicatorLabel", "Tier" + tier + "IndicatorTickmark");
+        ((Component)Get(details, "EventInfoImage")).gameObject.AddComponent<SizeAdjust>();
+        var bar = (UIProgressBar)Get(details, "ProgressBar");
         bar.foregroundWidget = Add<UISprite>(bar.transform, "Foreground");
         foreach (string tier in new[] { "Tier1PrizeList", "Tier2PrizeList", "Tier3PrizeList" })
-            PrizeCell((Component)Field<object>(details, tier));
-        MiniEventCollectRewardSection collect = ((GameObject)Field<object>(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
+            PrizeCell((Component)Get(details, tier));
+        for (int tier = 1; tier <= 3; tier++) ((Component)Get(details, "Tier" + tier + "IndicatorTickmark")).gameObject.SetActive(false);
+        ((GameObject)Get(details, "CollectRewardSection")).SetActive(false);
+        MiniEventCollectRewardSection collect = ((GameObject)Get(details, "CollectRewardSection")).AddComponent<MiniEventCollectRewardSection>();
         PrizeCell(collect);
-        Wire((Component)Field<object>(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
-        PrefabFrom<MiniEventPointsActionCell>((Component)Field<object>(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
+        Wire((Component)Get(collect, "CollectRewardButton"), collect, "CollectButtonOnTap");
+        PrefabFrom<MiniEventPointsActionCell>((Component)Get(popup, "EventPointsSection"), "ActionPointCellPrefab", "Prefabs/MiniEventPointsActionCell");
 
         MSMiniEventButton button = Add<MSMiniEventButton>(hud, "MiniEventButton");
         Replace(button, "MiniEventPopup", popup);
-        ((Component)Field<object>(button, "EventTextLabel")).gameObject.AddComponent<MSUIHelper>();
-        ((Component)Field<object>(button, "EventTimerLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Get(button, "EventTextLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Get(button, "EventTimerLabel")).gameObject.AddComponent<MSUIHelper>();
+        ((Component)Get(button, "BadgeCountLabel")).transform.SetParent(((GameObject)Get(button, "BadgeContainer")).transform, false);
         Wire(button, button, "OnMiniEventButtonTap");
         MSMiniEventManager manager = Object.FindObjectOfType<MSMiniEventManager>();
         Replace(manager, "miniEventButton", button);
         Replace(manager, "miniEventPopup", popup);
+    }
+
+    /// <summary>A new child of the script's object holding the objects of those fields.</summary>
+    static void Box(Component script, string name, params string[] fields)
+    {
+        Transform box = Add<UIWidget>(script.transform, name).transform;
+        foreach (string field in fields) ((Component)Get(script, field)).transform.SetParent(box, false);
     }
 
     /// <summary>A prize list's cell prefab: a widget whose icon can be resized.</summary>
@@ -153,36 +195,51 @@ public static partial class Scenes
         MiniEventPrizeTierCell cell = PrefabFrom<MiniEventPrizeTierCell>(list, "TierCellPrefab", "Prefabs/MiniEventPrizeTierCell");
         if (cell.GetComponent<UIWidget>() != null) return;
         cell.gameObject.AddComponent<UIWidget>();
-        ((Component)Field<object>(cell, "PrizeIcon")).gameObject.AddComponent<SizeAdjust>();
+        ((Component)Get(cell, "PrizeIcon")).gameObject.AddComponent<SizeAdjust>();
     }
 
     static void Strength(Transform popups, Transform hud)
     {
         MSExpBar bar = Add<MSExpBar>(hud, "ExpBar");
-        var info = (GameObject)Field<object>(bar, "InfoWidget");
+        var info = (GameObject)Get(bar, "InfoWidget");
         info.SetActive(false);
         Replace(bar, "selfPopup", info.AddComponent<MSPopup>());
-        ((GameObject)Field<object>(bar, "TapWall")).SetActive(false);
+        ((GameObject)Get(bar, "TapWall")).SetActive(false);
 
         MSLeaderboardPopup leaderboard = Add<MSLeaderboardPopup>(popups, "LeaderboardPopup");
         leaderboard.gameObject.SetActive(false);
         Replace(leaderboard, "selfPopup", leaderboard.gameObject.AddComponent<MSPopup>());
-        ((GameObject)Field<object>(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
-        ((GameObject)Field<object>(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
-        ((Component)Field<object>(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
+        ((GameObject)Get(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
+        ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
+        ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
         MSLeaderboardItem row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
         SceneButton.Wire(row.gameObject, row, "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
-        bubble.scrollView = (UIScrollView)Field<object>(leaderboard, "LeaderboardScroll");
+        Replace(bubble, "scrollView", (UIScrollView)Get(leaderboard, "LeaderboardScroll"));
+        Replace(bubble, "PanelParent", leaderboard.transform);
         Wire(Add<UIWidget>(bubble.transform, "MessageButton"), bubble, "Message");
         Wire(Add<UIWidget>(bubble.transform, "ProfileButton"), bubble, "Profile");
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
-        Wire(Add<UIWidget>(hud, "LeaderboardButton"), leaderboard, "ShowLeaderboard");
+        // The leaderboard button opens the popup, then loads it.
+        Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();
+        Wire(hud.Find("LeaderboardButton"), leaderboard, "ShowLeaderboard");
 
+        // The stage-complete screen waits, on, for its flag; what it shows is its popup.
         MSStageCompleteScreen stage = Add<MSStageCompleteScreen>(popups, "StageCompleteScreen");
-        stage.gameObject.SetActive(false);
-        Replace(stage, "selfPopup", stage.gameObject.AddComponent<MSPopup>());
-        Wire(Add<UIWidget>(stage.transform, "ContinueButton"), stage, "CloseScreen");
+        var panel = (MSPopup)Get(stage, "selfPopup");
+        panel.gameObject.SetActive(false);
+        foreach (string field in new[] { "sectionNameLabel", "itemNameLabel", "rewardIcon" }) ((Component)Get(stage, field)).transform.SetParent(panel.transform, false);
+        Wire(Add<UIWidget>(panel.transform, "ContinueButton"), stage, "CloseScreen");
+    }
+
+    /// <summary>Fields that the scene left empty: their placeholders go.</summary>
+    static void Clear(Component script, params string[] fields)
+    {
+        foreach (string field in fields)
+        {
+            Object.DestroyImmediate(((Component)Get(script, field)).gameObject);
+            Set(script, field, null);
+        }
     }
 }

@@ -73,7 +73,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The shop as its screen would hold it: the card prefabs and grids, the popup that shows a
-    /// verified purchase's rewards, and the HUD's shop button, which opens (refreshes) it.
+    /// verified purchase's rewards, the HUD's shop button (its trigger opens the shop, then the shop
+    /// refreshes), the deep links that open it (and other screens), and the HUD's sale pack alert.
     /// </summary>
     static MSShopManager Shop(MSUIManager hud)
     {
@@ -86,7 +87,31 @@ public static partial class Scenes
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
-        Button(hud.gameObject, "ShopButton", shop.RefreshShop);
+        Add<UIButton>(hud, "ShopButton");
+        Singleton<MSDeepLinkManager>();
+
+        // The HUD's sale pack alert shows the same card.
+        MSSalesPackCard card = Field<MSSalesPackCard>(Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup"), "salesPackCard");
+        PrefabFrom<MSSalesItemCard>(card, "itemsCardPrefab", "Prefabs/SalesItemCard");
+        Replace(card, "iapButton", Add<MSIAPButton>(card, "iapButton"));
         return shop;
+    }
+
+    /// <summary>The games service's settings buttons: sign in or out, and the achievements.</summary>
+    static void GameServices(MSUIManager hud)
+    {
+        MSGooglePlayConnectButton connect = Add<MSGooglePlayConnectButton>(hud, "GooglePlay");
+        Add<UILabel>(connect.ConnectButton, "Label");
+    }
+
+    /// <summary>The rate-us prompt of the app's launch: its popup with the feedback and rate buttons.</summary>
+    static void RateUs()
+    {
+        MSRateUsPopup popup = Field<MSRateUsPopup>(Singleton<MSRateUsManager>(), "rateUsPopup");
+        popup.gameObject.AddComponent<MSPopup>();
+        var buttons = new[] { Add<MSActionButton>(popup, "FeedbackButton"), Add<MSActionButton>(popup, "RateButton") };
+        foreach (MSActionButton button in buttons) button.gameObject.AddComponent<MSWaitButton>();
+        Replace(popup, "buttons", buttons);
+        popup.gameObject.SetActive(false);
     }
 }

@@ -29,7 +29,7 @@ public static partial class Scenes
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>
     static void TownScene()
     {
-        // core: HUD, data, pools, popups, tutorial, camera
+        // core: HUD, data, pools, popups, tutorial (the town camera is on the city's camera)
         MSUIManager hud = Built<MSUIManager>(Hud);
         Singleton<MSDataManager>();
         RunningTimers(hud.transform);
@@ -40,12 +40,12 @@ public static partial class Scenes
         Built<MSSceneManager>(CityAndPuzzle);
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
-        Singleton<MSTownCamera>();
-        Singleton<MSTaskBar>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
         Singleton<MSResourceManager>();
-        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
-        TownScreens(Singleton<MSBuildingManager>());
+        Camera cityCamera = Singleton<MSGridManager>().cityCamera;
+        cityCamera.tag = "MainCamera";
+        cityCamera.gameObject.AddComponent<MSTownCamera>();
+        TownScreens(Singleton<MSBuildingManager>(), hud.transform);
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
@@ -55,9 +55,10 @@ public static partial class Scenes
         Singleton<MSBattleItemsManager>();
         Singleton<MSBoardBuilderManager>();
         Singleton<MSMiniEventManager>();
-        FeatureScreens(hud.transform, hud.transform, hud.transform);
         // monsters and items
         MonsterScreens(hud.transform, Singleton<MSItemManager>());
+        // features: the screens that go into the goon screen above, the popups, the HUD parts
+        FeatureScreens(hud.transform, hud.transform);
         Singleton<MSMonsterManager>();
         Singleton<MSRequestManager>();
         Singleton<MSEnhancementManager>();
@@ -68,7 +69,11 @@ public static partial class Scenes
         Chat(Singleton<MSChatManager>());
         Singleton<MSClanEventManager>();
         Singleton<MSHelpShiftHelper>();
-        ShopTrigger(hud, Shop(hud));
+        MSShopManager shop = Shop(hud);
+        ShopTrigger(hud, shop);
+        Wire(hud.transform.Find("ShopButton"), shop, "RefreshShop");
+        RateUs();
+        GameServices(hud);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -171,11 +176,8 @@ public static partial class Scenes
         itemPopup.transform.SetParent(battle.transform, false);
         Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
         BattleItemSelectionEntry entry = ItemPopup(itemPopup);
-        foreach (string button in new[] { "useButton", "buyWithGemsButton" })
-        {
-            Field<GameObject>(entry, button).AddComponent<UISprite>();
-            Add<UILabel>(Field<GameObject>(entry, button), "Label").text = button == "useButton" ? "USE" : "BUY";
-        }
+        Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
+        Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
         Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
         Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
@@ -233,11 +235,11 @@ public static partial class Scenes
     /// <summary>
     /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
     /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
-    /// sharing its level details screen), the selected building's
-    /// task bar with its upgrade button, the arrow that points at buildings, the shop's building list
-    /// and the event schedule, hidden until opened.
+    /// sharing its level details screen), the upgrade button of the selected building's task bar, the
+    /// leaderboard's building on the map, the HUD's free builders, the shop's building list and the
+    /// event schedule, hidden until opened.
     /// </summary>
-    static void TownScreens(MSBuildingManager town)
+    static void TownScreens(MSBuildingManager town, Transform hud)
     {
         GameObject ground = new GameObject("CityGround");
         ground.SetActive(false);
@@ -270,6 +272,11 @@ public static partial class Scenes
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
         Singleton<MSTutorialArrow>();
+        Singleton<MSLeaderboard>();
+        GameObject builders = new GameObject("BuildersLabel");
+        builders.transform.SetParent(hud, false);
+        builders.AddComponent<UILabel>();
+        builders.AddComponent<MSBuildersAvailableLabel>();
 
         MSBuildingMenu menu = Singleton<MSBuildingMenu>();
         menu.cardPrefab.gameObject.SetActive(false);
