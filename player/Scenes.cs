@@ -45,8 +45,6 @@ public static partial class Scenes
         Camera cityCamera = Singleton<MSGridManager>().cityCamera;
         cityCamera.tag = "MainCamera";
         cityCamera.gameObject.AddComponent<MSTownCamera>();
-        TownScreens(Singleton<MSBuildingManager>());
-        Singleton<MSGridManager>().cityCamera.tag = "MainCamera";
         TownScreens(Singleton<MSBuildingManager>(), hud.transform);
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
@@ -239,12 +237,13 @@ public static partial class Scenes
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
 
-        MSTaskBar bar = Object.FindObjectOfType<MSTaskBar>();
+        MSTaskBar bar = Singleton<MSTaskBar>();
         MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
         upgradeButton.transform.SetParent(bar.transform, false);
         upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
+        Singleton<MSTutorialArrow>();
         Singleton<MSLeaderboard>();
         GameObject builders = new GameObject("BuildersLabel");
         builders.transform.SetParent(hud, false);
