@@ -44,7 +44,7 @@ public class MSChatManager : MonoBehaviour {
 	public void Init(StartupResponseProto response) {
 		mutedUserUuids = new List<string>(PlayerPrefs.GetString(MUTED_PLAYERS_KEY).Split(new char[]{','}, System.StringSplitOptions.RemoveEmptyEntries));
 		globalChats = new List<GroupChatMessageProto>(response.GlobalChatsList);
-		clanChats = new List<GroupChatMessageProto>(response.ClanChatsList);
+		clanChats = new List<GroupChatMessageProto>(response.ClanData.ClanChatsList);
 		privateChats = new List<PrivateChatPostProto>(response.PcppList);
 		gifts = new List<UserGiftProto>(response.UserGiftsList);
 		teamDonations = new List<ClanMemberTeamDonationProto>(response.ClanData.ClanDonationSolicitationsList);

@@ -49,7 +49,7 @@ public class MSClanManager : MonoBehaviour {
 	/// requests are checked against the tasks that really run.
 	/// </summary>
 	void OnStartup(StartupResponseProto response) {
-		clanHelpUtil.AddClanHelpProtos(response.ClanHelpingsList, null);
+		clanHelpUtil.AddClanHelpProtos(response.ClanData.ClanHelpingsList, null);
 	}
 
 	public bool HelpAlreadyRequested(GameActionType helpType, string userDataUuid) {

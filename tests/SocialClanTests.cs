@@ -15,7 +15,7 @@ public class SocialClanTests : SocialTest
     /// <summary>A clanmate's requests, known to the server and pushed to the client as the server does.</summary>
     void PushMateHelps(params ClanHelpProto[] helps)
     {
-        server.Player.AddRangeClanHelpings(helps);
+        server.Player.ClanData = server.Player.ClanData.ToBuilder().AddRangeClanHelpings(helps).Build();
         server.Push(EventProtocolResponse.S_SOLICIT_CLAN_HELP_EVENT, SolicitClanHelpResponseProto.CreateBuilder().SetSender(Mate)
             .SetStatus(ResponseStatus.SUCCESS).AddRangeHelpProto(helps).Build());
         Assert.True(WaitFor(() => MSClanManager.clanHelpUtil.allClanHelps.Count > 0));

@@ -75,7 +75,8 @@ public class SocialChatRuleTests : SocialTest
     [Fact]
     public void OutsideAClanNothingIsShownOrSentToTheClanAndBlankOrOverlongMessagesAreKeptOut()
     {
-        server.Player.AddClanChats(MateSays("Clan only")).AddGlobalChats(MateSays("Everyone"));
+        server.Player.ClanData = ClanDataProto.CreateBuilder().AddClanChats(MateSays("Clan only")).Build();
+        server.Player.AddGlobalChats(MateSays("Everyone"));
         StartGame();
         Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
         Assert.Equal("Everyone", Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL)).Message);

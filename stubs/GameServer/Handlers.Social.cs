@@ -1,5 +1,5 @@
-// Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's help
-// requests, donation requests and the private posts are kept in the known user's part of the start-up
+// Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's data
+// (help and donation requests) and the private posts are kept in the known user's part of the start-up
 // answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
 // client; a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
 using System;
@@ -23,7 +23,7 @@ namespace GameServer
                     ClanHelpProto help = ClanHelpProto.CreateBuilder().SetClanHelpUuid(NewUuid()).SetClanUuid(ClanUuid()).SetMup(request.Sender)
                         .SetTimeRequested(request.ClientTime).SetMaxHelpers(request.MaxHelpers).SetHelpType(notice.HelpType)
                         .SetUserDataUuid(notice.UserDataUuid).SetStaticDataId(notice.StaticDataId).SetOpen(true).Build();
-                    Player.AddClanHelpings(help);
+                    ChangeClanData(data => data.AddClanHelpings(help));
                     response.AddHelpProto(help);
                 }
             });
@@ -152,15 +152,18 @@ namespace GameServer
         List<ClanHelpProto> ChangeClanHelps(IList<string> uuids, Action<ClanHelpProto.Builder> change)
         {
             List<ClanHelpProto> changed = new List<ClanHelpProto>();
-            List<ClanHelpProto> helps = Player.ClanHelpingsList.Select(help =>
+            ChangeClanData(data =>
             {
-                if (!uuids.Contains(help.ClanHelpUuid)) return help;
-                ClanHelpProto.Builder builder = help.ToBuilder();
-                change(builder);
-                changed.Add(builder.Build());
-                return changed[changed.Count - 1];
-            }).ToList();
-            Player.ClearClanHelpings().AddRangeClanHelpings(helps);
+                List<ClanHelpProto> helps = data.ClanHelpingsList.Select(help =>
+                {
+                    if (!uuids.Contains(help.ClanHelpUuid)) return help;
+                    ClanHelpProto.Builder builder = help.ToBuilder();
+                    change(builder);
+                    changed.Add(builder.Build());
+                    return changed[changed.Count - 1];
+                }).ToList();
+                data.ClearClanHelpings().AddRangeClanHelpings(helps);
+            });
             return changed;
         }
 
@@ -174,10 +177,10 @@ namespace GameServer
         /// <summary>A player met in the known user's chats, battles or clan helps (only the uuid if none).</summary>
         MinimumUserProto FindUser(string uuid)
         {
-            return Player.GlobalChatsList.Concat(Player.ClanChatsList).Select(m => m.Sender)
+            return Player.GlobalChatsList.Concat(Player.ClanData.ClanChatsList).Select(m => m.Sender)
                 .Concat(Player.PcppList.SelectMany(p => new[] { p.Poster, p.Recipient }))
                 .Concat(Player.RecentNBattlesList.SelectMany(b => new[] { Minimum(b.Attacker), Minimum(b.Defender) }))
-                .Concat(Player.ClanHelpingsList.Select(h => h.Mup))
+                .Concat(Player.ClanData.ClanHelpingsList.Select(h => h.Mup))
                 .FirstOrDefault(user => user.UserUuid == uuid && user.HasName)
                 ?? MinimumUserProto.CreateBuilder().SetUserUuid(uuid).Build();
         }
