@@ -17,12 +17,12 @@ public class CombatTests : GameTest
     void StartGame()
     {
         bool inCity = false;
+        MSActionManager.Scene.OnCity += () => inCity = true;
         SceneManager.LoadScene("SplashScene");
         // on a new device the terms come first; once accepted, the next start goes on without them
         Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && (MSTermsViewPopup.Instance.isTermsOpen || PZCombatManager.instance != null)));
         if (MSTermsViewPopup.Instance.isTermsOpen) MSTermsViewPopup.Instance.OnAcceptClicked();
         Assert.True(WaitFor(() => PZCombatManager.instance != null));
-        MSActionManager.Scene.OnCity += () => inCity = true;
         Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
     }
 

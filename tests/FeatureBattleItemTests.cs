@@ -115,6 +115,22 @@ public class FeatureBattleItemTests : FeatureTest
     }
 
     [Fact]
+    public void InAClanTheItemBeingMadeAsksItsClanForHelp()
+    {
+        InAClan();
+        StartTown();
+        OpenFactory();
+        Tap(Tile("Board Shuffle"));
+        Assert.True(Find(Queue + "getHelpButton").activeSelf);
+        Tap(Queue + "getHelpButton");
+        ClanHelpNoticeProto notice = WaitSent<SolicitClanHelpRequestProto>().NoticeList.Single();
+        Assert.Equal(GameActionType.CREATE_BATTLE_ITEM, notice.HelpType);
+        Assert.Equal(2, notice.StaticDataId);
+        Assert.Equal("1", notice.UserDataUuid);
+        Assert.True(WaitFor(() => Find(Queue + "speedUpButton").activeSelf && !Find(Queue + "getHelpButton").activeSelf));
+    }
+
+    [Fact]
     public void OwnedItemsAreListedShownInDetailAndDiscardedOneAtATime()
     {
         StartTown();

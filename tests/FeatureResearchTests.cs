@@ -94,6 +94,25 @@ public class FeatureResearchTests : FeatureTest
     }
 
     [Fact]
+    public void InAClanTheRunningResearchAsksItsClanForHelpOnce()
+    {
+        InAClan();
+        StartTown();
+        OpenTree();
+        OpenInfo("Tough Hides");
+        Tap(Info + "bottomTab/buyButton");
+        Shows("Tough Hides", Screen + "activeResearchHelper/activeResearchTab/researchName");
+        GameObject tab = Find(Screen + "activeResearchHelper/activeResearchTab");
+        Tap(tab.transform.Find("getHelpButton").gameObject);
+        ClanHelpNoticeProto notice = WaitSent<SolicitClanHelpRequestProto>().NoticeList.Single();
+        Assert.Equal(GameActionType.PERFORMING_RESEARCH, notice.HelpType);
+        Assert.Equal(MSResearchManager.Instance.ActiveUserResearch.UserResearchUuid, notice.UserDataUuid);
+        Assert.Equal(5, Sent<SolicitClanHelpRequestProto>().Single().MaxHelpers);
+        Assert.True(WaitFor(() => tab.transform.Find("speedUpButton").gameObject.activeSelf));
+        Assert.False(tab.transform.Find("getHelpButton").gameObject.activeSelf);
+    }
+
+    [Fact]
     public void ALockedResearchShowsItsPrerequisiteChainAndWhatIsMissingAndCannotBeBought()
     {
         StartTown();

@@ -12,11 +12,11 @@ public class MonsterTests : GameTest
     void StartTown()
     {
         bool inCity = false;
+        MSActionManager.Scene.OnCity += () => inCity = true;
         SceneManager.LoadScene("SplashScene");
         Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
         MSTermsViewPopup.Instance.OnAcceptClicked();
         Assert.True(WaitFor(() => MSMonsterManager.instance != null));
-        MSActionManager.Scene.OnCity += () => inCity = true;
         Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
         EngineHost.RunFrame();
     }

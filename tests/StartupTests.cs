@@ -1,0 +1,61 @@
+using System.Linq;
+using com.lorvolin.proto;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>The start as the player runs it, from SplashScene against the server's stand-in, and its ends.</summary>
+public class StartupTests : GameTest
+{
+    bool inCity;
+
+    void StartAndAcceptTheTerms()
+    {
+        MSActionManager.Scene.OnCity += () => inCity = true;
+        SceneManager.LoadScene("SplashScene");
+        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
+        Assert.True(UICamera.Tap(EngineHost.FindByPath("MSTermsViewPopup/MainPopup/AcceptButton")));
+    }
+
+    [Fact]
+    public void TheStartReachesTheCityWithTheServersUserInTheManagers()
+    {
+        server.Player.AddUserResearchs(UserResearchProto.CreateBuilder().SetUserResearchUuid("ur-1").SetResearchId(1).SetComplete(false));
+        server.Player.AddBattleItemQueue(BattleItemQueueForUserProto.CreateBuilder().SetPriority(1).SetBattleItemId(2));
+        StartAndAcceptTheTerms();
+        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+
+        Assert.Equal("Player", MSWhiteboard.localUser.Name);
+        Assert.Equal(5000, MSResourceManager.resources[ResourceType.CASH]);
+        Assert.Equal(server.Player.UsersMonstersCount, MSMonsterManager.instance.userMonsters.Count);
+        Assert.Equal(2, MSBattleItemsManager.Instance.battleItemsOwned.Single().Quantity);
+        Assert.Equal(2, MSBattleItemsManager.Instance.battleItemQueueForUser.Single().BattleItemId);
+        Assert.Equal("ur-1", MSResearchManager.Instance.ActiveUserResearch.UserResearchUuid);
+        Assert.Equal("Builder Week", MSMiniEventManager.instance.miniEventProto.MiniEvent.Name);
+    }
+
+    [Fact]
+    public void AServerInMaintenanceShowsItsPopupAndFillsNoManager()
+    {
+        server.Maintenance = true;
+        StartAndAcceptTheTerms();
+        GameObject popup = null;
+        Assert.True(WaitFor(() => (popup = EngineHost.FindByPath("MSPopupManager/GenericPopup")) != null && popup.activeInHierarchy, 3000));
+        Assert.Equal("Server Maintenance", popup.transform.Find("title").GetComponent<UILabel>().text);
+        Assert.NotNull(EngineHost.FindByPath("MSPopupManager/GenericPopup/buttons/Retry"));
+        EngineHost.RunFrames(30);
+        Assert.False(inCity);
+        Assert.Null(MSWhiteboard.localUser);
+        Assert.Empty(MSMonsterManager.instance.userMonsters);
+    }
+
+    [Fact]
+    public void QuittingInTheTownSendsTheLogout()
+    {
+        StartAndAcceptTheTerms();
+        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+        EngineHost.Quit();
+        Assert.True(WaitFor(() => server.Requests.OfType<LogoutRequestProto>().Any()), "no logout");
+        Assert.Equal(MSWhiteboard.localMup.UserUuid, server.Requests.OfType<LogoutRequestProto>().Single().Sender.UserUuid);
+    }
+}
