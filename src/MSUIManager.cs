@@ -34,7 +34,6 @@ public class MSUIManager : MonoBehaviour
     void CityLoaded()
     {
         cityLoaded = true;
-        ShowAppLaunchPopups();
     }
 
     void OnStartupcallback(StartupResponseProto response)
