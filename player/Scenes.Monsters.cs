@@ -1,6 +1,7 @@
 // The monsters and items area's part of TownScene: the goon screen with its team screen (in the popup
 // manager's place for it), the HUD's team button, team icons and requests badge, and the item-use
-// dialog, as the scene file held them; the monster card that the grids copy is a prefab.
+// dialog with the HUD's buttons that open it on a resource's items, as the scene file held them; the
+// monster card that the grids copy is a prefab.
 using UnityEngine;
 
 public static partial class Scenes
@@ -24,5 +25,12 @@ public static partial class Scenes
         MSItemSelectionPopup dialog = items.itemSelectionPopup;
         Replace(Field<GenericItemsPopup>(dialog, "genericPopup"), "selfPopup", dialog.gameObject.AddComponent<MSPopup>());
         dialog.gameObject.SetActive(false);
+        foreach (var resource in new[] { com.lorvolin.proto.ResourceType.CASH, com.lorvolin.proto.ResourceType.OIL })
+        {
+            MSItemUsageButton button = Add<MSItemUsageButton>(hud, MSUtil.StringForResourceType(resource) + "ItemsButton");
+            button.resourceType = resource;
+            Replace(button, "itemUsagePopup", dialog);
+            Wire(button, button, "ItemUsageClick");
+        }
     }
 }

@@ -172,11 +172,9 @@ public class MonsterTests : GameTest
     public void AResourceItemFillsTheStorageUpToItsMaximum()
     {
         StartTown();
-        MSItemUsageButton button = new GameObject("CashItems").AddComponent<MSItemUsageButton>();
-        button.resourceType = ResourceType.CASH;
         int cash = MSResourceManager.resources[ResourceType.CASH];
         MSResourceManager.maxes[ResourceType.CASH] = cash + 600;
-        button.ItemUsageClick();
+        Tap("MSUIManager/CashItemsButton");
         Assert.Equal("CASH", Dialog.GetComponentsInChildren<UILabel>().First(l => l.name == "itemsPopupTitle").text);
         Assert.Equal(new[] { "Cash Pack x1: Use" }, Rows());
 
