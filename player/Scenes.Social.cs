@@ -1,5 +1,6 @@
 // The social part of the scenes: the chat with its cells and popups, the private chat toast, the
 // profile's message button, the shop, and the prefabs that the social scripts load by path.
+using System.Linq;
 using UnityEngine;
 using com.lorvolin.proto;
 
@@ -25,7 +26,12 @@ public static partial class Scenes
         Button(popup.gameObject, "ClanTab", popup.ShowClan);
         Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
         Button(popup.gameObject, "RequestDonationButton", popup.RequestTeamDonation);
-        new GameObject("BubbleOptions").AddComponent<MSChatBubbleOptions>().transform.SetParent(popup.transform, false);
+        MSChatBubbleOptions bubbleOptions = Add<MSChatBubbleOptions>(popup, "BubbleOptions");
+        Set(bubbleOptions, "tweens", new UITweener[] { Tween<TweenAlpha>(bubbleOptions.gameObject) });
+        ((TweenAlpha)Field<UITweener[]>(bubbleOptions, "tweens")[0]).from = 0;
+        Add<MSCloseChatBubbleOptions>(bubbleOptions, "CloseButton");
+        Tween<TweenPosition>(popup.input.gameObject);
+        popup.input.gameObject.AddComponent<MSChatInputController>();
         Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
         popup.monsterSelectPopup.gameObject.SetActive(false);
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
@@ -87,6 +93,14 @@ public static partial class Scenes
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
+        // The money tree's offer, set up once the start-up's static data is in.
+        MoneyTreeCard tree = Add<MoneyTreeCard>(shop.salesPackGrid, "MoneyTreeCard");
+        Wire(tree.iapButton, tree.iapButton, "OnIAPButtonClick");
+        MSActionManager.Loading.OnStartup += response =>
+        {
+            MSFullBuildingProto building = MSDataManager.instance.GetAll<MSFullBuildingProto>().Values.FirstOrDefault(b => b.moneyTree != null);
+            if (tree != null && building != null) tree.Init(building);
+        };
         Add<UIButton>(hud, "ShopButton");
         Singleton<MSDeepLinkManager>();
 
@@ -95,6 +109,21 @@ public static partial class Scenes
         PrefabFrom<MSSalesItemCard>(card, "itemsCardPrefab", "Prefabs/SalesItemCard");
         Replace(card, "iapButton", Add<MSIAPButton>(card, "iapButton"));
         return shop;
+    }
+
+    /// <summary>
+    /// The HUD's ways into the shop and to the profile: the sale button (shown in the city out of the
+    /// tutorial) and the cash shortcut open the shop at its funds; the avatar opens the player's profile.
+    /// </summary>
+    static void HudButtons(MSUIManager hud)
+    {
+        MSSaleButton sale = Add<MSSaleButton>(hud, "SaleButton");
+        Replace(sale, "LabelScaleTween", Tween<TweenScale>(Field<UILabel>(sale, "SaleLabel").gameObject));
+        Wire(sale, sale, "OnSaleButtonClicked");
+        MSShopShortCutButton cash = Add<MSShopShortCutButton>(hud, "CashShortcut");
+        cash.shortcutTo = MSTriggerShopPopupButton.Button.CASH;
+        Wire(cash, cash, "OnThisClicked");
+        Set(Add<MSOpenProfileButton>(hud, "ProfileButton"), "self", true);
     }
 
     /// <summary>The games service's settings buttons: sign in or out, and the achievements.</summary>

@@ -72,6 +72,7 @@ public static partial class Scenes
         MSShopManager shop = Shop(hud);
         ShopTrigger(hud, shop);
         Wire(hud.transform.Find("ShopButton"), shop, "RefreshShop");
+        HudButtons(hud);
         RateUs();
         GameServices(hud);
         // combat
@@ -81,36 +82,6 @@ public static partial class Scenes
         PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
         BattleScreen(combat, puzzle, skills);
         Dungeons();
-    }
-
-    /// <summary>
-    /// The town's way into battle: an entry for each dungeon (task) of the static data, tapped to enter
-    /// it (MSTaskable), placed once the start-up's data is in, as the map's buildings would be; and the
-    /// button that offers to resume a battle left unfinished (MSLoadSavedTask, with its badge).
-    /// </summary>
-    static void Dungeons()
-    {
-        GameObject dungeons = new GameObject("Dungeons");
-        UILabel resume = Add<UILabel>(dungeons, "ResumeBattle");
-        resume.text = "Resume Battle";
-        resume.gameObject.AddComponent<MSLoadSavedTask>();
-        System.Action<com.lorvolin.proto.StartupResponseProto> place = null;
-        place = response =>
-        {
-            if (dungeons == null)
-            {
-                MSActionManager.Loading.OnStartup -= place;
-                return;
-            }
-            foreach (com.lorvolin.proto.FullTaskProto task in response.StaticDataStuffProto.AllTasksList)
-            {
-                if (dungeons.transform.Find(task.Name) != null) continue;
-                UILabel entry = Add<UILabel>(dungeons, task.Name);
-                entry.text = task.Name;
-                entry.gameObject.AddComponent<MSTaskable>().Init(task);
-            }
-        };
-        MSActionManager.Loading.OnStartup += place;
     }
 
     /// <summary>

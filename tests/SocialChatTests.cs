@@ -32,6 +32,29 @@ public class SocialChatTests : SocialTest
     }
 
     [Fact]
+    public void TheBubbleOptionsCloseButtonClosesThemAndTheHudsAvatarOpensThePlayersProfile()
+    {
+        server.Player.AddGlobalChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent("Hi all"));
+        StartGame();
+        OpenChat("GlobalTab");
+        MSChatBubbleOptions options = MSChatBubbleOptions.instance;
+        TweenAlpha fade = options.GetComponent<TweenAlpha>();
+        Tap(Assert.Single(Shown<MSChatBubble>(Chat.chatTable)).avatar);
+        Tap(options.transform.Find("CloseButton"));
+        EngineHost.RunFrames(30);
+        Assert.Equal(0, fade.value);
+        // Closed: the next tap opens them again.
+        Tap(Assert.Single(Shown<MSChatBubble>(Chat.chatTable)).avatar);
+        EngineHost.RunFrames(30);
+        Assert.Equal(1, fade.value);
+
+        Tap(MSUIManager.instance.transform.Find("ProfileButton"));
+        MSProfilePopup profile = MSPopupManager.instance.popups.profilePopup;
+        Assert.True(WaitFor(() => profile.gameObject.activeSelf));
+        Assert.Equal("Player", profile.nameLabel.text);
+    }
+
+    [Fact]
     public void ABubblesOptionsMessageItsSenderShowTheirProfileAndMuteThem()
     {
         server.Player.AddGlobalChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent("Hi all"));

@@ -1,3 +1,4 @@
+using System.Linq;
 using com.lorvolin.proto;
 using Soomla.Store;
 using UnityEngine;
@@ -35,6 +36,38 @@ public class SocialStoreTests : SocialTest
 
 public class SocialSaleTests : SocialTest
 {
+    [Fact]
+    public void TheShopsMoneyTreeOfferPlantsAPaidTreeInTheCity()
+    {
+        StartGame();
+        Tap(MSUIManager.instance.transform.Find("ShopButton"));
+        MoneyTreeCard card = Assert.Single(Shown<MoneyTreeCard>(MSShopManager.Instance));
+        Assert.Equal("Produces 48", card.producesLabel.text);
+        Assert.Equal("Lasts for 7 Days.", card.daysLabel.text);
+
+        SoomlaStore.TestSetPurchased("moneytree");
+        Tap(card.iapButton);
+        Assert.True(WaitFor(() => MSWhiteboard.hasMoneyTree));
+        MSBuilding tree = MSBuildingManager.instance.GetBuildingWithName("Money Tree");
+        Assert.Equal(server.Structures.Last().UserStructUuid, tree.structUUID);
+        Assert.True(tree.userStructProto.IsComplete);
+    }
+
+    [Fact]
+    public void TheHudsSaleAndCashButtonsOpenTheShop()
+    {
+        StartGame();
+        Transform hud = MSUIManager.instance.transform;
+        MSPopup shop = EngineHost.FindByPath("MSShopManager").GetComponent<MSPopup>();
+        Assert.Equal("SALE!", hud.Find("SaleButton/SaleLabel").GetComponent<UILabel>().text);
+        Tap(hud.Find("SaleButton"));
+        Assert.True(MSPopupManager.instance.IsThisTopLayer(shop));
+        MSActionManager.Popup.CloseAllPopups();
+        Assert.False(MSPopupManager.instance.IsThisTopLayer(shop));
+        Tap(hud.Find("CashShortcut"));
+        Assert.True(MSPopupManager.instance.IsThisTopLayer(shop));
+    }
+
     [Fact]
     public void ASalePackShowsAtLaunchAndInTheShopAndItsPaidPurchaseShowsItsItems()
     {

@@ -100,6 +100,14 @@ public class TownTests : GameTest
     }
 
     [Fact]
+    public void TheDungeonMapPlacesEachStagesTaskWhereTheStageStands()
+    {
+        MSTaskable entry = Root("Dungeons").transform.Find("Grub Cave").GetComponent<MSTaskable>();
+        Assert.Equal(1, entry.task.TaskId);
+        Assert.Equal(new Vector3(100, 200), entry.transform.localPosition);
+    }
+
+    [Fact]
     public void TheUpgradeScreenBuysTheNextLevel()
     {
         MSBuilding townHall = MSBuildingManager.townHall;

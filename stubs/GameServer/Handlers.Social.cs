@@ -122,7 +122,8 @@ namespace GameServer
                 string productId = request.Receipt.StartsWith(PaidReceiptPrefix) && receipt.Length == 3 ? receipt[1] : null;
                 InAppPurchasePackageProto pack = Common.StartupConstants.InAppPurchasePackagesList.FirstOrDefault(p => p.IapPackageId == productId);
                 SalesPackageProto sale = Player.SalesPackagesList.Concat(Common.SalesPackagesList).FirstOrDefault(s => s.SalesProductId == productId);
-                if (pack == null && sale == null)
+                MoneyTreeProto tree = Common.StaticDataStuffProto.AllMoneyTreesList.FirstOrDefault(t => t.IapProductId == productId);
+                if (pack == null && sale == null && tree == null)
                 {
                     response.Status = ResponseStatus.FAIL_OTHER;
                     return;
@@ -134,12 +135,34 @@ namespace GameServer
                     Gain(ResourceType.GEMS, pack.CurrencyAmount);
                     response.DiamondsGained = pack.CurrencyAmount;
                 }
+                else if (tree != null)
+                {
+                    // The tree stands, finished, on the first free ground of the city.
+                    long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+                    FullUserStructureProto planted = FullUserStructureProto.CreateBuilder().SetUserStructUuid(NewUuid()).SetUserUuid(Player.Sender.UserUuid)
+                        .SetStructId(tree.StructInfo.StructId).SetPurchaseTime(now).SetLastRetrieved(now).SetIsComplete(true)
+                        .SetCoordinates(FreeGround(tree.StructInfo)).Build();
+                    Structures.Add(planted);
+                    response.AddUpdatedMoneyTree(planted);
+                    response.Rewards = UserRewardProto.DefaultInstance;
+                }
                 else
                 {
                     response.PurchasedSalesPackage = sale;
                     response.Rewards = UserRewardProto.DefaultInstance;
                 }
             });
+        }
+
+        /// <summary>The first place of the city's 40 x 40 grid, row by row, where a structure of that size overlaps none of the user's.</summary>
+        CoordinateProto FreeGround(StructureInfoProto size)
+        {
+            for (int y = 0; y + size.Height <= 40; y++)
+                for (int x = 0; x + size.Width <= 40; x++)
+                    if (!Structures.Any(s => StructureInfo(s.StructId) is StructureInfoProto info && x < s.Coordinates.X + info.Width && s.Coordinates.X < x + size.Width
+                                             && y < s.Coordinates.Y + info.Height && s.Coordinates.Y < y + size.Height))
+                        return CoordinateProto.CreateBuilder().SetX(x).SetY(y).Build();
+            return CoordinateProto.DefaultInstance;
         }
 
         /// <summary>The known user's clan, or null outside one.</summary>
