@@ -180,6 +180,7 @@ public static partial class Scenes
         Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
         Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
         Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        BattleItemAnimator(battle);
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
         swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
         Replace(combat, "swapButton", swap);

@@ -282,6 +282,25 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void AnItemUsedInTheFightIsNamedOnACardThatSlidesInHoldsASecondAndSlidesOut()
+    {
+        EnterDungeon();
+        Combat.activePlayer.monster.currHP = 30;
+        Tap("Battle/ItemsButton");
+        BattleItemSelectionEntry potion = EngineHost.FindByPath("Battle/BattleSelectPopUp").GetComponentsInChildren<BattleItemSelectionEntry>().Single(e => e.name == "10001");
+        Assert.True(UICamera.Tap(potion.transform.Find("useButton").gameObject));
+        Assert.Equal("Health Potion", EngineHost.FindByPath("Battle/BattleItemAnimator/itemHeaderLabel").GetComponent<UILabel>().text);
+        Assert.Equal("Heals a toon.", EngineHost.FindByPath("Battle/BattleItemAnimator/itemLabel").GetComponent<UILabel>().text);
+        TweenPosition slide = EngineHost.FindByPath("Battle/BattleItemAnimator").GetComponent<TweenPosition>();
+        EngineHost.RunFrames(30);
+        Assert.Equal(1f, slide.tweenFactor);
+        EngineHost.RunFrames(30);
+        Assert.Equal(1f, slide.tweenFactor);
+        EngineHost.RunFrames(60);
+        Assert.Equal(0f, slide.tweenFactor);
+    }
+
+    [Fact]
     public void ABattleLeftUnfinishedIsOfferedAtTheNextStartAndResumedWhereItWas()
     {
         EnterDungeon();

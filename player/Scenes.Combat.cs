@@ -1,0 +1,17 @@
+// The combat area's part of the battle screen that the scene file held beside the board and units:
+// the card that slides in to name a battle item when it is used.
+using UnityEngine;
+
+public static partial class Scenes
+{
+    /// <summary>The battle item card: its slide (on the card) and the dialogue box's scale and turn,
+    /// stopped until an item's use plays them; it listens while the battle screen shows.</summary>
+    static void BattleItemAnimator(GameObject battle)
+    {
+        PZBattleItemAnimator card = Add<PZBattleItemAnimator>(battle, "BattleItemAnimator");
+        Replace(card, "tPos", Tween<TweenPosition>(card.gameObject));
+        GameObject box = Add<UISprite>(card, "DialogueBox").gameObject;
+        Replace(card, "dialogueBoxScaleTween", Tween<TweenScale>(box));
+        Replace(card, "dialogueBoxRotationTween", Tween<TweenRotation>(box));
+    }
+}
