@@ -63,6 +63,15 @@ public static partial class Scenes
         tutorial.TutorialValues.cameraSize = 11f;
     }
 
+    /// <summary>The building upgrade tutorial: its dialogue is the tutorial's left one, its last step the upgrade's buy button.</summary>
+    static void Tutorials(MSBuildingManager town)
+    {
+        MSTutorialManager tutorial = Object.FindObjectOfType<MSTutorialManager>();
+        MSBuildingUpgradeTutorial upgrade = Add<MSBuildingUpgradeTutorial>(tutorial, "BuildingUpgradeTutorial");
+        Replace(upgrade, "leftDialogue", tutorial.TutorialUI.leftDialogue);
+        Replace(upgrade, "DoUpgradeButton", town.upgradeScreen.bottomTab.buyButton);
+    }
+
     /// <summary>
     /// The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs; its
     /// button's handlers (the shop's refresh) run once the shop is open.

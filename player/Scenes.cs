@@ -45,7 +45,9 @@ public static partial class Scenes
         Camera cityCamera = Singleton<MSGridManager>().cityCamera;
         cityCamera.tag = "MainCamera";
         cityCamera.gameObject.AddComponent<MSTownCamera>();
-        TownScreens(Singleton<MSBuildingManager>(), hud.transform);
+        MSBuildingManager town = Singleton<MSBuildingManager>();
+        TownScreens(town, hud.transform);
+        Tutorials(town);
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();

@@ -20,6 +20,16 @@ public class CoreUiSceneTests : GameTest
         EngineHost.RunFrames(2);
     }
 
+    /// <summary>The game started as the player starts it (terms accepted), up to the city.</summary>
+    void StartCity()
+    {
+        bool inCity = false;
+        MSActionManager.Scene.OnCity += () => inCity = true;
+        StartSplash();
+        UICamera.Tap(Find("MSTermsViewPopup/MainPopup/AcceptButton"));
+        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+    }
+
     static GameObject Find(string path) { return EngineHost.FindByPath(path); }
 
     [Fact]
@@ -118,5 +128,36 @@ public class CoreUiSceneTests : GameTest
         Assert.NotSame(loader, UMQLoader.instance);
         Assert.Null(Find("MSSceneManager"));
         Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
+    }
+
+    [Fact]
+    public void BackFromTheUpgradeTutorialsTaskTheGuideLeadsThroughUpgradingTheTownHall()
+    {
+        StartCity();
+        MSWhiteboard.loadedDungeon = com.lorvolin.proto.BeginDungeonResponseProto.CreateBuilder().SetTaskId(1).Build();
+        MSWhiteboard.UserTasksCompletedList.Add(com.lorvolin.proto.UserTaskCompletedProto.CreateBuilder().SetTaskId(1).Build());
+        MSTutorialManager tutorial = MSTutorialManager.instance;
+        MSDialogueUI dialogue = tutorial.TutorialUI.leftDialogue;
+        MSActionManager.Scene.OnCity();
+        Assert.True(tutorial.inTutorial && MSHudNotificationManager.Instance.IsPaused);
+
+        Assert.True(WaitFor(() => tutorial.currUi == dialogue.clickbox));
+        Assert.StartsWith("Hey Player!", dialogue.dialogue.text);
+        UICamera.Tap(dialogue.clickbox);
+        Assert.True(WaitFor(() => MSTutorialArrow.instance.gameObject.activeSelf && tutorial.currUi == MSBuildingManager.townHall.gameObject));
+        UICamera.Tap(MSBuildingManager.townHall.gameObject);
+        GameObject upgradeButton = MSTaskBar.instance.taskButtons[0].gameObject;
+        Assert.True(WaitFor(() => tutorial.currUi == upgradeButton));
+        UICamera.Tap(upgradeButton);
+        GameObject buy = MSBuildingManager.instance.upgradeScreen.bottomTab.buyButton;
+        Assert.True(WaitFor(() => tutorial.currUi == buy && buy.activeInHierarchy));
+        UICamera.Tap(buy);
+        Assert.True(WaitFor(() => server.Requests.OfType<com.lorvolin.proto.UpgradeNormStructureRequestProto>().Any()));
+
+        Assert.True(WaitFor(() => tutorial.currUi == dialogue.clickbox && dialogue.dialogue.text.StartsWith("Keep on upgrading")));
+        UICamera.Tap(dialogue.clickbox);
+        Assert.True(WaitFor(() => !tutorial.inTutorial));
+        Assert.False(MSHudNotificationManager.Instance.IsPaused);
+        Assert.False(MSTutorialArrow.instance.gameObject.activeSelf);
     }
 }
