@@ -2,13 +2,16 @@
 // tutorials' arrow and dialogues, the city and puzzle parts of the town): what the scene files held,
 // set by hand. The message popups that MSPopupManager.CreatePopup opens are copies of its prefab
 // (Prefabs/GenericPopup), which needs nothing here.
+using com.lorvolin.proto;
 using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers.</summary>
+    /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers. The
+    /// splash shows the game's version beside it.</summary>
     static void TermsPopup(MSTermsViewPopup terms)
     {
+        Add<UILabel>(terms, "VersionLabel").gameObject.AddComponent<MSSetVersionLabel>();
         Transform main = ((GameObject)Get(terms, "MainPopup")).transform;
         main.gameObject.SetActive(false);
         Add<UILabel>(main, "Title").text = "Terms of Service";
@@ -34,12 +37,16 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The HUD's popups and the back key's handler: the sale pack alert (closed, a popup itself, with
-    /// the whole of its pack card, its close button closing the top layer), and the handler's popups
-    /// closed.
+    /// The HUD: the user's name and resources (a bar for each), its popups and the back key's handler:
+    /// the sale pack alert (closed, a popup itself, with the whole of its pack card, its close button
+    /// closing the top layer), and the handler's popups closed.
     /// </summary>
     static void Hud(MSUIManager hud)
     {
+        Add<UILabel>(hud, "UsernameLabel").gameObject.AddComponent<MSUsernameLabel>();
+        foreach (ResourceType resource in new[] { ResourceType.CASH, ResourceType.OIL, ResourceType.GEMS })
+            Set(Add<MSMoneyBar>(hud, resource + "Bar"), "resource", resource);
+
         var sale = (MSSoloSalePackAlertPopup)Get(hud, "soloSalesPackPopup");
         sale.gameObject.SetActive(false);
         Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());

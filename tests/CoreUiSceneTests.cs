@@ -37,6 +37,7 @@ public class CoreUiSceneTests : GameTest
     {
         StartSplash();
         Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
+        Assert.Equal("Ver: 1.0 Build: 1", Find("MSTermsViewPopup/VersionLabel").GetComponent<UILabel>().text);
         Assert.False(Find("MSTermsViewPopup/LoadingParent").activeSelf);
         Assert.True(UMQLoader.instance.is_Loading);
         Assert.Empty(server.Requests);
@@ -128,6 +129,18 @@ public class CoreUiSceneTests : GameTest
         Assert.NotSame(loader, UMQLoader.instance);
         Assert.Null(Find("MSSceneManager"));
         Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
+    }
+
+    [Fact]
+    public void TheHudShowsTheUsersNameAndResourcesAndASpendLowersThem()
+    {
+        StartCity();
+        Assert.Equal("Player", Find("MSUIManager/UsernameLabel").GetComponent<UILabel>().text);
+        Assert.Equal("5000/20000", Find("MSUIManager/CASHBar/capacityLabel").GetComponent<UILabel>().text);
+        Assert.Equal("100", Find("MSUIManager/GEMSBar/capacityLabel").GetComponent<UILabel>().text);
+        Assert.True(MSResourceManager.instance.Spend(com.lorvolin.proto.ResourceType.OIL, 1000));
+        Assert.Equal("4000/20000", Find("MSUIManager/OILBar/capacityLabel").GetComponent<UILabel>().text);
+        Assert.Equal(0.2f, Find("MSUIManager/OILBar/bar").GetComponent<MSFillBar>().fill);
     }
 
     [Fact]
