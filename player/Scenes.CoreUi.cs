@@ -28,6 +28,14 @@ public static partial class Scenes
         Wire(accept, terms, "OnAcceptClicked");
     }
 
+    /// <summary>The loader's loading screen: the loading dots.</summary>
+    static void Splash(UMQLoader loader)
+    {
+        UILabel dots = Screen<UILabel>(loader.loadingScreen.transform, "LoadingLabel");
+        Set(dots.gameObject.AddComponent<MSLoadingLabelUpdate>(), "UpdateLabelAfterSeconds", 0.5f);
+        dots.gameObject.SetActive(true);
+    }
+
     /// <summary>The screens that the popup manager opens start closed.</summary>
     static void PopupScreens(MSPopupManager manager)
     {
@@ -38,8 +46,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The HUD: the user's name and resources (a bar for each), its popups and the back key's handler:
-    /// the sale pack alert (closed, a popup itself, with the whole of its pack card, its close button
-    /// closing the top layer), and the handler's popups closed.
+    /// the sale pack alert (closed, a popup itself closed by its close button or the back key, with the
+    /// whole of its pack card), and the handler's popups closed.
     /// </summary>
     static void Hud(MSUIManager hud)
     {
@@ -50,6 +58,7 @@ public static partial class Scenes
         var sale = (MSSoloSalePackAlertPopup)Get(hud, "soloSalesPackPopup");
         sale.gameObject.SetActive(false);
         Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());
+        sale.gameObject.AddComponent<MSCloseOnBackButton>();
         Replace(sale, "salesPackCard", Add<MSSalesPackCard>(sale.transform, "salesPackCard"));
         MSClosePopupButton close = Add<MSClosePopupButton>(sale.transform, "CloseButton");
         Set(close, "all", false);
@@ -80,8 +89,8 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs; its
-    /// button's handlers (the shop's refresh) run once the shop is open.
+    /// The HUD's shop button opens the shop (a popup, closed at first, closed by the back key too) and
+    /// jumps to its tabs; its button's handlers (the shop's refresh) run once the shop is open.
     /// </summary>
     static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
@@ -91,6 +100,7 @@ public static partial class Scenes
         MSTriggerShopPopupButton trigger = shopButton.AddComponent<MSTriggerShopPopupButton>();
         shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
         Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
+        shop.gameObject.AddComponent<MSCloseOnBackButton>();
         shop.gameObject.SetActive(false);
     }
 

@@ -23,7 +23,7 @@ public static partial class Scenes
         Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
-        Singleton<UMQLoader>();
+        Splash(Singleton<UMQLoader>());
     }
 
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>

@@ -38,6 +38,8 @@ public class CoreUiSceneTests : GameTest
         StartSplash();
         Assert.True(Find("MSTermsViewPopup/MainPopup").activeInHierarchy);
         Assert.Equal("Ver: 1.0 Build: 1", Find("MSTermsViewPopup/VersionLabel").GetComponent<UILabel>().text);
+        EngineHost.RunSeconds(0.6f);
+        Assert.Equal(".", Find("UMQLoader/loadingScreen/LoadingLabel").GetComponent<UILabel>().text);
         Assert.False(Find("MSTermsViewPopup/LoadingParent").activeSelf);
         Assert.True(UMQLoader.instance.is_Loading);
         Assert.Empty(server.Requests);
