@@ -2,13 +2,16 @@
 // tutorials' arrow and dialogues, the city and puzzle parts of the town): what the scene files held,
 // set by hand. The message popups that MSPopupManager.CreatePopup opens are copies of its prefab
 // (Prefabs/GenericPopup), which needs nothing here.
+using com.lorvolin.proto;
 using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers.</summary>
+    /// <summary>The terms popup: closed until UMQLoader shows it; its buttons run its handlers. The
+    /// splash shows the game's version beside it.</summary>
     static void TermsPopup(MSTermsViewPopup terms)
     {
+        Add<UILabel>(terms, "VersionLabel").gameObject.AddComponent<MSSetVersionLabel>();
         Transform main = ((GameObject)Get(terms, "MainPopup")).transform;
         main.gameObject.SetActive(false);
         Add<UILabel>(main, "Title").text = "Terms of Service";
@@ -25,6 +28,14 @@ public static partial class Scenes
         Wire(accept, terms, "OnAcceptClicked");
     }
 
+    /// <summary>The loader's loading screen: the loading dots.</summary>
+    static void Splash(UMQLoader loader)
+    {
+        UILabel dots = Screen<UILabel>(loader.loadingScreen.transform, "LoadingLabel");
+        Set(dots.gameObject.AddComponent<MSLoadingLabelUpdate>(), "UpdateLabelAfterSeconds", 0.5f);
+        dots.gameObject.SetActive(true);
+    }
+
     /// <summary>The screens that the popup manager opens start closed.</summary>
     static void PopupScreens(MSPopupManager manager)
     {
@@ -34,15 +45,20 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The HUD's popups and the back key's handler: the sale pack alert (closed, a popup itself, with
-    /// the whole of its pack card, its close button closing the top layer), and the handler's popups
-    /// closed.
+    /// The HUD: the user's name and resources (a bar for each), its popups and the back key's handler:
+    /// the sale pack alert (closed, a popup itself closed by its close button or the back key, with the
+    /// whole of its pack card), and the handler's popups closed.
     /// </summary>
     static void Hud(MSUIManager hud)
     {
+        Add<UILabel>(hud, "UsernameLabel").gameObject.AddComponent<MSUsernameLabel>();
+        foreach (ResourceType resource in new[] { ResourceType.CASH, ResourceType.OIL, ResourceType.GEMS })
+            Set(Add<MSMoneyBar>(hud, resource + "Bar"), "resource", resource);
+
         var sale = (MSSoloSalePackAlertPopup)Get(hud, "soloSalesPackPopup");
         sale.gameObject.SetActive(false);
         Replace(sale, "selfPopup", sale.gameObject.AddComponent<MSPopup>());
+        sale.gameObject.AddComponent<MSCloseOnBackButton>();
         Replace(sale, "salesPackCard", Add<MSSalesPackCard>(sale.transform, "salesPackCard"));
         MSClosePopupButton close = Add<MSClosePopupButton>(sale.transform, "CloseButton");
         Set(close, "all", false);
@@ -63,9 +79,18 @@ public static partial class Scenes
         tutorial.TutorialValues.cameraSize = 11f;
     }
 
+    /// <summary>The building upgrade tutorial: its dialogue is the tutorial's left one, its last step the upgrade's buy button.</summary>
+    static void Tutorials(MSBuildingManager town)
+    {
+        MSTutorialManager tutorial = Object.FindObjectOfType<MSTutorialManager>();
+        MSBuildingUpgradeTutorial upgrade = Add<MSBuildingUpgradeTutorial>(tutorial, "BuildingUpgradeTutorial");
+        Replace(upgrade, "leftDialogue", tutorial.TutorialUI.leftDialogue);
+        Replace(upgrade, "DoUpgradeButton", town.upgradeScreen.bottomTab.buyButton);
+    }
+
     /// <summary>
-    /// The HUD's shop button opens the shop (a popup, closed at first) and jumps to its tabs; its
-    /// button's handlers (the shop's refresh) run once the shop is open.
+    /// The HUD's shop button opens the shop (a popup, closed at first, closed by the back key too) and
+    /// jumps to its tabs; its button's handlers (the shop's refresh) run once the shop is open.
     /// </summary>
     static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
@@ -75,6 +100,7 @@ public static partial class Scenes
         MSTriggerShopPopupButton trigger = shopButton.AddComponent<MSTriggerShopPopupButton>();
         shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
         Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
+        shop.gameObject.AddComponent<MSCloseOnBackButton>();
         shop.gameObject.SetActive(false);
     }
 

@@ -23,7 +23,7 @@ public static partial class Scenes
         Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
-        Singleton<UMQLoader>();
+        Splash(Singleton<UMQLoader>());
     }
 
     /// <summary>The town: the managers and the HUD, loaded additively by UMQLoader.</summary>
@@ -45,7 +45,9 @@ public static partial class Scenes
         Camera cityCamera = Singleton<MSGridManager>().cityCamera;
         cityCamera.tag = "MainCamera";
         cityCamera.gameObject.AddComponent<MSTownCamera>();
-        TownScreens(Singleton<MSBuildingManager>(), hud.transform);
+        MSBuildingManager town = Singleton<MSBuildingManager>();
+        TownScreens(town, hud.transform);
+        Tutorials(town);
         Singleton<MSAchievementManager>();
         Singleton<MSQuestManager>();
         Singleton<MSEventManager>();
