@@ -34,6 +34,8 @@ public static partial class Scenes
         UILabel dots = Screen<UILabel>(loader.loadingScreen.transform, "LoadingLabel");
         Set(dots.gameObject.AddComponent<MSLoadingLabelUpdate>(), "UpdateLabelAfterSeconds", 0.5f);
         dots.gameObject.SetActive(true);
+        // the splash picture, one of the game's six at random
+        Add<UISprite>(loader.loadingScreen.transform, "SplashBg").gameObject.AddComponent<MSSplashBg>();
     }
 
     /// <summary>The screens that the popup manager opens start closed.</summary>

@@ -38,6 +38,8 @@ public class CombatTests : GameTest
         StartGame();
         Tap("Dungeons/Grub Cave");
         Assert.True(WaitFor(() => Combat.CanMove(), 3000), "the battle did not start");
+        // the board's refills from here on are the same whatever the start drew before
+        EngineHost.Reseed();
     }
 
     /// <summary>A finger swaps two gems: a tap on each.</summary>

@@ -42,6 +42,9 @@ namespace UnityEngine
             TouchScreenKeyboard.hideInput = false;
         }
 
+        /// <summary>The random numbers start again from their seed, as at the start of a run.</summary>
+        public static void Reseed() { Random.Reseed(); }
+
         /// <summary>What the engine does on exit: OnApplicationQuit to every script, the scenes unloaded, PlayerPrefs saved.</summary>
         public static void Quit()
         {
