@@ -29,6 +29,8 @@ static class Program
             var server = new GameServer.Server { Udid = SystemInfo.deviceUniqueIdentifier };
             Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Start(0));
         }
+        else if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") == null)
+            Environment.SetEnvironmentVariable("GAME_SERVER_URL", "ws://127.0.0.1:8080" + GameServer.Server.Path);
 
         var input = new BlockingCollection<string>();
         new Thread(() =>
