@@ -13,19 +13,6 @@ public class CombatTests : GameTest
     PZCombatManager Combat { get { return PZCombatManager.instance; } }
     PZPuzzleManager Board { get { return PZPuzzleManager.instance; } }
 
-    /// <summary>The game started as the player starts it (terms accepted), in its town.</summary>
-    void StartGame()
-    {
-        bool inCity = false;
-        MSActionManager.Scene.OnCity += () => inCity = true;
-        SceneManager.LoadScene("SplashScene");
-        // on a new device the terms come first; once accepted, the next start goes on without them
-        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && (MSTermsViewPopup.Instance.isTermsOpen || PZCombatManager.instance != null)));
-        if (MSTermsViewPopup.Instance.isTermsOpen) MSTermsViewPopup.Instance.OnAcceptClicked();
-        Assert.True(WaitFor(() => PZCombatManager.instance != null));
-        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
-    }
-
     void Tap(string path)
     {
         GameObject go = EngineHost.FindByPath(path);
@@ -35,7 +22,7 @@ public class CombatTests : GameTest
     /// <summary>Enters the task's dungeon from the town and waits for the first move.</summary>
     void EnterDungeon()
     {
-        StartGame();
+        StartCity();
         Tap("Dungeons/Grub Cave");
         Assert.True(WaitFor(() => Combat.CanMove(), 3000), "the battle did not start");
         // the board's refills from here on are the same whatever the start drew before
@@ -88,13 +75,6 @@ public class CombatTests : GameTest
     }
 
     bool Ended { get { return Combat.winLosePopup.gameObject.activeSelf; } }
-
-    /// <summary>The signed-in user is the game's static state: the next test starts without one.</summary>
-    public override void Dispose()
-    {
-        base.Dispose();
-        MSWhiteboard.localUser = null;
-    }
 
     [Fact]
     public void DungeonEnteredFromTheTownIsFoughtToItsEndAndTheTownShowsAgain()
@@ -254,7 +234,7 @@ public class CombatTests : GameTest
         // enemies that hit first, and hard
         server.TaskStages[1] = server.TaskStages[1].Select(stage => stage.ToBuilder().SetAttackerAlwaysHitsFirst(false).ClearStageMonsters()
             .AddRangeStageMonsters(stage.StageMonstersList.Select(m => m.ToBuilder().SetDmgMultiplier(50).Build())).Build()).ToList();
-        StartGame();
+        StartCity();
         Tap("Dungeons/Grub Cave");
         Assert.True(WaitFor(() => Ended, 5000));
         Assert.Equal("YOU LOST", Combat.winLosePopup.titleLabel.text);
@@ -326,7 +306,7 @@ public class CombatTests : GameTest
     public void ARevengeFromTheBattleHistoryFightsTheAttackersTeamAndTakesTheLoot()
     {
         server.Player.Sender = server.Player.Sender.ToBuilder().SetLevel(5).Build();
-        StartGame();
+        StartCity();
         PvpHistoryProto attack = PvpHistoryProto.CreateBuilder().SetAttacker(FullUserProto.CreateBuilder().SetUserUuid("rival-1").SetName("Rival 1"))
             .SetDefender(MSWhiteboard.localUser).Build();
         ExtensionMethods.PvpHistoryProtoExtensions.RevengeClicked(attack);
@@ -398,7 +378,7 @@ public class CombatTests : GameTest
     {
         EngineHost.Reset();
         Scenes.Register();
-        StartGame();
+        StartCity();
         Assert.Equal(1, EngineHost.FindByPath("Dungeons/ResumeBattle/SavedBattleBadge").GetComponent<MSBadge>().notifications);
         Tap("Dungeons/ResumeBattle");
         Tap("MSPopupManager/GenericPopup/buttons/Yes");

@@ -20,16 +20,6 @@ public class CoreUiSceneTests : GameTest
         EngineHost.RunFrames(2);
     }
 
-    /// <summary>The game started as the player starts it (terms accepted), up to the city.</summary>
-    void StartCity()
-    {
-        bool inCity = false;
-        MSActionManager.Scene.OnCity += () => inCity = true;
-        StartSplash();
-        UICamera.Tap(Find("MSTermsViewPopup/MainPopup/AcceptButton"));
-        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
-    }
-
     static GameObject Find(string path) { return EngineHost.FindByPath(path); }
 
     [Fact]

@@ -16,12 +16,7 @@ public abstract class FeatureTest : GameTest
     /// <summary>Starts the game and waits for the town; a change to the server's data comes first.</summary>
     protected void StartTown()
     {
-        MSWhiteboard.localUser = null;   // as in a fresh process, before start-up gives the user
-        SceneManager.LoadScene("SplashScene");
-        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
-        MSTermsViewPopup.Instance.OnAcceptClicked();
-        Assert.True(WaitFor(() => MSBuildingManager.instance != null && MSBuildingManager.instance.buildings.Count == server.Structures.Count, 1200),
-            "no town: " + string.Join(", ", server.Requests.Select(r => r.GetType().Name)));
+        StartCity();
         EngineHost.RunFrames(10);
     }
 
@@ -78,13 +73,6 @@ public abstract class FeatureTest : GameTest
 
     /// <summary>The clock moves on (the game's time is the server's, from the device's clock).</summary>
     protected static void Later(int minutes) { MSDate.delta += minutes * 60; }
-
-    public override void Dispose()
-    {
-        MSDate.delta = 0;
-        base.Dispose();
-        MSWhiteboard.localUser = null;
-    }
 
     protected static int Cash { get { return MSResourceManager.resources[ResourceType.CASH]; } }
 }

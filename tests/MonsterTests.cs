@@ -11,13 +11,7 @@ public class MonsterTests : GameTest
     /// <summary>Starts the game as the player does (terms accepted) and waits for the city.</summary>
     void StartTown()
     {
-        bool inCity = false;
-        MSActionManager.Scene.OnCity += () => inCity = true;
-        SceneManager.LoadScene("SplashScene");
-        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
-        MSTermsViewPopup.Instance.OnAcceptClicked();
-        Assert.True(WaitFor(() => MSMonsterManager.instance != null));
-        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+        StartCity();
         EngineHost.RunFrame();
     }
 

@@ -15,7 +15,7 @@ public class SocialChatTests : SocialTest
     [Fact]
     public void AGroupChatMessageIsSentAndComesBackInTheChat()
     {
-        StartGame();
+        StartCity();
         OpenChat("GlobalTab");
         Chat.input.value = "  Hello everyone  ";
         Chat.input.Submit();
@@ -35,7 +35,7 @@ public class SocialChatTests : SocialTest
     public void TheBubbleOptionsCloseButtonClosesThemAndTheHudsAvatarOpensThePlayersProfile()
     {
         server.Player.AddGlobalChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent("Hi all"));
-        StartGame();
+        StartCity();
         OpenChat("GlobalTab");
         MSChatBubbleOptions options = MSChatBubbleOptions.instance;
         TweenAlpha fade = options.GetComponent<TweenAlpha>();
@@ -58,7 +58,7 @@ public class SocialChatTests : SocialTest
     public void ABubblesOptionsMessageItsSenderShowTheirProfileAndMuteThem()
     {
         server.Player.AddGlobalChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 5000).SetContent("Hi all"));
-        StartGame();
+        StartCity();
         OpenChat("GlobalTab");
         MSChatBubble bubble = Assert.Single(Shown<MSChatBubble>(Chat.chatTable));
         Assert.Equal("Hi all", bubble.textLabel.text);
@@ -91,7 +91,7 @@ public class SocialChatTests : SocialTest
     {
         server.Player.AddPcpp(PostFromMate("See you in battle"));
         server.Player.AddRecentNBattles(LostDefence());
-        StartGame();
+        StartCity();
         OpenChat("MessagesTab");
 
         MSPrivateChatEntry entry = Assert.Single(Shown<MSPrivateChatEntry>(Chat.privateChatList));
@@ -119,7 +119,7 @@ public class SocialChatTests : SocialTest
             .SetGift(GiftProto.CreateBuilder().SetName("Mystery Box").SetHoursUntilExpiration(24))
             .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.ITEM).SetStaticDataId(2).SetAmt(1)));
         server.Player.ClearUserItems();
-        StartGame();
+        StartCity();
         Assert.False(MSItemManager.instance.DoIOwnThisItem(2));
         MSChatManager.instance.GoToPrivateChat(Mate, true);
 
@@ -135,7 +135,7 @@ public class SocialChatTests : SocialTest
     [Fact]
     public void APrivateMessageFromTheServerShowsAToastThatOpensTheConversation()
     {
-        StartGame();
+        StartCity();
         server.Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, PrivateChatPostResponseProto.CreateBuilder().SetSender(Mate)
             .SetStatus(ResponseStatus.SUCCESS).SetPost(PostFromMate("Are you there?")).Build());
 

@@ -34,7 +34,7 @@ public class SocialClanTests : SocialTest
     public void AClanHelpPushedByTheServerReachesTheClanManagerAndTheHelpList()
     {
         InClan();
-        StartGame();
+        StartCity();
         PushMateHelps(MateHelp("help-1", "um-9"));
 
         ClanHelp help = Assert.Single(MSClanManager.clanHelpUtil.allClanHelps);
@@ -49,7 +49,7 @@ public class SocialClanTests : SocialTest
     public void GivingClanHelpSendsTheRequestAndCountsThePlayerAsHelper()
     {
         InClan();
-        StartGame();
+        StartCity();
         PushMateHelps(MateHelp("help-1", "um-9"));
         MSClanHelpCell cell = Assert.Single(Shown<MSClanHelpCell>(OpenClanHelps()));
 
@@ -67,7 +67,7 @@ public class SocialClanTests : SocialTest
     public void HealRequestsOfOneClanmateShowAsOneBundleAndOneTapHelpsThemAll()
     {
         InClan();
-        StartGame();
+        StartCity();
         PushMateHelps(MateHelp("help-1", "um-8"), MateHelp("help-2", "um-9"));
 
         ClanHelp bundle = Assert.Single(MSClanManager.clanHelpUtil.allClanHelps);
@@ -90,7 +90,7 @@ public class SocialClanTests : SocialTest
         server.Player.ClanData = ClanDataProto.CreateBuilder().AddClanDonationSolicitations(ClanMemberTeamDonationProto.CreateBuilder()
             .SetDonationUuid("donation-1").SetClanUuid(ClanUuid).SetSolicitor(Mate).SetMsg("Need a tank").SetPowerAvailability(10)
             .SetTimeOfSolicitation(Now)).Build();
-        StartGame();
+        StartCity();
         OpenChat("ClanTab");
 
         MSChatTeamDonateCell cell = Assert.Single(Shown<MSChatTeamDonateCell>(Chat.chatTable));
@@ -117,7 +117,7 @@ public class SocialClanTests : SocialTest
             .SetDefenderClanUuid(ClanUuid).SetAttacker(MinimumUserProto.CreateBuilder().SetUserUuid(Enemy.UserUuid).SetName(Enemy.Name))
             .SetDefender(Mate).SetBattleEndTime(Now - 60000).SetAvengeRequestTime(Now - 30000)).Build();
         server.Player.Sender = server.Player.Sender.ToBuilder().SetLevel(5).Build();
-        StartGame();
+        StartCity();
         OpenChat("ClanTab");
 
         MSChatClanAvengeCell cell = Assert.Single(Shown<MSChatClanAvengeCell>(Chat.chatTable));
@@ -131,7 +131,7 @@ public class SocialClanTests : SocialTest
     {
         InClan();
         server.Player.AddRecentNBattles(LostDefence());
-        StartGame();
+        StartCity();
         MSChatManager.instance.GoToPrivateChat(Minimum(Enemy), true);
         EngineHost.RunFrame();
 

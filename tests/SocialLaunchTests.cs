@@ -12,7 +12,7 @@ public class SocialLaunchTests : SocialTest
     public void AttacksWhileAwayShowAtLaunchWithTheirLossesAndATapOpensTheChatWithTheAttacker()
     {
         server.Player.AddRecentNBattles(LostDefence());
-        StartGame();
+        StartCity();
         Assert.Single(MSChatManager.instance.AllUnreadDefenseHistorySinceLastLogin);
 
         Assert.True(WaitFor(() => MSAttackAlertPopup.instance != null && MSAttackAlertPopup.instance.transform.Find("cashLabel").GetComponent<UILabel>().text == "100"));
@@ -30,7 +30,7 @@ public class SocialLaunchTests : SocialTest
     public void AfterThreeSessionsTheLaunchAsksForARatingAndFeedbackGoesToTheHelpDesk()
     {
         PlayerPrefs.SetInt(MSRateUsManager.SESS_KEY, 3);
-        StartGame();
+        StartCity();
 
         MSRateUsPopup popup = MSRateUsManager.instance.GetComponentInChildren<MSRateUsPopup>(true);
         Assert.True(popup.gameObject.activeSelf);
@@ -45,7 +45,7 @@ public class SocialLaunchTests : SocialTest
     public void APlayerWhoConnectedFacebookIsLoggedInAndStartsUpWithTheirId()
     {
         PlayerPrefs.SetString(MSFacebookManager.SAVE_KEY_FACEBOOK, "100000000000001");
-        StartGame();
+        StartCity();
 
         Assert.True(MSFacebookManager.instance.hasTriedLogin);
         Assert.True(Facebook.Unity.FB.IsLoggedIn);
@@ -55,7 +55,7 @@ public class SocialLaunchTests : SocialTest
     [Fact]
     public void AcceptingThePushPermissionTurnsNotificationsOnAndRemembersTheQuestion()
     {
-        StartGame();
+        StartCity();
         var popup = new GameObject("LocalPushRequestPopup").AddComponent<MSLocalPushRequestPopup>();
         popup.Init("Stay in touch", "Get told when your buildings are done.");
         Assert.Equal("Stay in touch", popup.transform.Find("header").GetComponent<UILabel>().text);
@@ -68,7 +68,7 @@ public class SocialLaunchTests : SocialTest
     [Fact]
     public void HiredFriendsFillTheirSlotsAndTheirProfilesAreAskedOfTheGraph()
     {
-        StartGame();
+        StartCity();
         Facebook.Unity.FB.LogIn(null);
         var hired = new GameObject("AlreadyHired").AddComponent<MSAlreadyHired>();
         var friends = new List<UserFacebookInviteForSlotProto>();
@@ -92,7 +92,7 @@ public class SocialGameServiceTests : SocialTest
     [Fact]
     public void TheConnectButtonSignsInShowsTheAchievementsAndSignsOut()
     {
-        StartGame();
+        StartCity();
         MSGooglePlayConnectButton connect = MSUIManager.instance.GetComponentInChildren<MSGooglePlayConnectButton>();
         UILabel label = connect.ConnectButton.GetComponentInChildren<UILabel>();
         Assert.Equal("Login", label.text);
@@ -115,7 +115,7 @@ public class SocialDeepLinkTests : SocialTest
     [Fact]
     public void ANotificationsDeepLinkToTheGemShopOpensTheShop()
     {
-        StartGame();
+        StartCity();
         MSPopup shop = EngineHost.FindByPath("MSShopManager").GetComponent<MSPopup>();
         Assert.False(MSPopupManager.instance.IsThisTopLayer(shop));
 

@@ -77,7 +77,7 @@ public class SocialChatRuleTests : SocialTest
     {
         server.Player.ClanData = ClanDataProto.CreateBuilder().AddClanChats(MateSays("Clan only")).Build();
         server.Player.AddGlobalChats(MateSays("Everyone"));
-        StartGame();
+        StartCity();
         Assert.Empty(MSChatManager.instance.ChatsForScope(ChatScope.CLAN));
         Assert.Equal("Everyone", Assert.Single(MSChatManager.instance.ChatsForScope(ChatScope.GLOBAL)).Message);
 
@@ -95,7 +95,7 @@ public class SocialChatRuleTests : SocialTest
     {
         InClan();
         server.Player.AddGlobalChats(MateSays("Everyone"));
-        StartGame();
+        StartCity();
         server.Push(EventProtocolResponse.S_RECEIVED_GROUP_CHAT_EVENT, ReceivedGroupChatResponseProto.CreateBuilder().SetSender(Mate)
             .SetScope(ChatScope.CLAN).SetMessage(MateSays("Clan news")).Build());
         Assert.True(WaitFor(() => MSChatManager.instance.ChatsForScope(ChatScope.CLAN).Count == 1));
@@ -112,7 +112,7 @@ public class SocialChatRuleTests : SocialTest
     {
         server.Player.AddPcpp(PrivateChatPostProto.CreateBuilder().SetPrivateChatPostUuid("post-1").SetPoster(Mate)
             .SetRecipient(MinimumUserProto.CreateBuilder().SetUserUuid("user-1")).SetTimeOfPost(Now - 5000).SetContent("Hi"));
-        StartGame();
+        StartCity();
         Assert.Single(MSChatManager.instance.AllUnreadPrivateChats);
 
         MSChatManager.instance.GoToPrivateChat(Mate, true);
@@ -135,7 +135,7 @@ public class SocialClanRuleTests : SocialTest
     public void TheClansDataFillsTheClanTabAndBeingBootedLeavesTheClan()
     {
         InClan();
-        StartGame();
+        StartCity();
         server.Push(EventProtocolResponse.S_RETRIEVE_CLAN_DATA_EVENT, RetrieveClanDataResponseProto.CreateBuilder().SetMup(Mate)
             .SetClanData(ClanDataProto.CreateBuilder()
                 .AddClanChats(GroupChatMessageProto.CreateBuilder().SetChatUuid("chat-1").SetSender(Mate).SetTimeOfChat(Now - 2000).SetContent("Welcome"))

@@ -10,7 +10,7 @@ public class SocialStoreTests : SocialTest
     [Fact]
     public void AnUnpaidPurchaseGrantsNothingWhileAPaidOneIsVerifiedAndGrantsItsGems()
     {
-        StartGame();
+        StartCity();
         Tap(MSUIManager.instance.transform.Find("ShopButton"));
         MSGemsIAPCard card = Assert.Single(Shown<MSGemsIAPCard>(MSShopManager.Instance));
         Assert.Equal("gems.small", card.productId);
@@ -39,7 +39,7 @@ public class SocialSaleTests : SocialTest
     [Fact]
     public void TheShopsMoneyTreeOfferPlantsAPaidTreeInTheCity()
     {
-        StartGame();
+        StartCity();
         Tap(MSUIManager.instance.transform.Find("ShopButton"));
         MoneyTreeCard card = Assert.Single(Shown<MoneyTreeCard>(MSShopManager.Instance));
         Assert.Equal("Produces 48", card.producesLabel.text);
@@ -56,7 +56,7 @@ public class SocialSaleTests : SocialTest
     [Fact]
     public void TheHudsSaleAndCashButtonsOpenTheShop()
     {
-        StartGame();
+        StartCity();
         Transform hud = MSUIManager.instance.transform;
         MSPopup shop = EngineHost.FindByPath("MSShopManager").GetComponent<MSPopup>();
         Assert.Equal("SALE!", hud.Find("SaleButton/SaleLabel").GetComponent<UILabel>().text);
@@ -75,7 +75,7 @@ public class SocialSaleTests : SocialTest
             .SetSalesProductId("sale.starter").SetPriority(1).SetPrice(499).SetTimeStart(Now - 1000).SetTimeEnd(Now + 86400000)
             .AddSdip(SalesDisplayItemProto.CreateBuilder().SetSalesItemId(1).SetSalesPackageId(1)
                 .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.ITEM).SetStaticDataId(1).SetAmt(5))));
-        StartGame();
+        StartCity();
         MSSoloSalePackAlertPopup alert = MSUIManager.instance.GetComponentInChildren<MSSoloSalePackAlertPopup>(true);
         Assert.True(WaitFor(() => alert.GetComponentInChildren<MSIAPButton>(true).productId == "sale.starter"));
 

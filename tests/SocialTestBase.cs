@@ -18,7 +18,6 @@ public abstract class SocialTest : GameTest
 
     protected SocialTest()
     {
-        ForgetPlayer();
         // No mini event: its HUD button's start (another area's) is not what these tests are about.
         server.Player.ClearUserMiniEvent();
     }
@@ -28,16 +27,6 @@ public abstract class SocialTest : GameTest
         // The client hangs up before the server stops, as a player's app would on quitting.
         if (UWSNetworkManager.Instance != null && UWSNetworkManager.Instance.connection != null) UWSNetworkManager.Instance.connection.Close();
         base.Dispose();
-        ForgetPlayer();
-    }
-
-    /// <summary>The game's statics that a start sets outlive the engine's reset: one test's player
-    /// and clan would be taken for the next one's.</summary>
-    static void ForgetPlayer()
-    {
-        MSWhiteboard.localUser = null;
-        MSWhiteboard.localMup = null;
-        MSClanManager.clanHelpUtil = null;
     }
 
     /// <summary>The known user as a member of the clan.</summary>
@@ -53,17 +42,6 @@ public abstract class SocialTest : GameTest
     {
         return PvpHistoryProto.CreateBuilder().SetAttacker(Enemy).SetDefender(server.Player.Sender).SetAttackerWon(true)
             .SetBattleEndTime(Now - 60000).SetCashStolenFromStorage(100).SetOilStolenFromGenerators(50).Build();
-    }
-
-    /// <summary>Loads SplashScene, accepts the terms and runs frames until the town is up.</summary>
-    protected void StartGame()
-    {
-        SceneManager.LoadScene("SplashScene");
-        Assert.True(WaitFor(() =>
-        {
-            if (MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen) MSTermsViewPopup.Instance.OnAcceptClicked();
-            return UMQLoader.instance != null && !UMQLoader.instance.is_Loading && MSClanManager.clanHelpUtil != null;
-        }, 3000), "the game did not start");
     }
 
     protected T LastRequest<T>() where T : class

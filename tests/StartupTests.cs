@@ -7,23 +7,12 @@ using Xunit;
 /// <summary>The start as the player runs it, from SplashScene against the server's stand-in, and its ends.</summary>
 public class StartupTests : GameTest
 {
-    bool inCity;
-
-    void StartAndAcceptTheTerms()
-    {
-        MSActionManager.Scene.OnCity += () => inCity = true;
-        SceneManager.LoadScene("SplashScene");
-        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
-        Assert.True(UICamera.Tap(EngineHost.FindByPath("MSTermsViewPopup/MainPopup/AcceptButton")));
-    }
-
     [Fact]
     public void TheStartReachesTheCityWithTheServersUserInTheManagers()
     {
         server.Player.AddUserResearchs(UserResearchProto.CreateBuilder().SetUserResearchUuid("ur-1").SetResearchId(1).SetComplete(false));
         server.Player.AddBattleItemQueue(BattleItemQueueForUserProto.CreateBuilder().SetPriority(1).SetBattleItemId(2));
-        StartAndAcceptTheTerms();
-        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+        StartCity();
 
         Assert.Equal("Player", MSWhiteboard.localUser.Name);
         Assert.Equal(5000, MSResourceManager.resources[ResourceType.CASH]);
@@ -38,7 +27,11 @@ public class StartupTests : GameTest
     public void AServerInMaintenanceShowsItsPopupAndFillsNoManager()
     {
         server.Maintenance = true;
-        StartAndAcceptTheTerms();
+        bool inCity = false;
+        MSActionManager.Scene.OnCity += () => inCity = true;
+        SceneManager.LoadScene("SplashScene");
+        Assert.True(WaitFor(() => MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen));
+        Assert.True(UICamera.Tap(EngineHost.FindByPath("MSTermsViewPopup/MainPopup/AcceptButton")));
         GameObject popup = null;
         Assert.True(WaitFor(() => (popup = EngineHost.FindByPath("MSPopupManager/GenericPopup")) != null && popup.activeInHierarchy, 3000));
         Assert.Equal("Server Maintenance", popup.transform.Find("title").GetComponent<UILabel>().text);
@@ -52,8 +45,7 @@ public class StartupTests : GameTest
     [Fact]
     public void QuittingInTheTownSendsTheLogout()
     {
-        StartAndAcceptTheTerms();
-        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+        StartCity();
         EngineHost.Quit();
         Assert.True(WaitFor(() => server.Requests.OfType<LogoutRequestProto>().Any()), "no logout");
         Assert.Equal(MSWhiteboard.localMup.UserUuid, server.Requests.OfType<LogoutRequestProto>().Single().Sender.UserUuid);

@@ -89,6 +89,20 @@ public abstract class GameTest : EngineTest
         Scenes.Register();
     }
 
+    /// <summary>
+    /// Starts the game as the player does, up to the city: SplashScene, the terms popup's accept tapped
+    /// where it shows (once accepted, a later start goes on without it), start-up, the town.
+    /// </summary>
+    protected void StartCity()
+    {
+        bool inCity = false;
+        MSActionManager.Scene.OnCity += () => inCity = true;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("SplashScene");
+        Assert.True(WaitFor(() => inCity || (MSTermsViewPopup.Instance != null && MSTermsViewPopup.Instance.isTermsOpen), 3000), "no terms and no city");
+        if (!inCity) Assert.True(UICamera.Tap(EngineHost.FindByPath("MSTermsViewPopup/MainPopup/AcceptButton")));
+        Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
+    }
+
     /// <summary>Runs frames until done, giving the socket threads a little real time between frames.</summary>
     protected bool WaitFor(Func<bool> done, int maxFrames = 600)
     {

@@ -39,14 +39,6 @@ public class TownTests : GameTest
         MSActionManager.Loading.OnBuildingsLoaded -= onLoaded;
     }
 
-    /// <summary>The user that start-up loaded is not the next test's.</summary>
-    public override void Dispose()
-    {
-        MSWhiteboard.localUser = null;
-        MSWhiteboard.localMup = null;
-        base.Dispose();
-    }
-
     /// <summary>Frames until done, with room for a busy machine.</summary>
     bool Until(System.Func<bool> done)
     {
