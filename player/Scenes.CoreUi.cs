@@ -111,18 +111,4 @@ public static partial class Scenes
     {
         scenes.puzzleParent.SetActive(false);
     }
-
-    /// <summary>
-    /// A root object named after the script, carrying it, put together while it is inactive (so that
-    /// what starts closed never wakes) and then turned on.
-    /// </summary>
-    static T Built<T>(System.Action<T> build) where T : Component
-    {
-        var go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T script = go.AddComponent<T>();
-        build(script);
-        go.SetActive(true);
-        return script;
-    }
 }
