@@ -1,5 +1,6 @@
 // The combat area's part of the battle screen that the scene file held beside the board and units:
-// the card that slides in to name a battle item when it is used.
+// the card that slides in to name a battle item when it is used; and the HUD's level-up popup, which
+// battles won open.
 using UnityEngine;
 
 public static partial class Scenes
@@ -13,5 +14,15 @@ public static partial class Scenes
         GameObject box = Add<UISprite>(card, "DialogueBox").gameObject;
         Replace(card, "dialogueBoxScaleTween", Tween<TweenScale>(box));
         Replace(card, "dialogueBoxRotationTween", Tween<TweenRotation>(box));
+    }
+
+    /// <summary>The level-up popup on the HUD, closed until the user reaches a level; its button closes it.</summary>
+    static void LevelUpPopup(MSResourceManager resources, MSUIManager hud)
+    {
+        MSLevelUpPopup popup = Add<MSLevelUpPopup>(hud, "LevelUpPopup");
+        popup.gameObject.SetActive(false);
+        Replace(popup, "tween", Tween<TweenPosition>(popup.gameObject));
+        Wire(Add<UILabel>(popup, "OkayButton"), popup, "TurnOff");
+        Replace(resources, "levelUpPopup", popup);
     }
 }

@@ -225,8 +225,9 @@ public static partial class Scenes
         Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();
         Wire(hud.Find("LeaderboardButton"), leaderboard, "ShowLeaderboard");
 
-        // The stage-complete screen waits, on, for its flag; what it shows is its popup.
-        MSStageCompleteScreen stage = Add<MSStageCompleteScreen>(popups, "StageCompleteScreen");
+        // The stage-complete screen, in the city's part, opens as the city comes back once its flag is set;
+        // what it shows is its popup.
+        MSStageCompleteScreen stage = Add<MSStageCompleteScreen>(Object.FindObjectOfType<MSSceneManager>().cityParent, "StageCompleteScreen");
         var panel = (MSPopup)Get(stage, "selfPopup");
         panel.gameObject.SetActive(false);
         foreach (string field in new[] { "sectionNameLabel", "itemNameLabel", "rewardIcon" }) ((Component)Get(stage, field)).transform.SetParent(panel.transform, false);

@@ -41,7 +41,7 @@ public static partial class Scenes
         Singleton<MSSoundManager>();
         Singleton<MSPrefabList>();
         // town: resources, buildings, grid, hospital, quests, achievements, events
-        Singleton<MSResourceManager>();
+        LevelUpPopup(Singleton<MSResourceManager>(), hud);
         Camera cityCamera = Singleton<MSGridManager>().cityCamera;
         cityCamera.tag = "MainCamera";
         cityCamera.gameObject.AddComponent<MSTownCamera>();
@@ -141,7 +141,9 @@ public static partial class Scenes
         Wire(skillButton, combat, "OnPlayerSkillButton");
         Replace(combat, "playerSkillLabel", Add<UILabel>(skillButton, "Label"));
         Replace(combat, "enemySkillLabel", Add<UILabel>(battle, "EnemySkill"));
-        Replace(battle.AddComponent<PZSkillTutorial>(), "opponentSkillButton", combat.enemySkillLabel.gameObject);
+        PZSkillTutorial tutorial = battle.AddComponent<PZSkillTutorial>();
+        Replace(tutorial, "opponentSkillButton", combat.enemySkillLabel.gameObject);
+        foreach (string side in new[] { "leftDialogueUI", "rightDialogueUI" }) Field<MSDialogueUI>(tutorial, side).gameObject.SetActive(false);
         PZBattleItemsPopup items = Add<PZBattleItemsPopup>(battle, "ItemsButton");
         items.gameObject.AddComponent<UISprite>().spriteName = "itemsbutton";
         Wire(items, items, "OnClickBattleItem");

@@ -34,6 +34,8 @@ public class MSDataManager : MonoBehaviour {
 		Add(staticData.AllTasksList, x => x.TaskId);
 		Add(staticData.SkillsList, x => x.SkillId);
 		Add(staticData.BoardsList, x => x.BoardId);
+		// the user's level table, by level
+		Add(staticData.SlipList, x => x.Level);
 
 		AddBuildings(staticData.AllGeneratorsList, x => x.StructInfo, (b, x) => b.generator = x);
 		AddBuildings(staticData.AllStoragesList, x => x.StructInfo, (b, x) => b.storage = x);

@@ -23,12 +23,20 @@ public class MSResourceManager : MonoBehaviour {
 		{ResourceType.GACHA_CREDITS, StringConstants.Resources.GachaCredits}
 	};
 
+	/// <summary>The user's level and experience: the start-up's, and what battles won add.</summary>
+	[HideInInspector]
+	public int level, experience;
+	/// <summary>Shows a level the user reached.</summary>
+	public MSLevelUpPopup levelUpPopup;
+
 	void Awake() {
 		instance = this;
 	}
 
-	/// <summary>The start-up user's resources; level and experience stay with the user on the whiteboard.</summary>
+	/// <summary>The start-up user's resources, level and experience.</summary>
 	public void Init(int level, int experience, int cash, int oil, int gems, int gachaCredits) {
+		this.level = level;
+		this.experience = experience;
 		SetResource(ResourceType.CASH, cash);
 		SetResource(ResourceType.OIL, oil);
 		SetResource(ResourceType.GEMS, gems);
@@ -126,6 +134,34 @@ public class MSResourceManager : MonoBehaviour {
 		SetResource(ResourceType.OIL, bypassCapacity || !maxes.ContainsKey(ResourceType.OIL) ? user.Oil : Mathf.Min(user.Oil, maxes[ResourceType.OIL]));
 		SetResource(ResourceType.GEMS, user.Gems);
 		SetResource(ResourceType.GACHA_CREDITS, user.GachaCredits);
+	}
+
+	/// <summary>
+	/// Experience won: the user goes up each level of the level table that the experience reaches (up to
+	/// the highest level a user may have); each level reached goes to the server and is announced, and
+	/// the popup shows the last.
+	/// </summary>
+	public void GainExperience(int amount) {
+		experience += amount;
+		int reached = level;
+		StaticUserLevelInfoProto next;
+		while (reached < MSWhiteboard.constants.MaxLevelForUser && (next = MSDataManager.instance.Get<StaticUserLevelInfoProto>(reached + 1)) != null
+			&& experience >= next.RequiredExperience) {
+			reached++;
+		}
+		MSUtil.LoadLocalUser(MSWhiteboard.localUser.ToBuilder().SetExperience(experience).SetLevel(reached).Build());
+		if (reached == level) {
+			return;
+		}
+		while (level < reached) {
+			level++;
+			LevelUpRequestProto request = LevelUpRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup).SetNextLevel(level).Build();
+			UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_LEVEL_UP_EVENT, null);
+			if (MSActionManager.UI.OnLevelUp != null) {
+				MSActionManager.UI.OnLevelUp();
+			}
+		}
+		levelUpPopup.ActivateLevelUpScreen(level);
 	}
 
 	void SetResource(ResourceType type, int amount) {

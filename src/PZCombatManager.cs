@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using com.lorvolin.proto;
 using Google.ProtocolBuffers;
@@ -70,6 +71,7 @@ public class PZCombatManager : MonoBehaviour {
 	PvpProto pvpEnemy;
 	bool attackerFirst = true;
 	bool resumed;
+	SavedBattle resumedSave;
 
 	int playerSkillPoints, enemySkillPoints;
 	bool playerSkillLocked, enemySkillLocked;
@@ -127,6 +129,7 @@ public class PZCombatManager : MonoBehaviour {
 		b_CanUpdatePlayerSkillPoints = b_CanUpdateEnemySkillPoints = true;
 		activePlayer.monster = activeEnemy.monster = null;
 		resumed = false;
+		resumedSave = null;
 		PZSkillManagerNew.Instance.ResetEverything();
 	}
 
@@ -140,23 +143,24 @@ public class PZCombatManager : MonoBehaviour {
 		StartCoroutine(RunBattle());
 	}
 
-	/// <summary>A battle left unfinished (the start-up's current task): from its current stage on, the
-	/// skills' saved state restored.</summary>
+	/// <summary>A battle left unfinished (the start-up's current task): from its current stage on, with the
+	/// saved board, the team member that fought and the skills' saved state restored.</summary>
 	public void RunInitLoadedTask(MinimumUserTaskProto task, List<TaskStageProto> stages) {
 		MSWhiteboard.currSceneType = MSWhiteboard.SceneType.PUZZLE;
 		CurrentBattleMode = BATTLE_MODE.PVE;
 		pvpMode = false;
-		PZPuzzleManager.instance.InitBoard(MSDataManager.instance.Get<FullTaskProto>(task.TaskId), string.Empty);
+		SavedBattle save = SavedBattle.Read(task.ClientState);
+		PZPuzzleManager.instance.InitBoard(MSDataManager.instance.Get<FullTaskProto>(task.TaskId), save != null ? save.board : string.Empty);
 		PreInitTask();
 		userTaskUuid = task.UserTaskUuid;
 		taskId = task.TaskId;
 		int current = Mathf.Max(0, stages.FindIndex(s => s.StageId == task.CurTaskStageId));
 		SetStages(stages.Skip(current).ToList());
-		SavedBattle save = SavedBattle.Read(task.ClientState);
 		if (save != null && save.enemy != null && save.enemyInStage < enemies.Count) {
 			enemyIndex = save.enemyInStage;
 			enemies[enemyIndex].currHP = save.enemy.currHP;
 		}
+		resumedSave = save;
 		PZSkillManagerNew.Instance.savedState = save != null ? save.Skills() : null;
 		resumed = true;
 		StartCoroutine(RunBattle());
@@ -164,14 +168,21 @@ public class PZCombatManager : MonoBehaviour {
 
 	/// <summary>
 	/// The battle's own part of a task's saved state (the server keeps the stage and the team's health):
-	/// which enemy of the stage fights, with its health, and, when the game went to the background, the
-	/// skill manager's saved skills (its controllers as JSON, linked by their saved ids). Kept as
-	/// gzip-compressed JSON.
+	/// which enemy of the stage fights, with its health, the team member fighting, the board, both skill
+	/// charges, the skill manager's saved skills (its controllers as JSON, linked by their saved ids) and
+	/// the enemy's status from the player's skills. Kept as gzip-compressed JSON.
 	/// </summary>
 	[System.Serializable]
 	class SavedBattle {
 		public int enemyInStage;
 		public PZToonSave enemy;
+		public PZToonSave player;
+		public string board;
+		public int playerSkillPoints, enemySkillPoints;
+		/// <summary>The enemy's confused, poisoned, missing, stunned and evading flags, then its poison damage,
+		/// turns and chance, confusion turns and chance, stun turns and chance.</summary>
+		public bool[] enemyFlags = new bool[0];
+		public float[] enemyValues = new float[0];
 		public List<string> skills = new List<string>();
 		public List<SkillType> skillTypes = new List<SkillType>();
 		public List<string> buffUids = new List<string>(), nerfUids = new List<string>();
@@ -198,6 +209,11 @@ public class PZCombatManager : MonoBehaviour {
 			stunned = save.stunnedPlayers;
 		}
 
+		public void KeepEnemyState(PZCombatUnit unit) {
+			enemyFlags = new[] { unit.isConfused, unit.isPoisoned, unit.shouldMiss, unit.isStunned, unit.shouldEvade };
+			enemyValues = new[] { unit.PoisonDamage, unit.PoisonedForTurns, unit.PoisonChance, unit.ConfusedForTurns, unit.ConfusionChance, unit.StunnedForTurns, unit.StunnedChance };
+		}
+
 		/// <summary>The skills kept, as the skill manager saved them (null when none were).</summary>
 		public PZCombatSkillSave Skills() {
 			if (skills.Count == 0) {
@@ -205,7 +221,7 @@ public class PZCombatManager : MonoBehaviour {
 			}
 			PZCombatSkillSave save = new PZCombatSkillSave();
 			for (int i = 0; i < skills.Count; i++) {
-				save.AddToList(skills[i], skillTypes[i]);
+				save.AddToList(Relink(skills[i]), skillTypes[i]);
 			}
 			for (int i = 0; i < buffUids.Count; i++) {
 				save.buffsAppliedToPlayer[buffUids[i]] = buffs[i];
@@ -216,11 +232,25 @@ public class PZCombatManager : MonoBehaviour {
 			save.skillsAppliedToEnemy = skillsOnEnemy;
 			save.CurrentPlayerControllerInstanceID = playerSkill;
 			save.CurrentEnemyControllerInstanceID = enemySkill;
-			save.SerializedRemainingTurns = remainingTurns;
+			save.SerializedRemainingTurns = Relink(remainingTurns);
 			save.UpdateConfusedPlayers(confused);
 			save.UpdatePoisonedPlayers(poisoned);
 			save.UpdateStunnedPlayers(stunned);
+			if (enemyFlags.Length == 5 && enemyValues.Length == 7) {
+				save.UpdateCurrentEnemyState(enemyFlags[0], enemyFlags[1], enemyFlags[2], enemyFlags[3], enemyFlags[4], enemyValues[0], (int)enemyValues[1],
+					enemyValues[2], (int)enemyValues[3], enemyValues[4], (int)enemyValues[5], enemyValues[6]);
+			}
 			return save;
+		}
+
+		/// <summary>The objects that saved JSON names by id: a gem of the saved board becomes the gem restored
+		/// in its place; any other object of the battle that saved it is gone, and is named by none.</summary>
+		static string Relink(string json) {
+			return json == null ? null : Regex.Replace(json, "\\{\"instanceID\":(-?\\d+)\\}", m => {
+				PZGem gem;
+				PZPuzzleManager.instance.restoredGems.TryGetValue(int.Parse(m.Groups[1].Value), out gem);
+				return "{\"instanceID\":" + (gem != null ? gem.GetInstanceID() : 0) + "}";
+			});
 		}
 
 		public ByteString ToByteString() {
@@ -244,15 +274,19 @@ public class PZCombatManager : MonoBehaviour {
 
 	/// <summary>After each turn of a dungeon the battle's state goes to the server (after the team's health),
 	/// for a later resume.</summary>
-	void SaveBattleState(bool withSkills = false) {
+	void SaveBattleState() {
 		if (pvpMode || string.IsNullOrEmpty(userTaskUuid) || activeEnemy.monster == null) {
 			return;
 		}
-		SavedBattle save = new SavedBattle { enemyInStage = enemyIndex - enemyStages.IndexOf(enemyStages[enemyIndex]), enemy = new PZToonSave(activeEnemy.monster) };
-		if (withSkills) {
-			PZSkillManagerNew.Instance.SaveSkillsState();
-			save.KeepSkills(PZSkillManagerNew.Instance.savedState);
-		}
+		SavedBattle save = new SavedBattle { enemyInStage = enemyIndex - enemyStages.IndexOf(enemyStages[enemyIndex]), enemy = new PZToonSave(activeEnemy.monster),
+			player = activePlayer.monster != null ? new PZToonSave(activePlayer.monster) : null, board = PZPuzzleManager.instance.SaveBoard(),
+			playerSkillPoints = playerSkillPoints, enemySkillPoints = enemySkillPoints };
+		// a save of its own each time: the manager's kept save shares its status lists, which a second
+		// save into it would clear
+		PZSkillManagerNew.Instance.savedState = null;
+		PZSkillManagerNew.Instance.SaveSkillsState();
+		save.KeepSkills(PZSkillManagerNew.Instance.savedState);
+		save.KeepEnemyState(activeEnemy);
 		UpdateClientTaskStateRequestProto request = UpdateClientTaskStateRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMup)
 			.SetTaskState(save.ToByteString()).Build();
 		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_UPDATE_CLIENT_TASK_STATE_EVENT, null);
@@ -394,6 +428,12 @@ public class PZCombatManager : MonoBehaviour {
 		if (resumed && PZSkillManagerNew.Instance.savedState != null) {
 			PZSkillManagerNew.Instance.Load();
 		}
+		if (resumedSave != null) {
+			playerSkillPoints = resumedSave.playerSkillPoints;
+			enemySkillPoints = resumedSave.enemySkillPoints;
+			resumedSave = null;
+			UpdateSkillLabels();
+		}
 		while (true) {
 			bool playerTurn = PZCombatScheduler.instance.PickNext();
 			yield return RunPickNextTurn(false);
@@ -424,9 +464,12 @@ public class PZCombatManager : MonoBehaviour {
 		yield return StartCoroutine(EndBattle());
 	}
 
-	/// <summary>The next team member with health steps in (false when none is left).</summary>
+	/// <summary>The next team member with health steps in (false when none is left); a resumed battle goes on
+	/// with the one that fought.</summary>
 	bool NextPlayer() {
-		PZMonster next = MSMonsterManager.instance.userTeam.FirstOrDefault(m => m != null && m.monster != null && m.currHP > 0);
+		List<PZMonster> alive = MSMonsterManager.instance.userTeam.Where(m => m != null && m.monster != null && m.currHP > 0).ToList();
+		PZMonster next = alive.FirstOrDefault(m => resumedSave != null && resumedSave.player != null && m.userMonster.UserMonsterUuid == resumedSave.player.MonsterForUserUuid)
+			?? alive.FirstOrDefault();
 		if (next == null) {
 			return false;
 		}
@@ -660,6 +703,7 @@ public class PZCombatManager : MonoBehaviour {
 		battleRunning = awaitingMoves = false;
 		PZSkillManagerNew.Instance.ResetEverything();
 		string tag;
+		bool firstWin = false;
 		if (pvpMode) {
 			bool revenge = CurrentBattleMode == BATTLE_MODE.REVENGE;
 			EndPvpBattleRequestProto request = EndPvpBattleRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMupWithResources)
@@ -671,7 +715,7 @@ public class PZCombatManager : MonoBehaviour {
 			MSUtil.Log((revenge ? "Revenge" : "PvP") + " battle ended, won: " + won);
 		} else {
 			SaveTeamHealth(false);
-			bool firstWin = won && !MSWhiteboard.UserTasksCompletedList.Exists(t => t.TaskId == taskId);
+			firstWin = won && !MSWhiteboard.UserTasksCompletedList.Exists(t => t.TaskId == taskId);
 			EndDungeonRequestProto request = EndDungeonRequestProto.CreateBuilder().SetSender(MSWhiteboard.localMupWithResources)
 				.SetUserTaskUuid(userTaskUuid).SetUserWon(won).SetClientTime(MSUtil.timeNowMillis).SetFirstTimeUserWonTask(firstWin).Build();
 			tag = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_END_DUNGEON_EVENT, null);
@@ -698,6 +742,16 @@ public class PZCombatManager : MonoBehaviour {
 				if (response.HasUtcp && !MSWhiteboard.UserTasksCompletedList.Exists(t => t.TaskId == taskId)) {
 					MSWhiteboard.UserTasksCompletedList.Add(response.Utcp);
 				}
+				if (response.HasUserItem) {
+					MSItemManager.instance.AddOrUpdateUserItems(new List<UserItemProto> { response.UserItem });
+				}
+				// the first win of a boss stage of the map: the town shows its section complete, with the item it drops
+				TaskMapElementProto stage = MSDataManager.instance.Get<TaskMapElementProto>(taskId);
+				if (firstWin && stage != null && stage.Boss) {
+					MSWhiteboard.BattleEndValues["BattleSectionItem"] = stage.ItemDropId;
+					MSWhiteboard.BattleEndValues["BattleSectionName"] = stage.SectionName;
+					MSStageCompleteScreen.Instance.ShowStageCompleteScreen = true;
+				}
 			}
 			MSMonsterManager.instance.UpdateOrAddAll(response.UpdatedOrNewList.ToList());
 		}
@@ -709,6 +763,9 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		Message(won ? "YOU WON" : "YOU LOST");
 		winLosePopup.Show(won, cash, oil, exp);
+		if (exp > 0) {
+			MSResourceManager.instance.GainExperience(exp);
+		}
 	}
 
 	/// <summary>Leaves the battle for the city.</summary>
@@ -790,7 +847,7 @@ public class PZCombatManager : MonoBehaviour {
 	public void onApplicationPause(bool paused) {
 		if (paused && battleRunning) {
 			SaveTeamHealth(false);
-			SaveBattleState(true);
+			SaveBattleState();
 		}
 	}
 

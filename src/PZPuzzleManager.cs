@@ -39,6 +39,9 @@ public class PZPuzzleManager : MonoBehaviour {
 	[HideInInspector]
 	public bool setUpBoard;
 
+	/// <summary>The gems of the last board restored from a save, by the ids they had when it was saved.</summary>
+	public readonly Dictionary<int, PZGem> restoredGems = new Dictionary<int, PZGem>();
+
 	readonly Stack<PZGem> gemPool = new Stack<PZGem>();
 	readonly Stack<PZGemBackground> backgroundPool = new Stack<PZGemBackground>();
 	PZGem picked;
@@ -69,13 +72,69 @@ public class PZPuzzleManager : MonoBehaviour {
 	}
 
 	/// <summary>A dungeon's board: its layout from the static data (holes, locks, clouds, spawn rows), or a
-	/// plain board of the task's size.</summary>
+	/// plain board of the task's size; with boardData (SaveBoard's), the gems as they were saved.</summary>
 	public void InitBoard(FullTaskProto task, string boardData) {
 		BoardLayoutProto layout = task.BoardId > 0 ? MSDataManager.instance.Get<BoardLayoutProto>(task.BoardId) : null;
 		boardWidth = layout != null ? layout.Width : task.BoardWidth > 0 ? task.BoardWidth : DEFAULT_SIZE;
 		boardHeight = layout != null ? layout.Height : task.BoardHeight > 0 ? task.BoardHeight : DEFAULT_SIZE;
 		PZUtil.Init(layout, boardPanel);
 		Build(layout != null ? layout.PropertiesList.ToList() : new List<BoardPropertyProto>());
+		restoredGems.Clear();
+		if (!string.IsNullOrEmpty(boardData)) {
+			Restore(JsonUtility.FromJson<SavedBoard>(boardData));
+		}
+	}
+
+	/// <summary>A saved board, column by column from the left, each from the bottom: each gem as GemSaveData
+	/// keeps it, with the skill bomb it carries, whether it is a dropable orb, and its id (a skill's saved
+	/// gems name gems by id).</summary>
+	[System.Serializable]
+	class SavedBoard {
+		public List<GemSaveData> gems = new List<GemSaveData>();
+		public List<string> bombs = new List<string>();
+		public List<bool> dropable = new List<bool>();
+		public List<int> ids = new List<int>();
+	}
+
+	/// <summary>The board's gems for a later InitBoard.</summary>
+	public string SaveBoard() {
+		SavedBoard save = new SavedBoard();
+		foreach (PZGem gem in board) {
+			save.gems.Add(gem != null ? new GemSaveData(gem) : null);
+			save.bombs.Add(gem != null ? gem.bombName : "");
+			save.dropable.Add(gem != null && gem.isDropable);
+			save.ids.Add(gem != null ? gem.GetInstanceID() : 0);
+		}
+		return JsonUtility.ToJson(save);
+	}
+
+	void Restore(SavedBoard save) {
+		for (int i = 0; i < save.gems.Count && i < boardWidth * boardHeight; i++) {
+			GemSaveData saved = save.gems[i];
+			PZGem gem = board[i / boardHeight, i % boardHeight];
+			if (saved == null || gem == null) {
+				continue;
+			}
+			gem.colorIndex = saved.gemColor;
+			gem.PreChangeColorIndex = saved.preChangeColorIndex;
+			gem.horizontal = saved.type == PZGem.GemType.ROCKET_H;
+			gem.gemType = saved.type == PZGem.GemType.ROCKET_H || saved.type == PZGem.GemType.ROCKET_V ? PZGem.GemType.ROCKET : saved.type;
+			gem.bombTicks = saved.bombTicks;
+			gem.bombDamage = saved.bombDamage;
+			gem.canSpawnOrbs = saved.canSpawnOrbs;
+			gem.isHole = saved.isHole;
+			gem.canPassThrough = saved.canPassThrough;
+			gem.shouldSpawnInitialSkill = saved.shouldSpawnInitialSkill;
+			gem.bottomFallsOut = saved.bottomFallsOut;
+			gem.canSwapGem = saved.canSwapGem;
+			gem.cloudCount = saved.cloudCount;
+			gem.lockedBySpecial = saved.lockedBySpecial;
+			gem.innerGem = saved.innerGem;
+			gem.bombName = save.bombs[i];
+			gem.isDropable = save.dropable[i];
+			gem.Refresh();
+			restoredGems[save.ids[i]] = gem;
+		}
 	}
 
 	/// <summary>A PvP board: the defender's obstacles on a board of the default size.</summary>

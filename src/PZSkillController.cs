@@ -169,11 +169,11 @@ public class PZStunnedPlayer
         }
 
         // On expiry the entry is dropped from the stunned list, the player's skill animation is
-        // cleared and the icon is hidden.
+        // hidden and the icon is hidden.
         if (turns == 0)
         {
             PZSkillManagerNew.Instance.stunnedPlayers.Remove(this);
-            PZCombatManager.instance.activePlayer.skillAnim = null;
+            PZCombatManager.instance.activePlayer.skillSpriteAlpha = 0f;
             PZCombatManager.instance.activeEnemy.skillSpriteAlpha = 0f;
 
             if (MSActionManager.Skill.OnSkillHideIconEffect != null)

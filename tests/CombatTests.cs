@@ -19,14 +19,29 @@ public class CombatTests : GameTest
         Assert.True(go != null && UICamera.Tap(go), "nothing to tap at " + path);
     }
 
-    /// <summary>Enters the task's dungeon from the town and waits for the first move.</summary>
+    /// <summary>Enters the task's dungeon from the town and waits for the first move (after the first fight's
+    /// skill tutorial: its two dialogues and the enemy's skill button tapped).</summary>
     void EnterDungeon()
     {
         StartCity();
         Tap("Dungeons/Grub Cave");
         Assert.True(WaitFor(() => Combat.CanMove(), 3000), "the battle did not start");
+        SkillTutorial();
         // the board's refills from here on are the same whatever the start drew before
         EngineHost.Reseed();
+    }
+
+    /// <summary>The first dungeon's first fight teaches the enemy's skill: its two dialogues and the enemy's
+    /// skill button are tapped.</summary>
+    void SkillTutorial()
+    {
+        if (Combat.activeEnemy.monster.monster.MonsterId == 10111 && MSWhiteboard.loadedDungeon != null)
+            foreach (string step in new[] { "Battle/rightDialogueUI/clickbox", "Battle/EnemySkill", "Battle/leftDialogueUI/clickbox" })
+            {
+                Assert.True(WaitFor(() => MSTutorialManager.instance.currUi == EngineHost.FindByPath(step)), "no tutorial step at " + step);
+                Tap(step);
+            }
+        Assert.True(WaitFor(() => !MSTutorialManager.instance.inTutorial));
     }
 
     /// <summary>A finger swaps two gems: a tap on each.</summary>
@@ -81,7 +96,7 @@ public class CombatTests : GameTest
     {
         EnterDungeon();
         Assert.Equal(1, server.Requests.OfType<BeginDungeonRequestProto>().Single().TaskId);
-        Assert.Equal("Grub", Combat.activeEnemy.nameLabel.text);
+        Assert.Equal("Sgt. Green", Combat.activeEnemy.nameLabel.text);
         Assert.Equal("ENEMY 1/2", Combat.enemyCountLabel.text);
         Assert.Equal("Sparky", Combat.activePlayer.nameLabel.text);
         Assert.Equal(64, Board.board.Cast<PZGem>().Count(g => g != null));
@@ -294,7 +309,7 @@ public class CombatTests : GameTest
 
         // the next start: the server still has the task, at its stage, with the battle's state
         RestartAndResume();
-        Assert.Equal("Grub", Combat.activeEnemy.nameLabel.text);
+        Assert.Equal("Sgt. Green", Combat.activeEnemy.nameLabel.text);
         Assert.Equal(35, Combat.activeEnemy.health);
         Assert.Equal(health, Combat.activePlayer.health);
         PlayUntil(() => Ended);
@@ -373,9 +388,11 @@ public class CombatTests : GameTest
         Assert.Contains(rage, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
     }
 
-    /// <summary>The game started again, and the battle left unfinished resumed from the town.</summary>
+    /// <summary>The game quit (its last requests sent) and started again, and the battle left unfinished
+    /// resumed from the town.</summary>
     void RestartAndResume()
     {
+        EngineHost.Quit();
         EngineHost.Reset();
         Scenes.Register();
         StartCity();
@@ -383,6 +400,8 @@ public class CombatTests : GameTest
         Tap("Dungeons/ResumeBattle");
         Tap("MSPopupManager/GenericPopup/buttons/Yes");
         Assert.True(WaitFor(() => Combat.CanMove(), 3000));
+        // the last dungeon begun in this process is still on the whiteboard
+        SkillTutorial();
     }
 
     static (PZGem, PZGem) FindMove()

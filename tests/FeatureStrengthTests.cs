@@ -85,10 +85,10 @@ public class FeatureStrengthTests : FeatureTest
         MSWhiteboard.BattleEndValues["BattleSectionItem"] = 2;
         MSWhiteboard.BattleEndValues["BattleSectionName"] = "Old Town";
         MSStageCompleteScreen.Instance.ShowStageCompleteScreen = true;
-        Assert.Equal("Cash Pack", Text(Hud + "StageCompleteScreen/selfPopup/itemNameLabel"));
+        Assert.Equal("Cash Pack", Text("MSSceneManager/cityParent/StageCompleteScreen/selfPopup/itemNameLabel"));
         Assert.False(MSStageCompleteScreen.Instance.ShowStageCompleteScreen);
         EngineHost.RunSeconds(3);
-        Tap(Hud + "StageCompleteScreen/selfPopup/ContinueButton");
-        Assert.False(Find(Hud + "StageCompleteScreen/selfPopup").activeSelf);
+        Tap("MSSceneManager/cityParent/StageCompleteScreen/selfPopup/ContinueButton");
+        Assert.False(Find("MSSceneManager/cityParent/StageCompleteScreen/selfPopup").activeSelf);
     }
 }

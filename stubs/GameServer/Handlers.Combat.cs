@@ -1,6 +1,7 @@
 // Part of the game server's stand-in: the answers for battles. A dungeon under way is kept as the known
 // user's current task (the stage the client reports, the task found by that stage), so that a later
-// start-up offers to resume it (with the battle's own saved state); ending it won gives the stages' rewards and marks the task completed.
+// start-up offers to resume it (with the battle's own saved state); ending it won gives the stages' rewards and marks the task completed
+// (the first win of a boss stage of the map also gives the item it drops). A level-up is granted by the level table.
 // The team's health is kept as the client reports it. A PvP opponent's team is the data file's
 // "pvpTeam", whoever the opponent is; a PvP win gives what the opponent would lose.
 using System.Collections.Generic;
@@ -46,8 +47,23 @@ namespace GameServer
                 Player.Sender = Player.Sender.ToBuilder().SetCash(Player.Sender.Cash + enemies.Sum(m => m.CashReward))
                     .SetOil(Player.Sender.Oil + enemies.Sum(m => m.OilReward)).SetExperience(Player.Sender.Experience + enemies.Sum(m => m.ExpReward)).Build();
                 UserTaskCompletedProto completed = UserTaskCompletedProto.CreateBuilder().SetUserId(Player.Sender.UserUuid).SetTaskId(taskId).Build();
+                TaskMapElementProto stage = Common.StaticDataStuffProto.AllTaskMapElementsList.FirstOrDefault(e => e.TaskId == taskId);
+                if (!Player.CompletedTasksList.Any(t => t.TaskId == taskId) && stage != null && stage.Boss && stage.ItemDropId > 0)
+                {
+                    response.UserItem = GiveItem(stage.ItemDropId, 1);
+                    response.TaskMapSectionName = stage.SectionName;
+                }
                 if (!Player.CompletedTasksList.Any(t => t.TaskId == taskId)) Player.AddCompletedTasks(completed);
                 response.Utcp = completed;
+            });
+
+            // A level reached: granted when the user's experience reaches it in the level table.
+            On<LevelUpRequestProto, LevelUpResponseProto.Builder>(EventProtocolRequest.C_LEVEL_UP_EVENT, (request, response) =>
+            {
+                StaticUserLevelInfoProto next = Common.StaticDataStuffProto.SlipList.FirstOrDefault(l => l.Level == request.NextLevel);
+                if (next == null || request.NextLevel != Player.Sender.Level + 1 || Player.Sender.Experience < next.RequiredExperience)
+                    response.Status = ResponseStatus.FAIL_OTHER;
+                else Player.Sender = Player.Sender.ToBuilder().SetLevel(request.NextLevel).Build();
             });
 
             On<RetrieveUserMonsterTeamRequestProto, RetrieveUserMonsterTeamResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_USER_MONSTER_TEAM_EVENT, (request, response) =>
