@@ -1,6 +1,6 @@
 // The combat area's part of the battle screen that the scene file held beside the board and units:
-// the card that slides in to name a battle item when it is used; and the HUD's level-up popup, which
-// battles won open.
+// the card that slides in to name a battle item when it is used, the life-steal particle; and the HUD's
+// level-up popup, which battles won open.
 using UnityEngine;
 
 public static partial class Scenes
@@ -22,7 +22,18 @@ public static partial class Scenes
         MSLevelUpPopup popup = Add<MSLevelUpPopup>(hud, "LevelUpPopup");
         popup.gameObject.SetActive(false);
         Replace(popup, "tween", Tween<TweenPosition>(popup.gameObject));
-        Wire(Add<UILabel>(popup, "OkayButton"), popup, "TurnOff");
+        UILabel okay = Add<UILabel>(popup, "OkayButton");
+        okay.text = "Okay";
+        Wire(okay, popup, "TurnOff");
         Replace(resources, "levelUpPopup", popup);
+    }
+
+    /// <summary>The prefab list's life-steal particle: a pooled sprite that a life steal flies off its gems.</summary>
+    static void LifeStealParticle()
+    {
+        GameObject particle = Object.FindObjectOfType<MSPrefabList>().lifeStealParticle;
+        particle.SetActive(false);
+        particle.AddComponent<MSSimplePoolable>();
+        Replace(particle.AddComponent<PZLifeStealAnim>(), "sprite", particle.AddComponent<UISprite>());
     }
 }

@@ -156,6 +156,7 @@ public static partial class Scenes
         Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
         Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
         BattleItemAnimator(battle);
+        LifeStealParticle();
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
         swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";
         Replace(combat, "swapButton", swap);

@@ -388,6 +388,128 @@ public class CombatTests : GameTest
         Assert.Contains(rage, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
     }
 
+    /// <summary>Enters a dungeon whose stages the test chose and waits for the player's first move.</summary>
+    void Fight(string dungeon, int task, params TaskStageProto[] stages)
+    {
+        server.TaskStages[task] = stages.ToList();
+        StartCity();
+        Tap("Dungeons/" + dungeon);
+        Assert.True(WaitFor(() => Ready, 3000), "the battle did not start");
+    }
+
+    TaskStageProto Stage(int task, int index, bool enemyFirst)
+    {
+        return server.TaskStages[task][index].ToBuilder().SetAttackerAlwaysHitsFirst(!enemyFirst).Build();
+    }
+
+    PZGem[] Bombs { get { return Board.board.Cast<PZGem>().Where(g => g != null && g.bombName == "bomb").ToArray(); } }
+
+    [Fact]
+    public void AResumedBattleGetsItsBoardBackWithTheEnemysBombsStillItsOwn()
+    {
+        // the bomber's stage, the player first: after one turn each, two bombs stand on the board
+        server.TaskStages[3] = new List<TaskStageProto> { Stage(3, 0, false).ToBuilder().SetAttackerAlwaysHitsFirst(true).Build() };
+        StartCity();
+        Tap("Dungeons/Bomb Quarry");
+        PlayUntil(() => Ready && Bombs.Length == 2);
+        string[] gems = Board.board.Cast<PZGem>().Select(g => g.sprite.spriteName).ToArray();
+        int player = Combat.activePlayer.health, enemy = Combat.activeEnemy.health;
+
+        RestartAndResume();
+        Assert.Equal(gems, Board.board.Cast<PZGem>().Select(g => g.sprite.spriteName));
+        Assert.Equal(player, Combat.activePlayer.health);
+        Assert.Equal(enemy, Combat.activeEnemy.health);
+        Assert.Equal("Bombs READY", Combat.enemySkillLabel.text);
+        // the restored bombs are the skill's: the next settling of the gems ticks them
+        Assert.Equal(Bombs.OrderBy(g => g.name), PZSkillManagerNew.Instance.enemyController.specialGems.OrderBy(g => g.name));
+        int ticks = Bombs[0].bombTicks;
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.GEM_STOP_MOVING, Combat.PlayerUuid);
+        EngineHost.RunFrames(5);
+        Assert.Equal(ticks - 1, Bombs[0].bombTicks);
+    }
+
+    [Fact]
+    public void AnEnemysBombsCountDownAsTheGemsSettleAndTheOnesLeftHitWhenTheyRunOut()
+    {
+        Fight("Bomb Quarry", 3, Stage(3, 0, true));
+        PZGem[] bombs = Bombs;
+        Assert.Equal(2, bombs.Length);
+        // on gems of the bomber's colour (fire), four settlings from going off
+        Assert.All(bombs, g => Assert.Equal("firebomb4", g.sprite.spriteName));
+        int health = Combat.activePlayer.health;
+        // a bomb cleared off the board is defused; the board settling ticks the other
+        Board.DestroyGem(bombs[0]);
+        Assert.True(WaitFor(() => Board.swapLock == 0));
+        Assert.Equal("firebomb3", bombs[1].sprite.spriteName);
+        for (int tick = 0; tick < 2; tick++) PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.GEM_STOP_MOVING, Combat.PlayerUuid);
+        EngineHost.RunFrames(5);
+        Assert.Equal("firebomb1", bombs[1].sprite.spriteName);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.GEM_STOP_MOVING, Combat.PlayerUuid);
+        Assert.True(WaitFor(() => Combat.activePlayer.health < health, 600));
+        Assert.Equal(health - 8, Combat.activePlayer.health);
+        Assert.Equal("", bombs[1].bombName);
+        Assert.True(WaitFor(() => PZSkillManagerNew.Instance.skillsAppliedToEnemy.Count == 0));
+    }
+
+    [Fact]
+    public void AnEnemysPoisonSkewerHitsAndPoisonsThePlayerWhoseTurnStartsWithThePoison()
+    {
+        // the skewer (6, then 3 a turn for two turns, always) goes first; its bearer then hits for 6
+        Fight("Toxic Marsh", 2, Stage(2, 1, true));
+        PZPoisonedPlayer poison;
+        Assert.True(PZSkillManagerNew.Instance.IsInPoisonedList(Combat.PlayerUuid, out poison));
+        Assert.Equal(100 - 6 - 6 - 3, Combat.activePlayer.health);
+        Assert.Equal(1, poison.turns);
+        Assert.Contains("PLAYER poisonskewer 1", EngineHost.FindByPath("Battle/TurnDisplay/iconsLabel").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
+    public void ExperienceFromWinsRaisesTheLevelByTheTableShowingThePopupAndTellingTheServer()
+    {
+        // 10 short of level 4; the tower's one enemy gives 10
+        server.Player.Sender = server.Player.Sender.ToBuilder().SetExperience(90).Build();
+        int levelUps = 0;
+        StartCity();
+        MSActionManager.UI.OnLevelUp += () => levelUps++;
+        Tap("Dungeons/Sky Tower");
+        PlayUntil(() => Ended);
+        Assert.True(WaitFor(() => server.Requests.OfType<LevelUpRequestProto>().Any()));
+        Assert.Equal(4, server.Requests.OfType<LevelUpRequestProto>().Single().NextLevel);
+        Assert.True(WaitFor(() => server.Player.Sender.Level == 4));
+        Assert.Equal(1, levelUps);
+        Assert.Equal(100, MSWhiteboard.localUser.Experience);
+        Assert.Equal(4, MSWhiteboard.localUser.Level);
+        Assert.True(EngineHost.FindByPath("MSUIManager/LevelUpPopup").activeSelf);
+        Assert.Equal("4", EngineHost.FindByPath("MSUIManager/LevelUpPopup/level").GetComponent<UILabel>().text);
+        Tap("MSUIManager/LevelUpPopup/OkayButton");
+        Assert.False(EngineHost.FindByPath("MSUIManager/LevelUpPopup").activeSelf);
+    }
+
+    [Fact]
+    public void TheFirstWinOfABossStageShowsItsSectionCompleteWithTheItemItDrops()
+    {
+        StartCity();
+        Tap("Dungeons/Sky Tower");
+        PlayUntil(() => Ended);
+        Assert.True(WaitFor(() => server.Player.CompletedTasksList.Any(t => t.TaskId == 6)));
+        Assert.Equal(2, server.Player.UserItemsList.Single(i => i.ItemId == 2).Quantity);
+        Tap("Battle/WinLosePopup/DoneButton");
+        EngineHost.RunFrames(5);
+        const string screen = "MSSceneManager/cityParent/StageCompleteScreen/selfPopup";
+        Assert.True(EngineHost.FindByPath(screen).activeInHierarchy);
+        Assert.Equal("Cash Pack", EngineHost.FindByPath(screen + "/itemNameLabel").GetComponent<UILabel>().text);
+        Assert.Equal(2, MSItemManager.instance.userItems.Single(i => i.itemId == 2).quantity);
+        Tap(screen + "/ContinueButton");
+        Assert.False(EngineHost.FindByPath(screen).activeSelf);
+
+        // the second win shows nothing
+        Tap("Dungeons/Sky Tower");
+        PlayUntil(() => Ended);
+        Tap("Battle/WinLosePopup/DoneButton");
+        EngineHost.RunFrames(5);
+        Assert.False(EngineHost.FindByPath(screen).activeSelf);
+    }
+
     /// <summary>The game quit (its last requests sent) and started again, and the battle left unfinished
     /// resumed from the town.</summary>
     void RestartAndResume()
