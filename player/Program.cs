@@ -6,7 +6,7 @@
 //   screen                     the active objects, indented by depth, with labels' text and sprites' names
 //   quit                       OnApplicationQuit, then the end (so does the end of input)
 // With --server it first starts the game server's stand-in on a free loopback port, knowing this
-// device's user, and points the client at it (GAME_SERVER_URL).
+// device's user (its users kept between runs, beside its data), and points the client at it (GAME_SERVER_URL).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -26,7 +26,7 @@ static class Program
     {
         if (Array.IndexOf(args, "--server") >= 0)
         {
-            var server = new GameServer.Server { Udid = SystemInfo.deviceUniqueIdentifier };
+            var server = new GameServer.Server(null, GameServer.Server.StateFileBeside(null)) { Udid = SystemInfo.deviceUniqueIdentifier };
             Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Start(0));
         }
         else if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") == null)

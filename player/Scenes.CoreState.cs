@@ -8,6 +8,7 @@ public static partial class Scenes
     {
         MSAllRunningTimersList list = Add<MSAllRunningTimersList>(hud, "RunningTimers");
         MSRunningTimerCell row = PrefabFrom<MSRunningTimerCell>(list, "RunningTimerCellPrefab", "Prefabs/RunningTimerCell");
+        if (!FirstUse(row)) return;
         row.gameObject.AddComponent<UIWidget>().height = 50;
         GameObject bar = Field<GameObject>(row, "progressBar");
         bar.AddComponent<UIProgressBar>();

@@ -74,11 +74,15 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>The tutorials: their dialogues and popups closed, the camera's zoom on a building.</summary>
+    /// <summary>The tutorials: their dialogues and popups closed (the username popup's input, submitted,
+    /// names the new user), the camera's zoom on a building.</summary>
     static void Tutorial(MSTutorialManager tutorial)
     {
         foreach (Transform part in tutorial.transform) part.gameObject.SetActive(false);
         tutorial.TutorialValues.cameraSize = 11f;
+        Add<UILabel>(tutorial.TutorialUI.usernamePopup, "Title").text = "Choose a name";
+        UIInput name = Add<UIInput>(tutorial.TutorialUI.usernamePopup, "NameInput");
+        name.onSubmit.Add(new EventDelegate(() => tutorial.CreateUser(name.value)));
     }
 
     /// <summary>The building upgrade tutorial: its dialogue is the tutorial's left one, its last step the upgrade's buy button.</summary>

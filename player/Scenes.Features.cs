@@ -35,13 +35,14 @@ public static partial class Scenes
     {
         MSResearchScreen screen = Screen<MSResearchScreen>(parent, "ResearchScreen");
         ResearchTypeEntry type = Resources.Load<ResearchTypeEntry>("Prefabs/ResearchTypeEntry");
-        SceneButton.Wire(type.gameObject, type, "OnResearchClick");
+        if (FirstUse(type)) SceneButton.Wire(type.gameObject, type, "OnResearchClick");
         Object.Destroy(screen.researchTypePrefab);
         screen.researchTypePrefab = type.gameObject;
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
         Clear(info, "propertyDetailScreen", "buildingTile", "currentBuilding");
-        Clear(PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField"), "buildingDetailScreen");
+        ImprovementsField improvements = PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        if (FirstUse(improvements)) Clear(improvements, "buildingDetailScreen");
         PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");
@@ -60,10 +61,13 @@ public static partial class Scenes
 
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
         ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
-        node.gameObject.AddComponent<UIWidget>();
-        node.lockSprite.gameObject.SetActive(false);
+        if (FirstUse(node))
+        {
+            node.gameObject.AddComponent<UIWidget>();
+            node.lockSprite.gameObject.SetActive(false);
+            SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
+        }
         Clear(tree, "currentSelectedNode");
-        SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
         tree.researchRowGrid.gameObject.SetActive(false);
         for (int i = 0; i < 2; i++)
         {
@@ -86,11 +90,14 @@ public static partial class Scenes
     {
         MSItemFactoryScreen screen = Screen<MSItemFactoryScreen>(parent, "ItemFactoryScreen");
         BattleItemTile tile = PrefabFrom<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
-        tile.gameObject.AddComponent<UIWidget>();
-        Clear(tile, "myPrefab");
-        SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
-        SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
-        SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
+        if (FirstUse(tile))
+        {
+            tile.gameObject.AddComponent<UIWidget>();
+            Clear(tile, "myPrefab");
+            SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
+            SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
+            SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
+        }
         Wire(screen.allItemModeButton, screen, "ActivateAllItemsMode");
         Wire(screen.potionModeButton, screen, "ActivatePotionMode");
         Wire(screen.puzzleModeButton, screen, "ActivatePuzzleMode");
@@ -137,8 +144,10 @@ public static partial class Scenes
     static void BoardBuilderScreen(Transform parent)
     {
         MSBoardBuilderScreen screen = Screen<MSBoardBuilderScreen>(parent, "BoardBuilderScreen");
-        PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
-        Clear(PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>(), "root");
+        MSSimplePoolable element = PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement");
+        if (FirstUse(element)) element.gameObject.AddComponent<MSBoardBuilderElement>();
+        MSSimplePoolable obstacle = PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle");
+        if (FirstUse(obstacle)) Clear(obstacle.gameObject.AddComponent<MSPvPObstacleItem>(), "root");
         Wire(Add<UIWidget>(screen.transform, "CloseButton"), screen, "OnCloseBuilderScreen");
     }
 
@@ -212,8 +221,8 @@ public static partial class Scenes
         ((GameObject)Get(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
         ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
         ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
-        MSLeaderboardItem row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
-        SceneButton.Wire(row.gameObject, row, "RowTapped");
+        MSSimplePoolable row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem");
+        if (FirstUse(row)) SceneButton.Wire(row.gameObject, row.gameObject.AddComponent<MSLeaderboardItem>(), "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
         Replace(bubble, "scrollView", (UIScrollView)Get(leaderboard, "LeaderboardScroll"));

@@ -36,9 +36,9 @@ public static partial class Scenes
         popup.monsterSelectPopup.gameObject.SetActive(false);
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
-        SceneButton.Wire(entry.gameObject, entry, "HandleTap");
+        if (FirstUse(entry)) SceneButton.Wire(entry.gameObject, entry, "HandleTap");
         MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
-        SceneButton.Wire(log.gameObject, log, "HandleTap");
+        if (FirstUse(log)) SceneButton.Wire(log.gameObject, log, "HandleTap");
 
         MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
         helps.gameObject.SetActive(false);
@@ -50,10 +50,13 @@ public static partial class Scenes
 
         MSClanHelpCell helpCell = PrefabFrom<MSClanHelpCell>(chat, "squadPopupHelpCellPrefab", "Prefabs/ClanHelpCell");
         UIButton helpButton = Field<UIButton>(helpCell, "helpButton");
-        helpButton.gameObject.AddComponent<MSLoadLock>();
-        SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
+        if (FirstUse(helpCell))
+        {
+            helpButton.gameObject.AddComponent<MSLoadLock>();
+            SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
+        }
         MSChatClanHelpCell chatHelpCell = PrefabFrom<MSChatClanHelpCell>(chat, "chatClanHelpCell", "Prefabs/ChatClanHelpCell");
-        SceneButton.Wire(Field<GameObject>(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
+        if (FirstUse(chatHelpCell)) SceneButton.Wire(Field<GameObject>(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
         PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell");
         PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
         PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
@@ -89,7 +92,7 @@ public static partial class Scenes
         MSShopManager shop = Singleton<MSShopManager>();
         Replace(rewards, "shopManager", shop);
         Replace(shop, "gemPackContainer", Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject);
-        shop.gemPackContainer.AddComponent<MSSimplePoolable>();
+        if (FirstUse(shop.gemPackContainer.transform)) shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();

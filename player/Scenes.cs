@@ -149,10 +149,13 @@ public static partial class Scenes
         itemPopup.transform.SetParent(battle.transform, false);
         Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
         BattleItemSelectionEntry entry = ItemPopup(itemPopup);
-        Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
-        Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
-        Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
-        Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        if (FirstUse(entry))
+        {
+            Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
+            Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
+            Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+            Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        }
         BattleItemAnimator(battle);
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
         swap.gameObject.AddComponent<UISprite>().spriteName = "swapbutton";

@@ -70,6 +70,7 @@ public class MSExpBar : MonoBehaviour {
         UIEventListener.Get(TapWall).onClick += TapWallClicked;
         MSActionManager.Popup.CloseAllPopups += ClosePopup;
         MSActionManager.Popup.CloseTopPopupLayer += ClosePopup;
+        MSUpdateUserClientManager.Instance.Subscribe(OnUpdateUserClient);
         // Runs at once so changes made while disabled are picked up, since StrengthUpdate skips
         // them when inactive.
         StrengthUpdate();
@@ -84,6 +85,14 @@ public class MSExpBar : MonoBehaviour {
         UIEventListener.Get(TapWall).onClick -= TapWallClicked;
         MSActionManager.Popup.CloseAllPopups -= ClosePopup;
         MSActionManager.Popup.CloseTopPopupLayer -= ClosePopup;
+        MSUpdateUserClientManager.Instance.Unscribe(OnUpdateUserClient);
+    }
+
+    /// <summary>The user as the server pushed it: the level and the avatar.</summary>
+    void OnUpdateUserClient(FullUserProto user)
+    {
+        levelLabel.text = user.Level.ToString();
+        avatar.Init(user.AvatarMonsterId);
     }
 
     void UpdateStats()

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Switches the town scene between its city and its puzzle (combat) parts as MSActionManager.Scene says,
+/// Switches the town scene between its city and its puzzle (combat) parts as MSActionManager.Scene says
+/// (the splash's loading screen goes once the city shows),
 /// hands the device's back key to MSActionManager.Controls.OnBackButton, reconnects to the server, and
 /// offers the reconnect popup when the connection is lost.
 /// </summary>
@@ -32,9 +33,13 @@ public class MSSceneManager : MonoBehaviour {
 		}
 	}
 
+	/// <summary>The city shows; the loading that led to it (the splash's loading screen) ends.</summary>
 	void OnCity() {
 		puzzleParent.SetActive(false);
 		cityParent.SetActive(true);
+		if (UMQLoader.instance != null) {
+			UMQLoader.instance.loadingScreen.SetActive(false);
+		}
 	}
 
 	void OnPuzzle() {

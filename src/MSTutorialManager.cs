@@ -1,9 +1,11 @@
 using UnityEngine;
+using com.lorvolin.proto;
 
 /// <summary>
 /// Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi. While a
 /// tutorial waits, a tap on currUi (or a click of the dialogue, which the tutorial hands to OnClick) sets
-/// clicked. The back key in a tutorial asks whether to quit the game.
+/// clicked. The back key in a tutorial asks whether to quit the game. A new user's opening tutorial ends
+/// in the user's creation.
 /// </summary>
 public class MSTutorialManager : MonoBehaviour {
 
@@ -55,12 +57,35 @@ public class MSTutorialManager : MonoBehaviour {
 		}
 	}
 
-	/// <summary>The opening tutorial of a new user begins: in tutorial, with the HUD's parts off.</summary>
+	/// <summary>
+	/// The opening tutorial of a new user begins: in tutorial, with the HUD's parts off, the loading over.
+	/// Its story is not part of the scripts; its end is: the player names the user (the username popup).
+	/// </summary>
 	public void StartBeginningTutorial() {
 		inTutorial = true;
 		foreach (GameObject hudPart in TutorialUI.disableHUD) {
 			hudPart.SetActive(false);
 		}
+		UMQLoader.instance.loadingScreen.SetActive(false);
+		MSTutorialSave.UpdateSavedPhase(MSTutorialSave.TUT_PHASE.ENTER_NAME);
+		TutorialUI.usernamePopup.Popup();
+	}
+
+	/// <summary>The name given at the tutorial's end: the server creates the user, and the game starts again as that user.</summary>
+	public void CreateUser(string name) {
+		UserCreateRequestProto request = UserCreateRequestProto.CreateBuilder()
+			.SetUdid(UWSNetworkManager.Instance.udid)
+			.SetName(name)
+			.SetPlatform("ANDROID")
+			.Build();
+		UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_USER_CREATE_EVENT, (string tag) => {
+			UserCreateResponseProto response = UWSNetworkManager.GetResponse<UserCreateResponseProto>(tag);
+			if (response.Status != ResponseStatus.SUCCESS) {
+				MSUtil.LogError("[MSTutorialManager] User create failed: " + response.Status);
+				return;
+			}
+			UMQLoader.instance.ReloadGame();
+		});
 	}
 
 	void OnCurrUiClicked(GameObject go) {

@@ -46,6 +46,7 @@ public class FeatureMiniEventTests : FeatureTest
         Shows("You collected your Tier 1 reward!", () => MSPopupManager.instance.errorLabel.text);
         Assert.True(server.Player.UserMiniEvent.TierOneRedeemed);
         Assert.Equal(110, server.Player.Sender.Gems);
+        Shows("110", Hud + "GEMSBar/capacityLabel");
         Assert.False(Find(Details + "CollectRewardSection").activeSelf);
         Assert.False(Find(Button + "BadgeContainer").activeSelf);
     }

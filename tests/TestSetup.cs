@@ -76,14 +76,16 @@ public abstract class EngineTest : IDisposable
 
 /// <summary>
 /// A test of the game as the player starts it: the scenes of player/Scenes.cs registered, and the game
-/// server's stand-in running in-process on a free loopback port, knowing this test's device.
+/// server's stand-in running in-process on a free loopback port, knowing this test's device, keeping its
+/// users in the test's own data folder.
 /// </summary>
 public abstract class GameTest : EngineTest
 {
-    protected readonly GameServer.Server server = new GameServer.Server();
+    protected readonly GameServer.Server server;
 
     protected GameTest()
     {
+        server = new GameServer.Server(null, Path.Combine(Application.persistentDataPath, "server-state.json"));
         server.Udid = SystemInfo.deviceUniqueIdentifier;
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", server.Start(0));
         Scenes.Register();

@@ -12,7 +12,7 @@ namespace GameServer
     public partial class Server
     {
         /// <summary>The known user's strength, as the client last reported it.</summary>
-        public int Strength { get; private set; }
+        public int Strength { get { return User.Strength; } private set { User.Strength = value; } }
 
         partial void RegisterFeatureHandlers()
         {
@@ -49,7 +49,8 @@ namespace GameServer
                 List<UserMiniEventGoalProto> goals = userEvent.GoalsList.Where(g => !updated.Contains(g.MiniEventGoalId)).Concat(request.UpdatedGoalsList).ToList();
                 Player.UserMiniEvent = userEvent.ClearGoals().AddRangeGoals(goals).Build();
             });
-            // A tier's rewards: items go to the user's items (and back in the answer), resources to the user.
+            // A tier's rewards: items go to the user's items (and back in the answer), resources to the user
+            // (pushed to the client).
             On<RedeemMiniEventRewardRequestProto, RedeemMiniEventRewardResponseProto.Builder>(EventProtocolRequest.C_REDEEM_MINI_EVENT_REWARD_EVENT, (request, response) =>
             {
                 if (!Player.HasUserMiniEvent) return;
@@ -68,6 +69,7 @@ namespace GameServer
                     else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
                 }
                 response.Rewards = rewards.Build();
+                UpdateClientUser();
             });
 
             On<UpdateUserStrengthRequestProto, UpdateUserStrengthResponseProto.Builder>(EventProtocolRequest.C_UPDATE_USER_STRENGTH_EVENT, (request, response) =>

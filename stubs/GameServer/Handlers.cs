@@ -31,16 +31,19 @@ namespace GameServer
             RegisterSocialHandlers();
             RegisterCombatHandlers();
             RegisterFeatureHandlers();
+            RegisterUserHandlers();
 
             On<StartupRequestProto, StartupResponseProto.Builder>(EventProtocolRequest.C_STARTUP_EVENT, (request, response) =>
             {
                 response.MergeFrom(Common);
                 response.ServerTimeMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 response.UpdateStatus = StartupResponseProto.Types.UpdateStatus.NO_UPDATE;
+                UserState user = DeviceUser(request.Udid);
                 if (Maintenance) response.StartupStatus = StartupStatus.SERVER_IN_MAINTENANCE;
-                else if (request.Udid != Udid) response.StartupStatus = StartupStatus.USER_NOT_IN_DB;
+                else if (user == null) response.StartupStatus = StartupStatus.USER_NOT_IN_DB;
                 else
                 {
+                    LogIn(user, request.Udid);
                     response.MergeFrom(Player.Clone().Build());
                     response.StartupStatus = StartupStatus.USER_IN_DB;
                 }

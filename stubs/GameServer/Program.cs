@@ -3,6 +3,7 @@
 //   --udid ID      the known user's device id (else the data file's)
 //   --maintenance  start-up answers that the server is in maintenance
 //   --data FILE    another data file
+// The users are kept between runs in the state file beside the data file (data.state.json).
 using System;
 using System.Threading;
 
@@ -23,7 +24,7 @@ namespace GameServer
                 else { Console.Error.WriteLine("unknown option: " + args[i]); Environment.Exit(2); }
             }
 
-            var server = new Server(data) { Maintenance = maintenance };
+            var server = new Server(data, Server.StateFileBeside(data)) { Maintenance = maintenance };
             if (udid != null) server.Udid = udid;
             Console.WriteLine(server.Start(string.IsNullOrEmpty(port) ? 0 : int.Parse(port)));
 

@@ -5,7 +5,7 @@
 // generated message classes and answers it with the matching response event (C_X_EVENT with
 // XRequestProto gets S_X_EVENT with XResponseProto): status SUCCESS and the fields that the request
 // carries under the same name. A few requests get answers written by hand (Handlers.cs), from the
-// data file (data.json) and the little state kept in memory. It can also push an event to the client.
+// data file (data.json) and the state kept for each user (Users.cs). It can also push an event to the client.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +33,8 @@ namespace GameServer
         HttpListener listener;
         readonly List<WebSocket> clients = new List<WebSocket>();
 
-        /// <summary>The device id of the one known user (the data file's "udid" unless set).</summary>
+        /// <summary>The device id of the data file's user (the data file's "udid" unless set; that device
+        /// stays the user's too).</summary>
         public string Udid { get; set; }
 
         /// <summary>Start-up answers SERVER_IN_MAINTENANCE while set.</summary>
@@ -48,30 +49,33 @@ namespace GameServer
         // The state: what the start-up and later answers hand out, changed by the requests.
         /// <summary>What every start-up answer carries: constants and static data.</summary>
         public StartupResponseProto Common { get; private set; }
-        /// <summary>The known user's part of the start-up answer: the user and resources, monsters,
-        /// items, research, battle items and their queue, the mini event.</summary>
-        public StartupResponseProto.Builder Player { get; private set; }
-        /// <summary>The known user's structures.</summary>
-        public List<FullUserStructureProto> Structures { get; private set; }
+        /// <summary>The user's part of the start-up answer: the user and resources, monsters, items,
+        /// research, battle items and their queue, the mini event (the user of the request being
+        /// answered; outside a request, the known user's).</summary>
+        public StartupResponseProto.Builder Player { get { return User.Player; } }
+        /// <summary>The user's structures (as Player).</summary>
+        public List<FullUserStructureProto> Structures { get { return User.Structures; } }
         /// <summary>The stages (with their monsters) of each task, by task id.</summary>
         public Dictionary<int, List<TaskStageProto>> TaskStages { get; private set; }
         /// <summary>The whole data file, for the answers that read more of it.</summary>
         public JsonElement Data { get; private set; }
 
-        public Server(string dataFile = null)
+        /// <summary>Reads the data file (data.json beside the stand-in unless named) and, when a state file
+        /// is named, the users kept in it.</summary>
+        public Server(string dataFile = null, string stateFile = null)
         {
-            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(dataFile ?? System.IO.Path.Combine(AppContext.BaseDirectory, "data.json"))))
+            StateFile = stateFile;
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(DataFile(dataFile))))
             {
                 JsonElement root = data.RootElement;
                 Data = root.Clone();
-                Udid = root.GetProperty("udid").GetString();
+                Udid = dataUdid = root.GetProperty("udid").GetString();
                 Common = (StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("startup"));
-                Player = ((StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("player"))).ToBuilder();
-                Structures = root.GetProperty("structures").EnumerateArray()
-                    .Select(s => (FullUserStructureProto)ProtoJson.Read(typeof(FullUserStructureProto), s)).ToList();
+                known = StartingUser(null);
                 TaskStages = root.GetProperty("taskStages").EnumerateObject().ToDictionary(task => int.Parse(task.Name),
                     task => task.Value.EnumerateArray().Select(s => (TaskStageProto)ProtoJson.Read(typeof(TaskStageProto), s)).ToList());
             }
+            LoadState();
             RegisterHandlers();
         }
 
@@ -149,14 +153,18 @@ namespace GameServer
                     for (int index = 0; index + 4 <= data.Length;)
                     {
                         int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
-                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
+                        byte[] answer = Answer(client, EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
                         if (answer != null) Send(client, answer);
                         index += 4 + length;
                     }
                 }
             }
             catch (Exception e) when (e is WebSocketException || e is ObjectDisposedException || e is OperationCanceledException) { }
-            finally { lock (clients) clients.Remove(client); }
+            finally
+            {
+                lock (clients) clients.Remove(client);
+                lock (this) sessions.Remove(client);
+            }
         }
 
         /// <summary>Sends one message; sends to a client go one at a time, as a WebSocket needs.</summary>
@@ -165,8 +173,9 @@ namespace GameServer
             lock (client) client.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
         }
 
-        /// <summary>The framed answer to one request event, or null where the request has none.</summary>
-        byte[] Answer(EventProto request)
+        /// <summary>The framed answer to one request event of the client, or null where the request has
+        /// none; the users as they stand afterwards go to the state file.</summary>
+        byte[] Answer(WebSocket client, EventProto request)
         {
             var type = (EventProtocolRequest)request.EventType;
             string name = type.ToString();
@@ -176,7 +185,10 @@ namespace GameServer
             Type responseClass = MessageClass(stem, "ResponseProto");
 
             lock (this)
+            try
             {
+                if (!sessions.TryGetValue(client, out serving)) sessions[client] = serving = new Session { Client = client };
+                answering = request;
                 IMessage parsed = requestClass == null ? request
                     : (IMessage)requestClass.GetMethod("ParseFrom", new[] { typeof(byte[]) }).Invoke(null, new object[] { request.EventBytes.ToByteArray() });
                 lock (Requests) Requests.Add(parsed);
@@ -198,8 +210,10 @@ namespace GameServer
                 }
                 if (handlers.TryGetValue(type, out Action<IMessage, object> handler)) handler(requestClass == null ? null : parsed, builder);
                 IMessage response = ((IBuilderLite)builder).WeakBuildPartial();
+                SaveState();
                 return Frame((int)responseType, response, request.EventUuid, request.TagNum);
             }
+            finally { serving = null; }
         }
 
         /// <summary>XRequestProto or XResponseProto for the event name's X_Y (RETRIEVE_PRIVATE_CHAT_POST
