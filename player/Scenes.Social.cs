@@ -1,16 +1,43 @@
 // The social part of the scenes: the chat with its cells and popups, the private chat toast, the
 // profile's message button, the shop, and the prefabs that the social scripts load by path.
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using com.lorvolin.proto;
 
 public static partial class Scenes
 {
-    /// <summary>The prefabs that scripts load by path, each with its script: the attacked alert.</summary>
+    /// <summary>The prefabs that scripts load by path, each with its script: the attacked alert (a popup
+    /// with its close button and its pooled rows).</summary>
     static void SocialPrefabs()
     {
         MSAttackAlertPopup alert = Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
-        PrefabFrom<MSAttackAlertCell>(alert, "attackAlertPrefab", "Prefabs/AttackAlertCell");
+        Replace(alert, "selfPopup", alert.gameObject.AddComponent<MSPopup>());
+        Set(alert, "closeButtons", new[] { Add<MSClosePopupButton>(alert, "CloseButton") });
+        MSAttackAlertCell cell = PrefabFrom<MSAttackAlertCell>(alert, "attackAlertPrefab", "Prefabs/AttackAlertCell");
+        Poolable(cell);
+        Colours(cell);
+    }
+
+    /// <summary>A pooled cell's own poolable in its "pool" field, as its prefab holds it.</summary>
+    static void Poolable(Component cell)
+    {
+        Replace(cell, "pool", cell.GetComponent<MSSimplePoolable>() ?? cell.gameObject.AddComponent<MSSimplePoolable>());
+    }
+
+    static readonly Dictionary<string, Color> PrefabColours = new Dictionary<string, Color>
+    {
+        { "GREEN_COLOR", Color.green }, { "RED_COLOR", Color.red }, { "GREY_COLOR", Color.grey }, { "DARK_GREY_COLOR", new Color(0.3f, 0.3f, 0.3f) },
+        { "GREEN_BG_COLOR", new Color(0.85f, 1, 0.85f) }, { "RED_BG_COLOR", new Color(1, 0.85f, 0.85f) }, { "greenColor", Color.green },
+        { "redColor", Color.red }, { "activetextColor", Color.white }, { "inActivetextColor", Color.grey }
+    };
+
+    /// <summary>The colours that a prefab sets in the script's fields of these names (left unset, a colour is clear).</summary>
+    static void Colours(Component script)
+    {
+        foreach (KeyValuePair<string, Color> colour in PrefabColours)
+            if (script.GetType().GetField(colour.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null) Set(script, colour.Key, colour.Value);
     }
 
     /// <summary>
@@ -22,6 +49,8 @@ public static partial class Scenes
     {
         MSChatPopup popup = chat.chatPopup;
         Button(chat.gameObject, "ChatButton", () => popup.Popup(ChatScope.GLOBAL));
+        Replace(popup, "selfPopup", popup.gameObject.AddComponent<MSPopup>());
+        Add<MSClosePopupButton>(popup, "CloseButton");
         Button(popup.gameObject, "GlobalTab", popup.ShowGlobal);
         Button(popup.gameObject, "ClanTab", popup.ShowClan);
         Button(popup.gameObject, "MessagesTab", popup.ShowPrivate);
@@ -30,15 +59,37 @@ public static partial class Scenes
         Set(bubbleOptions, "tweens", new UITweener[] { Tween<TweenAlpha>(bubbleOptions.gameObject) });
         ((TweenAlpha)Field<UITweener[]>(bubbleOptions, "tweens")[0]).from = 0;
         Add<MSCloseChatBubbleOptions>(bubbleOptions, "CloseButton");
+        Button(bubbleOptions.gameObject, "MuteButton", bubbleOptions.Mute);
+        Button(bubbleOptions.gameObject, "MessageButton", bubbleOptions.Message);
+        Button(bubbleOptions.gameObject, "ProfileButton", bubbleOptions.Profile);
         Tween<TweenPosition>(popup.input.gameObject);
         popup.input.gameObject.AddComponent<MSChatInputController>();
-        Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect").gameObject);
+        // The monster picker: its popup (background, title, cards and the arrow to the donate button)
+        // in a panel of its own, closed while the picker waits on the server; a card's evolution badge
+        // holds its level.
+        MSTeamDonateMonsterSelect card = Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect");
+        Field<UILabel>(card, "evoLabel").transform.SetParent(Field<GameObject>(card, "evoBadgeGroup").transform, false);
+        Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", card.gameObject);
+        Transform panel = Add<UIWidget>(popup.monsterSelectPopup, "popup").transform;
+        foreach (string part in new[] { "BG", "title", "table" }) Field<Component>(popup.monsterSelectPopup, part).transform.SetParent(panel, false);
+        GameObject arrow = Field<GameObject>(popup.monsterSelectPopup, "sideArrow");
+        arrow.AddComponent<UISprite>();
+        arrow.transform.SetParent(panel, false);
+        Replace(popup.monsterSelectPopup, "selfPopup", panel.gameObject.AddComponent<MSPopup>());
         popup.monsterSelectPopup.gameObject.SetActive(false);
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         SceneButton.Wire(entry.gameObject, entry, "HandleTap");
         MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
         SceneButton.Wire(log.gameObject, log, "HandleTap");
+        foreach (MSPrivateChatEntry cell in new[] { entry, log })
+        {
+            Set(cell, "maxPreviewLength", 40);
+            Colours(cell);
+        }
+        Colours(popup.privateChatList);
+        MSBottomChatBlock block = Field<MSBottomChatBlock>(popup.privateChatList, "chatBlock");
+        Replace(block, "label", Add<UILabel>(block, "label"));
 
         MSClanHelpScreen helps = new GameObject("ClanHelpScreen").AddComponent<MSClanHelpScreen>();
         helps.gameObject.SetActive(false);
@@ -46,9 +97,11 @@ public static partial class Scenes
         helps.helpAllButton.gameObject.AddComponent<MSLoadLock>();
         helps.helpAllButton.onClick.Add(new EventDelegate(helps.HelpAllClicked));
         Button(popup.gameObject, "ClanHelpsButton", () => helps.gameObject.SetActive(true));
+        Button(helps.gameObject, "CloseButton", () => helps.gameObject.SetActive(false));
         popup.gameObject.SetActive(false);
 
         MSClanHelpCell helpCell = PrefabFrom<MSClanHelpCell>(chat, "squadPopupHelpCellPrefab", "Prefabs/ClanHelpCell");
+        Poolable(helpCell);
         UIButton helpButton = Field<UIButton>(helpCell, "helpButton");
         helpButton.gameObject.AddComponent<MSLoadLock>();
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
@@ -58,7 +111,14 @@ public static partial class Scenes
         PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
         PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
         PrefabFrom<MSChatGiftCell>(chat, "chatGiftCellPrefab", "Prefabs/ChatGiftCell");
-        PrefabFrom<MSChatTeamDonateCell>(chat, "chatTeamDonationPrefab", "Prefabs/ChatTeamDonateCell");
+        // A donation's cell: its donate button is a sprite, and the donated monster's evolution badge
+        // (in the filled part) holds its level.
+        MSChatTeamDonateCell donateCell = PrefabFrom<MSChatTeamDonateCell>(chat, "chatTeamDonationPrefab", "Prefabs/ChatTeamDonateCell");
+        if (Field<GameObject>(donateCell, "donateButton").GetComponent<UISprite>() == null)
+        {
+            Field<GameObject>(donateCell, "donateButton").AddComponent<UISprite>();
+            Field<UILabel>(donateCell, "evoLabel").transform.SetParent(Add<UIWidget>(Field<GameObject>(donateCell, "filledSection"), "evoBadge").transform, false);
+        }
 
         var avatars = new MSChatAvatar[5];
         for (int i = 0; i < avatars.Length; i++)
@@ -68,11 +128,14 @@ public static partial class Scenes
             avatars[i].transform.localPosition = new Vector3(60 * i, 0, 0);
         }
         Replace(chat.privateChatNotification, "avatarList", avatars);
+        Colours(chat.privateChatNotification);
 
         MSProfilePopup profile = MSPopupManager.instance != null ? MSPopupManager.instance.popups.profilePopup : null;
         if (profile != null)
         {
             Replace(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
+            if (profile.GetComponent<MSPopup>() == null) Add<MSClosePopupButton>(profile, "CloseButton");
+            Replace(profile, "selfPopup", profile.GetComponent<MSPopup>() ?? profile.gameObject.AddComponent<MSPopup>());
             profile.gameObject.SetActive(false);
         }
     }

@@ -62,6 +62,12 @@ public class MSChatPopup : MonoBehaviour {
 
 	/// <summary>Redraws the tab: a bubble per message, each marked read; the inbox in its list.</summary>
 	public void Reload() {
+		// The bubble options sit under the bubble they opened on: closed, they come back before it goes.
+		MSChatBubbleOptions options = MSChatBubbleOptions.instance;
+		if (options != null && options.transform.parent != transform) {
+			options.Close(true);
+			options.transform.SetParent(transform, false);
+		}
 		foreach (MSChatBubble bubble in bubbles) {
 			bubble.gameObject.SetActive(false);
 			Destroy(bubble.gameObject);

@@ -105,8 +105,12 @@ public class MSClanManager : MonoBehaviour {
 		});
 	}
 
-	/// <summary>Asks the clan for monsters up to the clan house's power limit.</summary>
+	/// <summary>Asks the clan for monsters up to the clan house's power limit; without a clan house, nothing is asked.</summary>
 	public void DoSolicitTeamDonation(string message, Action onComplete) {
+		if (MSBuildingManager.currClanHouse == null) {
+			MSActionManager.Popup.DisplayRedError("Build a Clan House to ask your clan for a Toon.");
+			return;
+		}
 		SolicitTeamDonationRequestProto.Builder builder = SolicitTeamDonationRequestProto.CreateBuilder();
 		builder.Sender = MSWhiteboard.localMup;
 		builder.Msg = message;

@@ -98,6 +98,7 @@ public class FeatureBattleItemTests : FeatureTest
     [Fact]
     public void TheQueueIsSpedUpWithGemsAndHelpIsOfferedOnlyInAClan()
     {
+        OutOfClan();
         StartTown();
         OpenFactory();
         Tap(Tile("Board Shuffle"));
@@ -117,7 +118,6 @@ public class FeatureBattleItemTests : FeatureTest
     [Fact]
     public void InAClanTheItemBeingMadeAsksItsClanForHelp()
     {
-        InAClan();
         StartTown();
         OpenFactory();
         Tap(Tile("Board Shuffle"));

@@ -72,6 +72,7 @@ public class FeatureResearchTests : FeatureTest
     public void TheRunningResearchIsSpedUpWithGemsFromItsTabAndHelpIsOfferedOnlyInAClan()
     {
         OwnResearch(1, true);
+        OutOfClan();
         StartTown();
         OpenTree();
         OpenInfo("Tough Hides");
@@ -96,7 +97,6 @@ public class FeatureResearchTests : FeatureTest
     [Fact]
     public void InAClanTheRunningResearchAsksItsClanForHelpOnce()
     {
-        InAClan();
         StartTown();
         OpenTree();
         OpenInfo("Tough Hides");

@@ -45,7 +45,7 @@ public class FeatureStrengthTests : FeatureTest
         Assert.False(rows[3].transform.Find("RankBG").gameObject.activeSelf);
         int rank = 1 + server.Data.GetProperty("leaderboard").EnumerateArray().Count(p => p.GetProperty("strength").GetInt32() > server.Strength);
         Assert.Equal(rank.ToString(), Text(Board + "MyLeaderboardItem/RankLabel"));
-        Assert.Equal("Player", Text(Board + "MyLeaderboardItem/NameLabel"));
+        Assert.Equal("[OWL] Player", Text(Board + "MyLeaderboardItem/NameLabel"));
 
         ((UIScrollView)Find(Board + "LeaderboardScroll").GetComponent<UIScrollView>()).onStoppedMoving();
         RetrieveStrengthLeaderBoardRequestProto second = WaitSent<RetrieveStrengthLeaderBoardRequestProto>(2);

@@ -64,11 +64,11 @@ public abstract class FeatureTest : GameTest
         return Sent<T>()[n - 1];
     }
 
-    /// <summary>The user in a clan, with a clan house in the town (whose limit says how many may help).</summary>
-    protected void InAClan()
+    /// <summary>The user out of the shipped data's clan (whose clan house's limit says how many may help).</summary>
+    protected void OutOfClan()
     {
-        server.Player.AddUserClanInfo(FullUserClanProto.CreateBuilder().SetUserUuid("user-1").SetClanUuid("clan-1").SetStatus(UserClanStatus.MEMBER));
-        server.Structures.Add(FullUserStructureProto.CreateBuilder().SetUserStructUuid("us-clan").SetUserUuid("user-1").SetStructId(100).SetIsComplete(true).Build());
+        server.Player.ClearUserClanInfo();
+        server.Player.Sender = server.Player.Sender.ToBuilder().ClearClan().Build();
     }
 
     /// <summary>The clock moves on (the game's time is the server's, from the device's clock).</summary>

@@ -85,8 +85,6 @@ public class SocialClanTests : SocialTest
     public void DonateOpensTheMonsterPickerAndSendAsksTheClanForADonation()
     {
         InClan();
-        server.Structures.Add(FullUserStructureProto.CreateBuilder().SetUserStructUuid("us-clan").SetUserUuid("user-1").SetStructId(100)
-            .SetIsComplete(true).SetCoordinates(CoordinateProto.CreateBuilder().SetX(25).SetY(25)).Build());
         server.Player.ClanData = ClanDataProto.CreateBuilder().AddClanDonationSolicitations(ClanMemberTeamDonationProto.CreateBuilder()
             .SetDonationUuid("donation-1").SetClanUuid(ClanUuid).SetSolicitor(Mate).SetMsg("Need a tank").SetPowerAvailability(10)
             .SetTimeOfSolicitation(Now)).Build();
@@ -97,7 +95,7 @@ public class SocialClanTests : SocialTest
         Assert.Equal("Team Donate: Need a tank", cell.GetComponentInParent<MSChatBubble>().textLabel.text);
         Assert.True(Tap(cell.transform.Find("donateButton")));
         Assert.True(Chat.monsterSelectPopup.gameObject.activeSelf);
-        Assert.Equal("DONATE TOON", Chat.monsterSelectPopup.transform.Find("title").GetComponent<UILabel>().text);
+        Assert.Equal("DONATE TOON", Chat.monsterSelectPopup.transform.Find("popup/title").GetComponent<UILabel>().text);
 
         Tap(Chat.transform.Find("RequestDonationButton"));
         MSDonateRequestPopup request = MSDonateRequestPopup.instance;

@@ -20,6 +20,10 @@ public abstract class SocialTest : GameTest
     {
         // No mini event: its HUD button's start (another area's) is not what these tests are about.
         server.Player.ClearUserMiniEvent();
+        // Each test puts the social data it needs on the server: the shipped user's clan, chats,
+        // posts, gifts and battles go first.
+        server.Player.ClearUserClanInfo().ClearClanData().ClearGlobalChats().ClearPcpp().ClearUserGifts().ClearRecentNBattles();
+        server.Player.Sender = server.Player.Sender.ToBuilder().ClearClan().Build();
     }
 
     public override void Dispose()

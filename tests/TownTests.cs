@@ -19,6 +19,8 @@ public class TownTests : GameTest
     /// </summary>
     public TownTests()
     {
+        // The Clan House is the building that these tests buy: the town starts without it.
+        server.Structures.RemoveAll(s => s.StructId == 100);
         SceneManager.LoadScene("SplashScene");
         EngineHost.RunFrame();
         SceneManager.LoadScene("TownScene", LoadSceneMode.Additive);

@@ -1,10 +1,12 @@
 // Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's data
 // (help and donation requests) and the private posts are kept in the known user's part of the start-up
 // answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
-// client; a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
+// client, a clan help given and a private post to the other clients (a clanmate's device among them);
+// a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using com.lorvolin.proto;
 
 namespace GameServer
@@ -28,11 +30,14 @@ namespace GameServer
                 }
             });
             On<GiveClanHelpRequestProto, GiveClanHelpResponseProto.Builder>(EventProtocolRequest.C_GIVE_CLAN_HELP_EVENT, (request, response) =>
+            {
                 response.AddRangeClanHelps(ChangeClanHelps(request.ClanHelpUuidsList, help =>
                 {
                     if (help.Open && !help.HelperUuidsList.Contains(request.Sender.UserUuid) && help.HelperUuidsCount < help.MaxHelpers)
                         help.AddHelperUuids(request.Sender.UserUuid);
-                })));
+                }));
+                Push(EventProtocolResponse.S_GIVE_CLAN_HELP_EVENT, response.Clone().Build(), true);
+            });
             On<EndClanHelpRequestProto, EndClanHelpResponseProto.Builder>(EventProtocolRequest.C_END_CLAN_HELP_EVENT, (request, response) =>
                 ChangeClanHelps(request.ClanHelpUuidsList, help => help.Open = false));
 
@@ -51,6 +56,7 @@ namespace GameServer
                     .SetContent(request.Content).SetOriginalContentLanguage(request.ContentLanguage).Build();
                 Player.AddPcpp(post);
                 response.Post = post;
+                Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, response.Clone().Build(), true);
             });
             On<RetrievePrivateChatPostsRequestProto, RetrievePrivateChatPostsResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_PRIVATE_CHAT_POST_EVENT, (request, response) =>
                 response.AddRangePosts(Player.PcppList
@@ -71,6 +77,14 @@ namespace GameServer
                         response.AddRequestedUsers(full);
                     }
                 }
+            });
+
+            // The clan's page: the data file's clan and members, for the clan asked by its uuid.
+            On<RetrieveClanInfoRequestProto, RetrieveClanInfoResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_CLAN_INFO_EVENT, (request, response) =>
+            {
+                RetrieveClanInfoResponseProto clan = ClanInfo();
+                if (clan.ClanInfoList.Any(c => c.Clan.ClanUuid == request.ClanUuid))
+                    response.AddRangeClanInfo(clan.ClanInfoList).AddRangeMembers(clan.MembersList);
             });
 
             // Gifts: a collected gift stays, marked collected.
@@ -197,13 +211,29 @@ namespace GameServer
             Player.ClanData = data.Build();
         }
 
-        /// <summary>A player met in the known user's chats, battles or clan helps (only the uuid if none).</summary>
+        /// <summary>The data file's clan ("clan": its info and members).</summary>
+        RetrieveClanInfoResponseProto ClanInfo()
+        {
+            return (RetrieveClanInfoResponseProto)ProtoJson.Read(typeof(RetrieveClanInfoResponseProto), Data.GetProperty("clan"));
+        }
+
+        /// <summary>The clanmate whose device this is (the data file's "clanmateDevices"), or null.</summary>
+        MinimumUserProto ClanmateOn(string udid)
+        {
+            return Data.TryGetProperty("clanmateDevices", out JsonElement devices) && devices.TryGetProperty(udid, out JsonElement uuid)
+                ? ClanInfo().MembersList.Select(m => m.Sender).FirstOrDefault(user => user.UserUuid == uuid.GetString()) : null;
+        }
+
+        /// <summary>A player met in the known user's chats, battles or clan helps, a clanmate or one on the
+        /// leaderboard (only the uuid if none).</summary>
         MinimumUserProto FindUser(string uuid)
         {
             return Player.GlobalChatsList.Concat(Player.ClanData.ClanChatsList).Select(m => m.Sender)
                 .Concat(Player.PcppList.SelectMany(p => new[] { p.Poster, p.Recipient }))
                 .Concat(Player.RecentNBattlesList.SelectMany(b => new[] { Minimum(b.Attacker), Minimum(b.Defender) }))
                 .Concat(Player.ClanData.ClanHelpingsList.Select(h => h.Mup))
+                .Concat(ClanInfo().MembersList.Select(m => m.Sender))
+                .Concat(Data.GetProperty("leaderboard").EnumerateArray().Select(p => ((StrengthLeaderBoardProto)ProtoJson.Read(typeof(StrengthLeaderBoardProto), p)).Mup))
                 .FirstOrDefault(user => user.UserUuid == uuid && user.HasName)
                 ?? MinimumUserProto.CreateBuilder().SetUserUuid(uuid).Build();
         }

@@ -37,11 +37,15 @@ namespace GameServer
                 response.MergeFrom(Common);
                 response.ServerTimeMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 response.UpdateStatus = StartupResponseProto.Types.UpdateStatus.NO_UPDATE;
+                MinimumUserProto clanmate = ClanmateOn(request.Udid);
                 if (Maintenance) response.StartupStatus = StartupStatus.SERVER_IN_MAINTENANCE;
-                else if (request.Udid != Udid) response.StartupStatus = StartupStatus.USER_NOT_IN_DB;
+                else if (request.Udid != Udid && clanmate == null) response.StartupStatus = StartupStatus.USER_NOT_IN_DB;
                 else
                 {
                     response.MergeFrom(Player.Clone().Build());
+                    // A clanmate's device plays the known user's town as that clanmate.
+                    if (clanmate != null) response.Sender = response.Sender.ToBuilder().SetUserUuid(clanmate.UserUuid).SetName(clanmate.Name)
+                        .SetAvatarMonsterId(clanmate.AvatarMonsterId).SetClan(clanmate.Clan).Build();
                     response.StartupStatus = StartupStatus.USER_IN_DB;
                 }
             });

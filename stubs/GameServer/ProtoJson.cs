@@ -1,6 +1,6 @@
 // Part of the game server's stand-in: reads the data file's JSON into protobuf messages by field
 // name ("sender": {...}, "usersMonsters": [...], "structType": "TOWN_HALL"), so that the file stays
-// plain. A name that the message lacks is an error.
+// plain. A name that the message lacks is an error; a negative time counts back from now.
 using System;
 using System.Reflection;
 using System.Text.Json;
@@ -40,6 +40,8 @@ namespace GameServer
         {
             if (typeof(IMessage).IsAssignableFrom(type)) return Read(type, json);
             if (type.IsEnum) return Enum.Parse(type, json.GetString());
+            // A negative time is that many milliseconds before now, so that requests, posts and battles stay recent.
+            if (type == typeof(long) && json.GetInt64() < 0) return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + json.GetInt64();
             return json.Deserialize(type);
         }
     }

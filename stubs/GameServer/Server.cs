@@ -32,6 +32,8 @@ namespace GameServer
         readonly Dictionary<EventProtocolRequest, Action<IMessage, object>> handlers = new Dictionary<EventProtocolRequest, Action<IMessage, object>>();
         HttpListener listener;
         readonly List<WebSocket> clients = new List<WebSocket>();
+        /// <summary>The client whose request is being answered.</summary>
+        WebSocket asking;
 
         /// <summary>The device id of the one known user (the data file's "udid" unless set).</summary>
         public string Udid { get; set; }
@@ -101,13 +103,14 @@ namespace GameServer
             lock (clients) foreach (WebSocket client in clients) client.Abort();
         }
 
-        /// <summary>Sends an event that no request asked for to every connected client, as the server
-        /// does for chat and clan helps; returns its uuid.</summary>
-        public string Push(EventProtocolResponse type, IMessage message)
+        /// <summary>Sends an event that no request asked for to every connected client (or, from a
+        /// handler, to every other client than the asking one), as the server does for chat and clan
+        /// helps; returns its uuid.</summary>
+        public string Push(EventProtocolResponse type, IMessage message, bool toOthers = false)
         {
             string uuid = Guid.NewGuid().ToString();
             byte[] frame = Frame((int)type, message, uuid, 0);
-            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open)) Send(client, frame);
+            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open && !(toOthers && c == asking))) Send(client, frame);
             return uuid;
         }
 
@@ -149,7 +152,7 @@ namespace GameServer
                     for (int index = 0; index + 4 <= data.Length;)
                     {
                         int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
-                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
+                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()), client);
                         if (answer != null) Send(client, answer);
                         index += 4 + length;
                     }
@@ -166,7 +169,7 @@ namespace GameServer
         }
 
         /// <summary>The framed answer to one request event, or null where the request has none.</summary>
-        byte[] Answer(EventProto request)
+        byte[] Answer(EventProto request, WebSocket client)
         {
             var type = (EventProtocolRequest)request.EventType;
             string name = type.ToString();
@@ -177,6 +180,7 @@ namespace GameServer
 
             lock (this)
             {
+                asking = client;
                 IMessage parsed = requestClass == null ? request
                     : (IMessage)requestClass.GetMethod("ParseFrom", new[] { typeof(byte[]) }).Invoke(null, new object[] { request.EventBytes.ToByteArray() });
                 lock (Requests) Requests.Add(parsed);
