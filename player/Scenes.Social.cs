@@ -64,17 +64,17 @@ public static partial class Scenes
         Button(bubbleOptions.gameObject, "ProfileButton", bubbleOptions.Profile);
         Tween<TweenPosition>(popup.input.gameObject);
         popup.input.gameObject.AddComponent<MSChatInputController>();
-        // The monster picker: its popup (background, title, cards and the arrow to the donate button)
-        // in a panel of its own, closed while the picker waits on the server; a card's evolution badge
-        // holds its level.
+        // The monster picker: its parts (background, title, cards, the arrow to the donate button ...)
+        // in a panel of its own, the popup, which closes while the picker waits on the server; a card's
+        // evolution badge holds its level.
         MSTeamDonateMonsterSelect card = Resources.Load<MSTeamDonateMonsterSelect>("Prefabs/TeamDonateMonsterSelect");
         Field<UILabel>(card, "evoLabel").transform.SetParent(Field<GameObject>(card, "evoBadgeGroup").transform, false);
         Replace(popup.monsterSelectPopup, "teamDonateMonsterPrefab", card.gameObject);
-        Transform panel = Add<UIWidget>(popup.monsterSelectPopup, "popup").transform;
-        foreach (string part in new[] { "BG", "title", "table" }) Field<Component>(popup.monsterSelectPopup, part).transform.SetParent(panel, false);
-        GameObject arrow = Field<GameObject>(popup.monsterSelectPopup, "sideArrow");
-        arrow.AddComponent<UISprite>();
-        arrow.transform.SetParent(panel, false);
+        Field<GameObject>(popup.monsterSelectPopup, "sideArrow").AddComponent<UISprite>();
+        Transform picker = popup.monsterSelectPopup.transform;
+        List<Transform> parts = Enumerable.Range(0, picker.childCount).Select(picker.GetChild).ToList();
+        Transform panel = Add<UIWidget>(picker, "popup").transform;
+        foreach (Transform part in parts) part.SetParent(panel, false);
         Replace(popup.monsterSelectPopup, "selfPopup", panel.gameObject.AddComponent<MSPopup>());
         popup.monsterSelectPopup.gameObject.SetActive(false);
         PrefabFrom<MSChatBubble>(popup, "bubblePrefab", "Prefabs/ChatBubble");
@@ -87,7 +87,11 @@ public static partial class Scenes
             Set(cell, "maxPreviewLength", 40);
             Colours(cell);
         }
+        Field<UILabel>(log, "avengedLabel").text = "Avenged";
+        Field<UILabel>(log, "revengedLabel").text = "Revenged";
         Colours(popup.privateChatList);
+        foreach ((string tab, string text) in new[] { ("allMessagesLabel", "Messages"), ("defensiveLogLabel", "Defenses"), ("offensiveLogLabel", "Attacks") })
+            Field<UILabel>(popup.privateChatList, tab).text = text;
         MSBottomChatBlock block = Field<MSBottomChatBlock>(popup.privateChatList, "chatBlock");
         Replace(block, "label", Add<UILabel>(block, "label"));
 
@@ -110,14 +114,25 @@ public static partial class Scenes
         PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell");
         PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
         PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
-        PrefabFrom<MSChatGiftCell>(chat, "chatGiftCellPrefab", "Prefabs/ChatGiftCell");
-        // A donation's cell: its donate button is a sprite, and the donated monster's evolution badge
-        // (in the filled part) holds its level.
+        // A gift's cell: the collect button in its unopened part, the reward in its opened part.
+        MSChatGiftCell gift = PrefabFrom<MSChatGiftCell>(chat, "chatGiftCellPrefab", "Prefabs/ChatGiftCell");
+        Field<GameObject>(gift, "collectButton").transform.SetParent(Field<GameObject>(gift, "unOpenedSection").transform, false);
+        foreach (string part in new[] { "rewardNameLabel", "rewardCard" }) Field<Component>(gift, part).transform.SetParent(Field<GameObject>(gift, "openedSection").transform, false);
+        // A donation's cell: the open part holds the power limit and the donate button (a sprite with
+        // its label, spinner and collider), the filled part the donated monster, whose evolution badge
+        // holds its level.
         MSChatTeamDonateCell donateCell = PrefabFrom<MSChatTeamDonateCell>(chat, "chatTeamDonationPrefab", "Prefabs/ChatTeamDonateCell");
-        if (Field<GameObject>(donateCell, "donateButton").GetComponent<UISprite>() == null)
+        GameObject donate = Field<GameObject>(donateCell, "donateButton");
+        if (donate.GetComponent<UISprite>() == null)
         {
-            Field<GameObject>(donateCell, "donateButton").AddComponent<UISprite>();
-            Field<UILabel>(donateCell, "evoLabel").transform.SetParent(Add<UIWidget>(Field<GameObject>(donateCell, "filledSection"), "evoBadge").transform, false);
+            donate.AddComponent<UISprite>();
+            Replace(donateCell, "donateButtonCollider", donate.AddComponent<BoxCollider>());
+            foreach (string part in new[] { "donateButtonSpinner", "donateButtonLabel" }) Field<GameObject>(donateCell, part).transform.SetParent(donate.transform, false);
+            Transform open = Field<GameObject>(donateCell, "emptySection").transform, filled = Field<GameObject>(donateCell, "filledSection").transform;
+            donate.transform.SetParent(open, false);
+            Field<UILabel>(donateCell, "powerLimitLabel").transform.SetParent(open, false);
+            foreach (string part in new[] { "monsterLabel", "donatorNameLabel", "monsterBackground", "monsterImage" }) Field<Component>(donateCell, part).transform.SetParent(filled, false);
+            Field<UILabel>(donateCell, "evoLabel").transform.SetParent(Add<UIWidget>(filled, "evoBadge").transform, false);
         }
 
         var avatars = new MSChatAvatar[5];
@@ -134,7 +149,7 @@ public static partial class Scenes
         if (profile != null)
         {
             Replace(profile.messageButton.AddComponent<MSProfileMessageButton>(), "profilePopup", profile);
-            if (profile.GetComponent<MSPopup>() == null) Add<MSClosePopupButton>(profile, "CloseButton");
+            if (profile.GetComponent<MSPopup>() == null) Set(Add<MSClosePopupButton>(profile, "CloseButton"), "all", false);
             Replace(profile, "selfPopup", profile.GetComponent<MSPopup>() ?? profile.gameObject.AddComponent<MSPopup>());
             profile.gameObject.SetActive(false);
         }

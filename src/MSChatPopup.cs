@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using com.lorvolin.proto;
+using Welnoren;
 
 /// <summary>The chat screen; it also picks the monster for a clanmate's team donation request.</summary>
 public class MSChatPopup : MonoBehaviour {
@@ -25,6 +26,19 @@ public class MSChatPopup : MonoBehaviour {
 
 	void Awake() {
 		EventDelegate.Add(input.onSubmit, SendChat);
+	}
+
+	void OnEnable() {
+		MessageBroker.Subscribe("//clan/GiftsChangedNotification", GiftsChanged);
+	}
+
+	void OnDisable() {
+		MessageBroker.UnSubscribe("//clan/GiftsChangedNotification", GiftsChanged);
+	}
+
+	/// <summary>A gift collected in a cell: the tab is redrawn with it opened.</summary>
+	void GiftsChanged(string messageUrl, IDictionary<string, object> param) {
+		Reload();
 	}
 
 	/// <summary>Opens the chat on a tab.</summary>

@@ -125,7 +125,7 @@ public class SocialChatTests : SocialTest
 
         MSChatGiftCell cell = Assert.Single(Shown<MSChatGiftCell>(Chat.chatTable));
         EngineHost.RunFrame();
-        Assert.True(Tap(cell.transform.Find("collectButton")));
+        Assert.True(Tap(cell.transform.Find("unOpenedSection/collectButton")));
         Assert.True(WaitForRequest<CollectGiftRequestProto>());
         Assert.Equal(new[] { "gift-1" }, LastRequest<CollectGiftRequestProto>().UgUuidsList);
         Assert.True(MSChatManager.instance.gifts[0].IsRedeemed());

@@ -93,7 +93,7 @@ public class SocialClanTests : SocialTest
 
         MSChatTeamDonateCell cell = Assert.Single(Shown<MSChatTeamDonateCell>(Chat.chatTable));
         Assert.Equal("Team Donate: Need a tank", cell.GetComponentInParent<MSChatBubble>().textLabel.text);
-        Assert.True(Tap(cell.transform.Find("donateButton")));
+        Assert.True(Tap(cell.transform.Find("emptySection/donateButton")));
         Assert.True(Chat.monsterSelectPopup.gameObject.activeSelf);
         Assert.Equal("DONATE TOON", Chat.monsterSelectPopup.transform.Find("popup/title").GetComponent<UILabel>().text);
 

@@ -1,7 +1,7 @@
 // Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's data
 // (help and donation requests) and the private posts are kept in the known user's part of the start-up
 // answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
-// client, a clan help given and a private post to the other clients (a clanmate's device among them);
+// client, a clan help asked or given and a private post to the other clients (a clanmate's device among them);
 // a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
 using System;
 using System.Collections.Generic;
@@ -28,6 +28,7 @@ namespace GameServer
                     ChangeClanData(data => data.AddClanHelpings(help));
                     response.AddHelpProto(help);
                 }
+                Push(EventProtocolResponse.S_SOLICIT_CLAN_HELP_EVENT, response.Clone().Build(), true);
             });
             On<GiveClanHelpRequestProto, GiveClanHelpResponseProto.Builder>(EventProtocolRequest.C_GIVE_CLAN_HELP_EVENT, (request, response) =>
             {
@@ -87,9 +88,11 @@ namespace GameServer
                     response.AddRangeClanInfo(clan.ClanInfoList).AddRangeMembers(clan.MembersList);
             });
 
-            // Gifts: a collected gift stays, marked collected.
+            // Gifts: a collected gift stays, marked collected; an item it held is the user's.
             On<CollectGiftRequestProto, CollectGiftResponseProto.Builder>(EventProtocolRequest.C_COLLECT_GIFT_EVENT, (request, response) =>
             {
+                foreach (UserGiftProto gift in Player.UserGiftsList.Where(g => request.UgUuidsList.Contains(g.UgUuid) && !g.HasBeenCollected))
+                    if (gift.Reward.Typ == RewardProto.Types.RewardType.ITEM) GiveItem(gift.Reward.StaticDataId, gift.Reward.Amt);
                 List<UserGiftProto> gifts = Player.UserGiftsList.Select(gift => request.UgUuidsList.Contains(gift.UgUuid)
                     ? gift.ToBuilder().SetHasBeenCollected(true).Build() : gift).ToList();
                 Player.ClearUserGifts().AddRangeUserGifts(gifts);
