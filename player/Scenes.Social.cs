@@ -14,7 +14,9 @@ public static partial class Scenes
     {
         MSAttackAlertPopup alert = Resources.Load<MSAttackAlertPopup>("Prefabs/AttackedAlert");
         Replace(alert, "selfPopup", alert.gameObject.AddComponent<MSPopup>());
-        Set(alert, "closeButtons", new[] { Add<MSClosePopupButton>(alert, "CloseButton") });
+        MSClosePopupButton close = Add<MSClosePopupButton>(alert, "CloseButton");
+        Set(close, "all", false);
+        Set(alert, "closeButtons", new[] { close });
         MSAttackAlertCell cell = PrefabFrom<MSAttackAlertCell>(alert, "attackAlertPrefab", "Prefabs/AttackAlertCell");
         Poolable(cell);
         Colours(cell);

@@ -4,8 +4,8 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// The game started as the player starts it, with the social data a test puts on the server first:
-/// the known user's clan, clanmates' messages, battles and gifts.
+/// The game started as the player starts it, with the social data a test puts on the server first
+/// (the known user's clan, clanmates' messages, battles and gifts), or the shipped data's.
 /// </summary>
 public abstract class SocialTest : GameTest
 {
@@ -16,10 +16,11 @@ public abstract class SocialTest : GameTest
 
     protected static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
 
-    protected SocialTest()
+    protected SocialTest(bool shippedSocialData = false)
     {
         // No mini event: its HUD button's start (another area's) is not what these tests are about.
         server.Player.ClearUserMiniEvent();
+        if (shippedSocialData) return;
         // Each test puts the social data it needs on the server: the shipped user's clan, chats,
         // posts, gifts and battles go first.
         server.Player.ClearUserClanInfo().ClearClanData().ClearGlobalChats().ClearPcpp().ClearUserGifts().ClearRecentNBattles();

@@ -1,0 +1,111 @@
+using System.Collections.Concurrent;
+using com.lorvolin.proto;
+using Google.ProtocolBuffers;
+using UnityEngine;
+using WebSocketSharp;
+using Xunit;
+
+/// <summary>The clan with the shipped data: its helps listed, a clanmate's request donated to, and what a
+/// clanmate's device does reaching the player.</summary>
+public class SocialShippedDataTests : SocialTest
+{
+    public SocialShippedDataTests() : base(true) { }
+
+    /// <summary>A clanmate's device on the same server: framed requests over a socket of its own.</summary>
+    sealed class OtherDevice : IDisposable
+    {
+        readonly WebSocket socket;
+        readonly ConcurrentQueue<EventProto> received = new ConcurrentQueue<EventProto>();
+
+        public OtherDevice(string url)
+        {
+            socket = new WebSocket(url);
+            socket.OnMessage += (sender, e) => received.Enqueue(EventProto.ParseFrom(e.RawData.Skip(4).ToArray()));
+            socket.Connect();
+        }
+
+        public void Send(EventProtocolRequest type, ByteString request)
+        {
+            byte[] payload = EventProto.CreateBuilder().SetEventType((int)type).SetEventUuid(Guid.NewGuid().ToString())
+                .SetEventBytes(request).Build().ToByteArray();
+            socket.Send(new[] { (byte)(payload.Length >> 24), (byte)(payload.Length >> 16), (byte)(payload.Length >> 8), (byte)payload.Length }.Concat(payload).ToArray());
+        }
+
+        /// <summary>The next event of that type that came in, or null.</summary>
+        public ByteString Take(EventProtocolResponse type)
+        {
+            while (received.TryDequeue(out EventProto e)) if (e.EventType == (int)type) return e.EventBytes;
+            return null;
+        }
+
+        public void Dispose() { socket.Close(); }
+    }
+
+    [Fact]
+    public void AClanmatesDeviceStartsAsThatClanmateAndItsHelpAndPostReachThePlayer()
+    {
+        server.Player.AddUserResearchs(UserResearchProto.CreateBuilder().SetUserResearchUuid("ur-1").SetUserUuid("user-1").SetResearchId(1)
+            .SetTimePurchased(Now).SetComplete(false));
+        StartCity();
+        using (var mate = new OtherDevice(server.Url))
+        {
+            ByteString answer = null;
+            mate.Send(EventProtocolRequest.C_STARTUP_EVENT, StartupRequestProto.CreateBuilder().SetUdid("mate-device").Build().ToByteString());
+            Assert.True(WaitFor(() => (answer = mate.Take(EventProtocolResponse.S_STARTUP_EVENT)) != null));
+            FullUserProto mira = StartupResponseProto.ParseFrom(answer).Sender;
+            Assert.Equal("Mira", mira.Name);
+            MinimumUserProto sender = MinimumUserProto.CreateBuilder().SetUserUuid(mira.UserUuid).SetName(mira.Name).SetClan(mira.Clan).Build();
+
+            MSResearchManager.Instance.GetHelpForResearch();
+            Assert.True(WaitFor(() => (answer = mate.Take(EventProtocolResponse.S_SOLICIT_CLAN_HELP_EVENT)) != null));
+            ClanHelpProto asked = SolicitClanHelpResponseProto.ParseFrom(answer).GetHelpProto(0);
+            mate.Send(EventProtocolRequest.C_GIVE_CLAN_HELP_EVENT, GiveClanHelpRequestProto.CreateBuilder().SetSender(sender).AddClanHelpUuids(asked.ClanHelpUuid).Build().ToByteString());
+            Assert.True(WaitFor(() => MSPopupManager.instance.errorLabel.text == "Mira just helped you research Tough Hides R1!"));
+            Assert.Equal(new[] { "mate-1" }, server.Player.ClanData.ClanHelpingsList.Single(help => help.ClanHelpUuid == asked.ClanHelpUuid).HelperUuidsList);
+
+            mate.Send(EventProtocolRequest.C_PRIVATE_CHAT_POST_EVENT, PrivateChatPostRequestProto.CreateBuilder().SetSender(sender)
+                .SetRecipientUuid("user-1").SetContent("On my way").Build().ToByteString());
+            Assert.True(WaitFor(() => MSChatManager.instance.AllUnreadPrivateChats.Any(chat => chat.Message == "On my way")));
+        }
+    }
+
+    [Fact]
+    public void TheClanHelpScreenListsEachRequestOnceAcrossItsRedraws()
+    {
+        StartCity();
+        Tap(MSChatManager.instance.transform.Find("ChatButton"));
+        Tap(Chat.transform.Find("ClanHelpsButton"));
+        MSClanHelpScreen screen = Chat.GetComponentInChildren<MSClanHelpScreen>(false);
+        Assert.Equal(new[] { "Bruno", "Mira", "Mira" }, Shown<MSClanHelpCell>(screen).Select(cell => cell.transform.Find("playerName").GetComponent<UILabel>().text));
+
+        Tap(Shown<MSClanHelpCell>(screen)[0].transform.Find("helpButton"));
+        Assert.True(WaitForRequest<GiveClanHelpRequestProto>());
+        EngineHost.RunFrames(5);
+        Assert.Equal(3, Shown<MSClanHelpCell>(screen).Length);
+        Tap(screen.helpAllButton);
+        Assert.True(WaitFor(() => Shown<MSClanHelpCell>(screen).All(cell => cell.transform.Find("helpedSprite").gameObject.activeSelf)));
+        Assert.Equal(3, Shown<MSClanHelpCell>(screen).Length);
+    }
+
+    [Fact]
+    public void AToonIsDonatedToAClanmatesRequestFromThePicker()
+    {
+        StartCity();
+        OpenChat("ClanTab");
+        MSChatTeamDonateCell[] cells = Shown<MSChatTeamDonateCell>(Chat.chatTable);
+        Assert.Equal("From: Bruno", cells[1].transform.Find("filledSection/donatorNameLabel").GetComponent<UILabel>().text);
+
+        Assert.True(Tap(cells[0].transform.Find("emptySection/donateButton")));
+        MSTeamDonateMonsterSelect[] cards = Shown<MSTeamDonateMonsterSelect>(Chat.monsterSelectPopup);
+        Assert.Equal(4, cards.Length);
+        EngineHost.RunFrame();
+        Assert.True(Tap(cards[0]));
+        Assert.True(WaitForRequest<FulfillTeamDonationSolicitationRequestProto>());
+        FulfillTeamDonationSolicitationRequestProto sent = LastRequest<FulfillTeamDonationSolicitationRequestProto>();
+        Assert.Equal("cd-2", sent.Solicitation.DonationUuid);
+        Assert.Equal("um-1", sent.Fump.UserMonsterUuid);
+        Assert.Empty(Shown<MSTeamDonateMonsterSelect>(Chat.monsterSelectPopup));
+        Assert.True(WaitFor(() => Shown<MSChatTeamDonateCell>(Chat.chatTable)[0].transform.Find("filledSection/donatorNameLabel") is Transform from
+                                  && from.gameObject.activeInHierarchy && from.GetComponent<UILabel>().text == "From: Player"));
+    }
+}
