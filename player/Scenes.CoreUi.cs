@@ -28,14 +28,41 @@ public static partial class Scenes
         Wire(accept, terms, "OnAcceptClicked");
     }
 
-    /// <summary>The loader's loading screen: the loading dots.</summary>
+    /// <summary>The loader's loading screen: the loading dots; the loader's language button.</summary>
     static void Splash(UMQLoader loader)
     {
+        UILabel language = Add<UILabel>(loader, "LanguageButton");
+        language.text = "Language";
+        Wire(language, loader, "ShowLanguageSelectPopup");
         UILabel dots = Screen<UILabel>(loader.loadingScreen.transform, "LoadingLabel");
         Set(dots.gameObject.AddComponent<MSLoadingLabelUpdate>(), "UpdateLabelAfterSeconds", 0.5f);
         dots.gameObject.SetActive(true);
         // the splash picture, one of the game's six at random
         Add<UISprite>(loader.loadingScreen.transform, "SplashBg").gameObject.AddComponent<MSSplashBg>();
+    }
+
+    /// <summary>
+    /// The language select popup, closed until opened: a radio sprite for each of the game's languages
+    /// (named after it; the current one marked, a tapped one marked instead) and the close button.
+    /// </summary>
+    static void LanguageSelect(MSLanguageSelectPopup select)
+    {
+        MSPopup main = Add<MSPopup>(select, "MainPopup");
+        Replace(select, "thisPopup", main);
+        main.gameObject.SetActive(false);
+        MSSpriteRadioButton radio = Add<MSSpriteRadioButton>(main, "Languages");
+        radio.activeSpriteName = "radioon";
+        radio.deactivatedSpriteName = "radiooff";
+        foreach (string name in new[] { LanguageType.ENGLISH_US, LanguageType.CHINESE_SIMPLIFIED, LanguageType.GERMAN, LanguageType.FRENCH, LanguageType.SPANISH })
+        {
+            UISprite sprite = Add<UISprite>(radio, name);
+            Add<UILabel>(sprite, "Label").text = name;
+            SceneButton.Wire(sprite.gameObject, radio, "OnSpriteClick");
+            radio.spritesInGroup.Add(sprite);
+        }
+        UISprite close = Add<UISprite>(main, "CloseButton");
+        close.spriteName = "closebutton";
+        Wire(close, select, "CloseLanguagePopup");
     }
 
     /// <summary>The screens that the popup manager opens start closed.</summary>
@@ -92,7 +119,7 @@ public static partial class Scenes
 
     /// <summary>
     /// The HUD's shop button opens the shop (a popup, closed at first, closed by the back key too) and
-    /// jumps to its tabs; its button's handlers (the shop's refresh) run once the shop is open.
+    /// jumps to its tabs (the funds tab); its button's handlers (the shop's refresh) run once the shop is open.
     /// </summary>
     static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
@@ -103,6 +130,14 @@ public static partial class Scenes
         shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
         Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
         shop.gameObject.AddComponent<MSCloseOnBackButton>();
+        // the funds tab (the sales and gem packs), where the shortcuts to it go: it refreshes the shop too
+        MSTabAdvanced funds = Add<MSTabAdvanced>(shop, "FundsTab");
+        funds.label.text = "Funds";
+        funds.activeTabTitleColor = funds.inactiveTabTitleColor = Color.white;
+        funds.associatedGameObjects.Add(shop.salesPackGrid.gameObject);
+        Wire(funds, shop, "RefreshShop");
+        trigger.shortCutTabs = new MSTabAdvanced[(int)MSTriggerShopPopupButton.Button.FUNDS + 1];
+        trigger.shortCutTabs[(int)MSTriggerShopPopupButton.Button.FUNDS] = funds;
         shop.gameObject.SetActive(false);
     }
 

@@ -86,12 +86,22 @@ public static partial class Scenes
     {
         var rewards = new GameObject("MSRewardPopup").AddComponent<MSRewardPopup>();
         PrefabFrom<MSSalesItemCard>(rewards, "saleItemCard", "Prefabs/SalesItemCard");
+        // its panel (the items and the close button) is closed until a purchase is verified
+        rewards.itemsGrid.transform.SetParent(rewards.selfPopup.transform, false);
+        Wire(Add<UISprite>(rewards.selfPopup, "CloseButton"), rewards, "ClosePopup");
+        rewards.selfPopup.gameObject.SetActive(false);
         MSShopManager shop = Singleton<MSShopManager>();
         Replace(rewards, "shopManager", shop);
         Replace(shop, "gemPackContainer", Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject);
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
-        PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
+        // a sale card's buy button buys its sale, its items are item cards (the cached prefab is set up once)
+        MSSalesPackCard sale = PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
+        if (sale.iapButton.GetComponent<SceneButton>() == null)
+        {
+            Wire(sale.iapButton, sale.iapButton, "OnIAPButtonClick");
+            PrefabFrom<MSSalesItemCard>(sale, "itemsCardPrefab", "Prefabs/SalesItemCard");
+        }
         shop.salesPackGrid.gameObject.AddComponent<UIGrid>();
         // The money tree's offer, set up once the start-up's static data is in.
         MoneyTreeCard tree = Add<MoneyTreeCard>(shop.salesPackGrid, "MoneyTreeCard");
@@ -108,6 +118,7 @@ public static partial class Scenes
         MSSalesPackCard card = Field<MSSalesPackCard>(Field<MSSoloSalePackAlertPopup>(hud, "soloSalesPackPopup"), "salesPackCard");
         PrefabFrom<MSSalesItemCard>(card, "itemsCardPrefab", "Prefabs/SalesItemCard");
         Replace(card, "iapButton", Add<MSIAPButton>(card, "iapButton"));
+        Wire(card.iapButton, card.iapButton, "OnIAPButtonClick");
         return shop;
     }
 

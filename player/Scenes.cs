@@ -23,6 +23,9 @@ public static partial class Scenes
         Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
+        // the language: the game's, and its select popup (the loader's button opens it)
+        Singleton<MSLocalizationManager>();
+        Built<MSLanguageSelectPopup>(LanguageSelect);
         Splash(Singleton<UMQLoader>());
     }
 
@@ -222,7 +225,6 @@ public static partial class Scenes
         ground.AddComponent<MSGround>();
         ground.SetActive(true);
 
-        Singleton<MSLocalizationManager>();
         Object.Destroy(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;

@@ -277,6 +277,7 @@ public class BattleItemQueue : MonoBehaviour
         MSAnalyticsManager.instance.LogRefundItemTransaction(battleItem.battleItemProto.Name,
                                                              battleItem.battleItemProto.CreateResourceType == ResourceType.CASH ? battleItem.battleItemProto.CreateCost : 0,
                                                              battleItem.battleItemProto.CreateResourceType == ResourceType.OIL ? battleItem.battleItemProto.CreateCost : 0, 0);
+        MSResourceManager.instance.ResourceStateUpdate(battleItem.battleItemProto.CreateResourceType, battleItem.battleItemProto.CreateCost, false, true);
 
         // Stray speed-ups and clan helps are cleared before the manager recomputes the queue.
         MSItemManager.instance.CleanUpRougueSpeedUps();

@@ -524,6 +524,7 @@ public class MSBuildingManager : MonoBehaviour {
 		AddOrUpdateUserStructureList(new List<FullUserStructureProto> {
 			building.userStructProto.ToBuilder().SetIsComplete(true).SetLastRetrieved(time).Build()
 		});
+		MSMiniEventManager.instance.CheckBuildStrength(building.userStructProto.StructId);
 		if (building.upgrade.OnFinishUpgrade != null) {
 			building.upgrade.OnFinishUpgrade();
 		}

@@ -112,6 +112,7 @@ public class MSChatGiftCell : MonoBehaviour
 		builder.SetClientTime (MSUtil.timeNowMillis);
 		builder.SetSender (MSWhiteboard.localMupWithResources);
 		UWSNetworkManager.Instance.SendRequest (builder.Build ().ToByteString (), (int)EventProtocolRequest.C_COLLECT_GIFT_EVENT, null, true);
+		MSMiniEventManager.instance.CheckSendClanGifts (uuids.Count);
 
 		//Easy load of rewards
 		int gems = 0;

@@ -83,6 +83,7 @@ public class MSClanManager : MonoBehaviour {
 			GiveClanHelpResponseProto response = UWSNetworkManager.GetResponse<GiveClanHelpResponseProto>(uuid);
 			if (response.Status == ResponseStatus.SUCCESS) {
 				clanHelpUtil.AddClanHelpProtos(response.ClanHelpsList, response.Sender);
+				MSMiniEventManager.instance.CheckClanHelp(clanHelpUuids.Count);
 			} else {
 				MSUtil.LogError("Give clan help failed: " + response.Status);
 			}

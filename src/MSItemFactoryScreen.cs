@@ -121,6 +121,7 @@ public class MSItemFactoryScreen : MSFunctionalScreen
             {
                 item.Pool();
             }
+            battleItemTiles.Clear();
         }
     }
 

@@ -44,7 +44,8 @@ public class MSTriggerShopPopupButton : MSTriggerPopupButton {
 	public void GotoShortCut(Button tab) {
 		base.OnClick();
 		if ((int)tab < shortCutTabs.Length && shortCutTabs[(int)tab] != null) {
-			shortCutTabs[(int)tab].OnClick();
+			// Clicked as a tap clicks it, so that the tab's button handlers run too.
+			shortCutTabs[(int)tab].SendMessage("OnClick");
 		}
 	}
 

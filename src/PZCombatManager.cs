@@ -685,6 +685,15 @@ public class PZCombatManager : MonoBehaviour {
 			if (won) {
 				cash = PvPUtil.CashWinnings(pvpEnemy);
 				oil = PvPUtil.OilWinnings(pvpEnemy);
+				MSMiniEventManager.instance.CheckPvpResourceWinningsWithCash(cash, oil);
+				if (pvpEnemy.HasPvpLeagueStats) {
+					MSMiniEventManager.instance.CheckPvpWinAgainstLeagueId(pvpEnemy.PvpLeagueStats.LeagueId);
+				}
+				if (CurrentBattleMode == BATTLE_MODE.REVENGE) {
+					MSMiniEventManager.instance.CheckRevengeWin();
+				} else if (CurrentBattleMode == BATTLE_MODE.AVENGE) {
+					MSMiniEventManager.instance.CheckAvengeWin();
+				}
 			}
 			MSMonsterManager.instance.UpdateOrAddAll(response.UpdatedOrNewList.ToList());
 		} else {

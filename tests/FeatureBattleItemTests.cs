@@ -83,6 +83,7 @@ public class FeatureBattleItemTests : FeatureTest
         Shows("2 3 4", () => string.Join(" ", Queued().Select(t => t.name)));
 
         Tap(Queued().Single(t => t.name == "3").cancelButton);
+        Assert.Equal(4450, Cash);
         Assert.Equal(new[] { "2", "3" }, Queued().Select(t => t.name));
         Assert.Equal("Orb Hammer", Queued()[1].battleItemProto.Name);
         Later(5);
@@ -93,6 +94,21 @@ public class FeatureBattleItemTests : FeatureTest
         Assert.Equal(4450, server.Player.Sender.Cash);
         Assert.Equal(3, server.Player.BattleItemQueueList.Single().Priority);
         Assert.Equal(3, server.Player.BattleItemQueueList.Single().BattleItemId);
+    }
+
+    [Fact]
+    public void SwitchingTabsLeavesTheQueuedTilesInTheQueue()
+    {
+        StartTown();
+        OpenFactory();
+        Tap(Factory + "potionModeButton");
+        Tap(Tile("Health Potion"));
+        Tap(Factory + "allItemModeButton");
+        Tap(Factory + "puzzleModeButton");
+        Tap(Factory + "allItemModeButton");
+        Assert.Equal("Health Potion", Queued().Single().battleItemProto.Name);
+        Assert.Equal(new[] { "Health Potion", "Board Shuffle", "Orb Hammer" },
+            Find(Factory + "itemsGrid").GetComponentsInChildren<BattleItemTile>().Select(t => t.battleItemName.text));
     }
 
     [Fact]

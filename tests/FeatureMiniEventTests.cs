@@ -51,6 +51,20 @@ public class FeatureMiniEventTests : FeatureTest
     }
 
     [Fact]
+    public void AFinishedBuildCountsTheStrengthItAddsForTheBuildingGoal()
+    {
+        StartTown();
+        MSBuilding townHall = MSBuildingManager.townHall;
+        MSBuildingManager.instance.Upgrade(townHall);
+        WaitSent<UpgradeNormStructureRequestProto>();
+        MSBuildingManager.instance.SpeedUpBuilding(townHall.structUUID);
+        UserMiniEventGoalProto goal = WaitSent<UpdateMiniEventRequestProto>().UpdatedGoalsList.Single();
+        Assert.Equal(1, goal.MiniEventGoalId);
+        Assert.Equal(10, goal.Progress);
+        Assert.Equal(10, MSMiniEventManager.instance.pointsEarned);
+    }
+
+    [Fact]
     public void PointsCountWholeGoalsOnlyAndAreNotEarnedForNothingOrAfterTheEnd()
     {
         ChangeEvent(e => e.SetMiniEvent(e.MiniEvent.ToBuilder().SetGoals(0, e.MiniEvent.GetGoals(0).ToBuilder().SetGoalAmt(3).SetPointsGained(5)))

@@ -135,6 +135,7 @@ public class SocialChatTests : SocialTest
     [Fact]
     public void APrivateMessageFromTheServerShowsAToastThatOpensTheConversation()
     {
+        server.Player.ClearSalesPackages();   // a sale's alert would stand before the toast
         StartCity();
         server.Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, PrivateChatPostResponseProto.CreateBuilder().SetSender(Mate)
             .SetStatus(ResponseStatus.SUCCESS).SetPost(PostFromMate("Are you there?")).Build());

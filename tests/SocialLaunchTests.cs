@@ -12,6 +12,7 @@ public class SocialLaunchTests : SocialTest
     public void AttacksWhileAwayShowAtLaunchWithTheirLossesAndATapOpensTheChatWithTheAttacker()
     {
         server.Player.AddRecentNBattles(LostDefence());
+        server.Player.ClearSalesPackages();   // a sale's alert would come first
         StartCity();
         Assert.Single(MSChatManager.instance.AllUnreadDefenseHistorySinceLastLogin);
 

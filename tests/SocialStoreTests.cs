@@ -54,7 +54,7 @@ public class SocialSaleTests : SocialTest
     }
 
     [Fact]
-    public void TheHudsSaleAndCashButtonsOpenTheShop()
+    public void TheHudsSaleAndCashButtonsOpenTheShopFilled()
     {
         StartCity();
         Transform hud = MSUIManager.instance.transform;
@@ -62,32 +62,41 @@ public class SocialSaleTests : SocialTest
         Assert.Equal("SALE!", hud.Find("SaleButton/SaleLabel").GetComponent<UILabel>().text);
         Tap(hud.Find("SaleButton"));
         Assert.True(MSPopupManager.instance.IsThisTopLayer(shop));
+        Assert.Equal(2, Shown<MSSalesPackCard>(shop).Length);
         MSActionManager.Popup.CloseAllPopups();
+        MSShopManager.Instance.Reset();
         Assert.False(MSPopupManager.instance.IsThisTopLayer(shop));
         Tap(hud.Find("CashShortcut"));
         Assert.True(MSPopupManager.instance.IsThisTopLayer(shop));
+        Assert.Single(Shown<MSGemsIAPCard>(shop));
     }
 
     [Fact]
-    public void ASalePackShowsAtLaunchAndInTheShopAndItsPaidPurchaseShowsItsItems()
+    public void ASalePackShowsAtLaunchAndInTheShopAndItsPaidPurchaseGrantsAndShowsItsItems()
     {
-        server.Player.AddSalesPackages(SalesPackageProto.CreateBuilder().SetUuid("sale-1").SetSalesPackageId(1).SetName("Starter Pack")
-            .SetSalesProductId("sale.starter").SetPriority(1).SetPrice(499).SetTimeStart(Now - 1000).SetTimeEnd(Now + 86400000)
-            .AddSdip(SalesDisplayItemProto.CreateBuilder().SetSalesItemId(1).SetSalesPackageId(1)
-                .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.ITEM).SetStaticDataId(1).SetAmt(5))));
         StartCity();
         MSSoloSalePackAlertPopup alert = MSUIManager.instance.GetComponentInChildren<MSSoloSalePackAlertPopup>(true);
         Assert.True(WaitFor(() => alert.GetComponentInChildren<MSIAPButton>(true).productId == "sale.starter"));
+        Tap(alert.GetComponentInChildren<MSIAPButton>(true));
+        EngineHost.RunFrames(10);
+        Assert.Null(LastRequest<InAppPurchaseRequestProto>());
 
         Tap(MSUIManager.instance.transform.Find("ShopButton"));
-        MSSalesPackCard card = Assert.Single(Shown<MSSalesPackCard>(MSShopManager.Instance));
-        Assert.Equal("INCLUDES THESE 1 ITEMS", card.itemGridTitle.text);
+        MSSalesPackCard card = Shown<MSSalesPackCard>(MSShopManager.Instance).First();
+        Assert.Equal("INCLUDES THESE 2 ITEMS", card.itemGridTitle.text);
         Assert.Equal("sale-1", MSIAPManager.GetProductById("sale.starter").saleUuid);
+        MSRewardPopup rewards = UnityEngine.Object.FindObjectOfType<MSRewardPopup>();
+        Assert.False(rewards.selfPopup.gameObject.activeSelf);
 
         SoomlaStore.TestSetPurchased("sale.starter");
-        card.iapButton.OnIAPButtonClick();
+        Tap(card.iapButton);
         Assert.True(WaitForRequest<InAppPurchaseRequestProto>());
         Assert.Equal("sale-1", LastRequest<InAppPurchaseRequestProto>().Uuid);
-        Assert.True(WaitFor(() => Shown<MSSalesItemCard>(UnityEngine.Object.FindObjectOfType<MSRewardPopup>()).Length == 1));
+        Assert.True(WaitFor(() => rewards.selfPopup.gameObject.activeSelf));
+        Assert.Equal(new[] { "15m x5", "1K x2" }, Shown<MSSalesItemCard>(rewards).Select(c => c.itemName.text + " " + c.itemQuantity.text));
+        Assert.Equal(7, MSItemManager.instance.userItems.Single(i => i.itemId == 1).quantity);
+        Assert.Equal(7, server.Player.UserItemsList.Single(i => i.ItemId == 1).Quantity);
+        Tap(rewards.selfPopup.transform.Find("CloseButton"));
+        Assert.False(rewards.selfPopup.gameObject.activeSelf);
     }
 }

@@ -60,13 +60,7 @@ namespace GameServer
                 Player.UserMiniEvent = userEvent.Build();
                 UserRewardProto.Builder rewards = UserRewardProto.CreateBuilder();
                 foreach (MiniEventTierRewardProto tierReward in userEvent.MiniEvent.LvlEntered.RewardsList.Where(r => r.TierLvl == (int)request.TierRedeemed))
-                {
-                    RewardProto reward = tierReward.RewardProto;
-                    if (reward.Typ == RewardProto.Types.RewardType.ITEM) rewards.AddUpdatedUserItems(GiveItem(reward.StaticDataId, reward.Amt));
-                    else if (reward.Typ == RewardProto.Types.RewardType.GEMS) Gain(ResourceType.GEMS, reward.Amt);
-                    else if (reward.Typ == RewardProto.Types.RewardType.CASH) Gain(ResourceType.CASH, reward.Amt);
-                    else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
-                }
+                    Grant(tierReward.RewardProto, rewards);
                 response.Rewards = rewards.Build();
             });
 
@@ -85,6 +79,15 @@ namespace GameServer
                 response.SenderLeaderBoardInfo = board.First(p => p.Mup.UserUuid == self.UserUuid);
                 response.AddRangeLeaderBoardInfo(board.Where(p => p.Rank >= request.MinRank && p.Rank <= request.MaxRank));
             });
+        }
+
+        /// <summary>A reward given: an item to the user's items (and to the answer's rewards), resources to the user.</summary>
+        void Grant(RewardProto reward, UserRewardProto.Builder rewards)
+        {
+            if (reward.Typ == RewardProto.Types.RewardType.ITEM) rewards.AddUpdatedUserItems(GiveItem(reward.StaticDataId, reward.Amt));
+            else if (reward.Typ == RewardProto.Types.RewardType.GEMS) Gain(ResourceType.GEMS, reward.Amt);
+            else if (reward.Typ == RewardProto.Types.RewardType.CASH) Gain(ResourceType.CASH, reward.Amt);
+            else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
         }
 
         UserItemProto GiveItem(int itemId, int quantity)

@@ -148,8 +148,10 @@ namespace GameServer
                 }
                 else
                 {
+                    UserRewardProto.Builder rewards = UserRewardProto.CreateBuilder();
+                    foreach (SalesItemProto item in sale.SipList) Grant(item.Reward, rewards);
                     response.PurchasedSalesPackage = sale;
-                    response.Rewards = UserRewardProto.DefaultInstance;
+                    response.Rewards = rewards.Build();
                 }
             });
         }

@@ -1,6 +1,7 @@
 // Stands in for the DeltaDNA analytics SDK. There is no collect or engage service behind it: events
 // wait in a queue until Upload, which appends them as JSON lines to analytics-events.jsonl under
-// Application.persistentDataPath (this machine stands in for the collect service); an engagement
+// Application.persistentDataPath (this machine stands in for the collect service); once the SDK has
+// started, it uploads by itself in the background, every minute and when the app quits; an engagement
 // answers an empty decision, as the engage service does when no campaign applies; push registration
 // fails, since the device has no push service; ClientInfo describes this machine.
 using System;
@@ -21,6 +22,7 @@ namespace DeltaDNA
     {
         readonly List<Dictionary<string, object>> queue = new List<Dictionary<string, object>>();
         string userId, sessionId;
+        BackgroundUpload uploader;
 
         public Settings Settings { get; } = new Settings();
         public AndroidNotifications AndroidNotifications { get; } = new AndroidNotifications();
@@ -29,6 +31,10 @@ namespace DeltaDNA
         {
             userId = userID;
             NewSession();
+            if (uploader != null) return;
+            var go = new GameObject("DeltaDNA");
+            UnityEngine.Object.DontDestroyOnLoad(go);
+            uploader = go.AddComponent<BackgroundUpload>();
         }
 
         public void NewSession() { sessionId = Guid.NewGuid().ToString(); }
@@ -69,6 +75,18 @@ namespace DeltaDNA
             engagement.JSON = new Dictionary<string, object>();
             onCompleted(engagement.JSON);
         }
+    }
+
+    /// <summary>The SDK's background upload of the queued events: on a timer, and when the app quits.</summary>
+    public partial class BackgroundUpload : MonoBehaviour
+    {
+        const float RepeatSeconds = 60;
+
+        void Start() { InvokeRepeating("Upload", RepeatSeconds, RepeatSeconds); }
+
+        void Upload() { Singleton<DDNA>.Instance.Upload(); }
+
+        void OnApplicationQuit() { Upload(); }
     }
 
     /// <summary>The automatic events that the SDK may send; this stand-in sends none of them.</summary>

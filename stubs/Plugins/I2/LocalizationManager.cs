@@ -27,14 +27,20 @@ namespace I2.Loc
             currentLanguage = languages[0];
         }
 
-        /// <summary>A language that the data lacks is not taken: the current one stays.</summary>
+        /// <summary>
+        /// A name is taken as the data's closest language: the same name, or else the first of that name
+        /// with a region ("English" is "English (United States)"). A language that the data lacks is not
+        /// taken: the current one stays.
+        /// </summary>
         public static string CurrentLanguage
         {
             get { Load(); return currentLanguage; }
             set
             {
-                if (!HasLanguage(value)) return;
-                currentLanguage = value;
+                string language = HasLanguage(value) ? value
+                    : languages.FirstOrDefault(l => string.Equals(l.Split(" (")[0], value, StringComparison.OrdinalIgnoreCase));
+                if (language == null) return;
+                currentLanguage = language;
                 if (OnLocalizeEvent != null) OnLocalizeEvent();
             }
         }
