@@ -119,7 +119,7 @@ public static partial class Scenes
 
     /// <summary>
     /// The HUD's shop button opens the shop (a popup, closed at first, closed by the back key too) and
-    /// jumps to its tabs (the funds tab); its button's handlers (the shop's refresh) run once the shop is open.
+    /// jumps to its tabs; its button's handlers (the shop's refresh) run once the shop is open.
     /// </summary>
     static void ShopTrigger(MSUIManager hud, MSShopManager shop)
     {
@@ -130,7 +130,7 @@ public static partial class Scenes
         shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
         Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
         shop.gameObject.AddComponent<MSCloseOnBackButton>();
-        // the funds tab (the sales and gem packs), where the shortcuts to it go: it refreshes the shop too
+        // the funds tab (sales and gem packs), where the shortcuts go: it refreshes the shop too
         MSTabAdvanced funds = Add<MSTabAdvanced>(shop, "FundsTab");
         funds.label.text = "Funds";
         funds.activeTabTitleColor = funds.inactiveTabTitleColor = Color.white;

@@ -95,7 +95,7 @@ public static partial class Scenes
         Replace(shop, "gemPackContainer", Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject);
         shop.gemPackContainer.AddComponent<MSSimplePoolable>();
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
-        // a sale card's buy button buys its sale, its items are item cards (the cached prefab is set up once)
+        // a sale card's buy button buys it; its items are item cards (the cached prefab, set up once)
         MSSalesPackCard sale = PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
         if (sale.iapButton.GetComponent<SceneButton>() == null)
         {
