@@ -1,9 +1,15 @@
 // The start: builds SplashScene on the engine stand-in and runs frames at 60 a second, while standard
 // input, one command a line, acts as the player's hands and eyes between frames:
-//   tap <object path>          a tap on that object, through NGUI's input (UICamera)
+//   tap <object path>          a tap on that object, through NGUI's input (UICamera), a touch on the UI to
+//                              the touch kit's input (TCKTouch)
 //   type <object path> <text>  text typed into the input field there (UIInput), then submitted
+//   drag <from path> <to path> a finger pressed on one object, dragged onto the other and lifted (UICamera)
+//   touch                      a touch on no UI object, handed to the touch kit's input (TCKTouch)
+//   key <key>                  a key pressed (Escape is the device's back key)
+//   pause, resume              the app sent to the background and back (OnApplicationPause)
 //   wait <seconds>             frames for that long
 //   screen                     the active objects, indented by depth, with labels' text and sprites' names
+//                              (and "[n]" after the name of the n-th of siblings that share it)
 //   quit                       OnApplicationQuit, then the end (so does the end of input)
 // With --server it first starts the game server's stand-in on a free loopback port, knowing this
 // device's user, and points the client at it (GAME_SERVER_URL).
@@ -74,6 +80,14 @@ static class Program
             case "quit": return false;
             case "screen": PrintScreen(); break;
             case "tap": Tap(rest); break;
+            case "drag": Drag(rest); break;
+            case "touch": TCKTouch.Touch(new TCKTouchData { ui = false }); break;
+            case "key":
+                if (Enum.TryParse(rest, true, out KeyCode key)) EngineHost.PressKey(key);
+                else Console.WriteLine("key: no such key: " + rest);
+                break;
+            case "pause": EngineHost.Pause(true); break;
+            case "resume": EngineHost.Pause(false); break;
             case "type":
                 string[] parts = rest.Split(' ', 2);
                 TypeText(parts[0], parts.Length > 1 ? parts[1] : "");
@@ -89,10 +103,30 @@ static class Program
         return true;
     }
 
-    /// <summary>A tap as NGUI's UICamera delivers one: press, release, click.</summary>
+    /// <summary>A tap as NGUI's UICamera delivers one: press, release, click; as the finger comes down, the
+    /// touch kit's input gets the touch, on the UI (what NGUI's camera hits is UI).</summary>
     static void Tap(string path)
     {
-        if (!UICamera.Tap(EngineHost.FindByPath(path))) Console.WriteLine("tap: nothing to tap at " + path);
+        GameObject go = EngineHost.FindByPath(path);
+        if (NGUITools.GetActive(go)) TCKTouch.Touch(new TCKTouchData { ui = true });
+        if (!UICamera.Tap(go)) Console.WriteLine("tap: nothing to tap at " + path);
+    }
+
+    /// <summary>A drag as NGUI's UICamera delivers one, from the first object onto the second, its touch
+    /// handed to the touch kit's input first, as for a tap (paths may hold spaces: the two are split at the first space that leaves an object on each side).</summary>
+    static void Drag(string paths)
+    {
+        for (int i = paths.IndexOf(' '); i > 0; i = paths.IndexOf(' ', i + 1))
+        {
+            GameObject from = EngineHost.FindByPath(paths.Substring(0, i)), to = EngineHost.FindByPath(paths.Substring(i + 1));
+            if (from != null && to != null)
+            {
+                if (NGUITools.GetActive(from)) TCKTouch.Touch(new TCKTouchData { ui = true });
+                if (!UICamera.Drag(from, to)) Console.WriteLine("drag: nothing to drag at " + paths.Substring(0, i));
+                return;
+            }
+        }
+        Console.WriteLine("drag: no objects at " + paths);
     }
 
     /// <summary>The input field on the object (or the first below it) gets focus and the text, then return.</summary>
@@ -109,24 +143,30 @@ static class Program
     /// <summary>The renderer's stand-in: each active object, roots down, indented by depth.</summary>
     static void PrintScreen()
     {
-        foreach (GameObject root in EngineHost.RootObjects()) PrintObject(root, 0);
+        PrintObjects(EngineHost.RootObjects().ToArray(), 0);
     }
 
-    static void PrintObject(GameObject go, int depth)
+    /// <summary>Siblings (or roots); the n-th of those that share a name shows "[n]", as a path names it.</summary>
+    static void PrintObjects(GameObject[] level, int depth)
     {
-        if (!go.activeInHierarchy || (go.hideFlags & HideFlags.HideInHierarchy) != 0) return;
-        Console.WriteLine(new string(' ', depth * 2) + Describe(go));
-        foreach (Transform child in go.transform) PrintObject(child.gameObject, depth + 1);
+        foreach (GameObject go in level)
+        {
+            if (!go.activeInHierarchy || (go.hideFlags & HideFlags.HideInHierarchy) != 0) continue;
+            GameObject[] named = level.Where(o => o.name == go.name).ToArray();
+            string index = named.Length > 1 ? "[" + (Array.IndexOf(named, go) + 1) + "]" : "";
+            Console.WriteLine(new string(' ', depth * 2) + Describe(go, index));
+            PrintObjects(go.transform.Cast<Transform>().Select(t => t.gameObject).ToArray(), depth + 1);
+        }
     }
 
     // NGUI's colour and style codes in label text ([ff0000], [-], [b], ...), left out when printed.
     static readonly Regex textCodes = new Regex(@"\[(?:[0-9A-Fa-f]{6}(?:[0-9A-Fa-f]{2})?|-|/?[bisuc]|/?su[bp]|/?url(?:=[^\]]*)?)\]");
 
-    /// <summary>One object's line on the screen: its name, a label's text, a sprite's name, and
-    /// "(alpha 0)" for a widget faded out by itself or a widget or panel above it.</summary>
-    static string Describe(GameObject go)
+    /// <summary>One object's line on the screen: its name and index, a label's text, a sprite's name, and
+    /// "(alpha 0)" for a widget faded out by itself or a widget or panel above it, "(off)" for one disabled.</summary>
+    static string Describe(GameObject go, string index)
     {
-        string line = go.name;
+        string line = go.name + index;
         UILabel label = go.GetComponent<UILabel>();
         if (label != null) line += " \"" + textCodes.Replace(label.text, "").Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponent<UISprite>();
@@ -134,6 +174,7 @@ static class Program
         UI2DSprite sprite2D = go.GetComponent<UI2DSprite>();
         if (sprite2D != null && sprite2D.sprite2D != null) line += " [sprite: " + sprite2D.sprite2D.name + "]";
         if (go.GetComponent<UIWidget>() != null && go.GetComponentsInParent<UIRect>().Any(r => r.alpha <= 0f)) line += " (alpha 0)";
+        if (go.GetComponent<UIWidget>() != null && !go.GetComponent<UIWidget>().enabled) line += " (off)";
         return line;
     }
 }

@@ -220,6 +220,16 @@ public static partial class Scenes
         Replace(bubble, "PanelParent", leaderboard.transform);
         Wire(Add<UIWidget>(bubble.transform, "MessageButton"), bubble, "Message");
         Wire(Add<UIWidget>(bubble.transform, "ProfileButton"), bubble, "Profile");
+        // The rows scroll, a column of them, in the clipped panel (the grid's panel), a drag on a row moving
+        // them; the loading row at the grid's end asks for the next page once it is scrolled into view.
+        var scroll = (UIScrollView)Get(leaderboard, "LeaderboardScroll");
+        scroll.panel.clipping = UIDrawCall.Clipping.SoftClip;
+        scroll.panel.baseClipRegion = new Vector4(0f, -500f, 600f, 1200f);
+        Replace(leaderboard, "gridPanel", scroll.panel);
+        var grid = (UIGrid)Get(leaderboard, "grid");
+        grid.arrangement = UIGrid.Arrangement.Vertical;
+        grid.transform.SetParent(scroll.transform, false);
+        if (row.GetComponent<UIDragScrollView>() == null) row.gameObject.AddComponent<UIDragScrollView>();
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
         // The leaderboard button opens the popup, then loads it.
         Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();

@@ -77,6 +77,8 @@ public static partial class Scenes
         HudButtons(hud);
         RateUs();
         GameServices(hud);
+        // controls: the touch input, the retreat question, the popups' back buttons
+        Controls(hud);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();

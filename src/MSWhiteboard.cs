@@ -6,9 +6,10 @@ using com.lorvolin.proto;
 /// and the rules computed from them.</summary>
 public static class MSWhiteboard {
 
+	/// <summary>The town is HOME (as the back key and the sale card read it) and CITY (as a battle's end sets it): one scene.</summary>
 	public enum SceneType {
 		HOME,
-		CITY,
+		CITY = HOME,
 		PUZZLE,
 		TRESAURE_CITY_MAP
 	}

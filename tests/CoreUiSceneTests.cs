@@ -55,15 +55,22 @@ public class CoreUiSceneTests : GameTest
     }
 
     [Fact]
-    public void TheBackKeyAsksToQuitInTheCityAndNoIClosesTheQuestion()
+    public void TheBackKeyAsksToQuitInTheCityAndToRetreatInABattle()
     {
         StartTown();
-        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.HOME;
-        MSActionManager.Controls.OnBackButton();
+        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.CITY;   // as a battle's end leaves it
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.RunFrames(3);
         Assert.Equal(1, MSPopupManager.instance.topLayer);
         Assert.Equal("Quit Game?", Find("MSPopupManager/GenericPopup/title").GetComponent<UILabel>().text);
-
         Assert.True(UICamera.Tap(Find("MSPopupManager/GenericPopup/buttons/No")));
+        Assert.Equal(0, MSPopupManager.instance.topLayer);
+
+        MSWhiteboard.currSceneType = MSWhiteboard.SceneType.PUZZLE;
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.RunFrames(3);
+        Assert.True(Find("MSUIManager/BackButtonHandler/retreatPopup").activeInHierarchy);
+        Assert.True(UICamera.Tap(Find("MSUIManager/BackButtonHandler/retreatPopup/StayButton")));
         Assert.Equal(0, MSPopupManager.instance.topLayer);
     }
 

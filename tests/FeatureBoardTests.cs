@@ -3,11 +3,7 @@ using com.lorvolin.proto;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// The PvP defence board editor. Taps open and close it; the drags that place obstacles are not
-/// delivered by the input stand-in, so a drop is what the drag's end would call: the card's
-/// OnDragEnd over the hovered tile.
-/// </summary>
+/// <summary>The PvP defence board editor: taps open and close it, a card dragged onto a tile places its obstacle.</summary>
 public class FeatureBoardTests : FeatureTest
 {
     const string Board = Goon + "BoardBuilderScreen/";
@@ -27,12 +23,11 @@ public class FeatureBoardTests : FeatureTest
 
     static string CardText(string name) { return Card(name).transform.Find("ObstacleNameLabel").GetComponent<UILabel>().text; }
 
-    /// <summary>The card dropped on the tile at (x, y).</summary>
+    /// <summary>The card dragged onto the tile at (x, y).</summary>
     void Drop(string card, int x, int y)
     {
-        UICamera.hoveredObject = screen.boardElements[x, y].gameObject;
-        Card(card).OnDragEnd();
-        UICamera.hoveredObject = null;
+        Assert.True(UICamera.Drag(Card(card).gameObject, screen.boardElements[x, y].gameObject));
+        EngineHost.RunFrames(2);
     }
 
     [Fact]

@@ -39,7 +39,7 @@ public class FeatureStrengthTests : FeatureTest
         RetrieveStrengthLeaderBoardRequestProto first = WaitSent<RetrieveStrengthLeaderBoardRequestProto>();
         Assert.Equal(new[] { 1, 25 }, new[] { first.MinRank, first.MaxRank });
         MSLeaderboardItem[] rows = null;
-        Assert.True(WaitFor(() => (rows = Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 25));
+        Assert.True(WaitFor(() => (rows = Find(Board + "LeaderboardScroll/grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 25));
         Assert.Equal("Rival 1", rows[0].transform.Find("NameLabel").GetComponent<UILabel>().text);
         Assert.Equal("1stplacebg", rows[0].transform.Find("CellBG").GetComponent<UISprite>().spriteName);
         Assert.False(rows[3].transform.Find("RankBG").gameObject.activeSelf);
@@ -47,10 +47,15 @@ public class FeatureStrengthTests : FeatureTest
         Assert.Equal(rank.ToString(), Text(Board + "MyLeaderboardItem/RankLabel"));
         Assert.Equal("Player", Text(Board + "MyLeaderboardItem/NameLabel"));
 
-        ((UIScrollView)Find(Board + "LeaderboardScroll").GetComponent<UIScrollView>()).onStoppedMoving();
+        // A row dragged up to the top scrolls five rows on: the loading row at the end shows on the fourth.
+        for (int i = 0; i < 4; i++)
+        {
+            Assert.Single(Sent<RetrieveStrengthLeaderBoardRequestProto>());
+            Assert.True(UICamera.Drag(rows[5].gameObject, rows[0].gameObject));
+        }
         RetrieveStrengthLeaderBoardRequestProto second = WaitSent<RetrieveStrengthLeaderBoardRequestProto>(2);
         Assert.Equal(new[] { 26, 50 }, new[] { second.MinRank, second.MaxRank });
-        Assert.True(WaitFor(() => (rows = Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 31));
+        Assert.True(WaitFor(() => (rows = Find(Board + "LeaderboardScroll/grid").GetComponentsInChildren<MSLeaderboardItem>()).Length == 31));
         Assert.Equal("Player", rows[rank - 1].transform.Find("NameLabel").GetComponent<UILabel>().text);
         Assert.True(rows[rank - 1].transform.Find("StarImage").gameObject.activeSelf);
         Assert.Equal("31", rows[30].transform.Find("RankLabel").GetComponent<UILabel>().text);
@@ -61,7 +66,7 @@ public class FeatureStrengthTests : FeatureTest
         Assert.Equal("rival-5", MSLeaderboardBubbleOptions.instance.messageSender.UserUuid);
         Tap(Board + "CloseButton");
         Assert.False(Find(Hud + "LeaderboardPopup").activeSelf);
-        Assert.Empty(Find(Board + "grid").GetComponentsInChildren<MSLeaderboardItem>(true));
+        Assert.Empty(Find(Board + "LeaderboardScroll/grid").GetComponentsInChildren<MSLeaderboardItem>(true));
     }
 
     [Fact]

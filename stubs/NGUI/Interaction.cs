@@ -1,7 +1,7 @@
 // Stands in for NGUI's input side: EventDelegate (the handler lists that buttons, tweens and inputs
 // run), UIEventListener, UIButton, UIInput, UIProgressBar, UIPopupList, UIDragDropItem, and UICamera,
-// which here is the input device itself: the host hands it taps on objects and it delivers each as
-// NGUI's camera does, OnPress(true), OnPress(false), then OnClick, sent to the object.
+// which here is the input device itself: the host hands it taps and drags on objects and it delivers
+// each as NGUI's camera does (a tap: OnPress(true), OnPress(false), then OnClick, sent to the object).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -200,19 +200,32 @@ public partial class UIPopupList : UIWidgetContainer
     }
 }
 
-/// <summary>An item that a drag picks up and a drop puts down. The input stand-in delivers taps and no
-/// drags, so nothing sends the drag messages and the steps below have nothing to do.</summary>
+/// <summary>An item that a drag picks up: it drags a copy of itself (beside it), which the touch carries
+/// from then on (UICamera.currentTouch.current) and which goes once the drag ends.</summary>
 public partial class UIDragDropItem : MonoBehaviour
 {
+    bool mCopy;
+
     public virtual void Awake() { }
     protected virtual void OnEnable() { }
     protected virtual void OnDisable() { }
-    protected virtual void OnDragStart() { }
-    protected virtual void OnDragEnd() { }
+
+    protected virtual void OnDragStart()
+    {
+        UIDragDropItem copy = Instantiate(this, transform.parent);
+        copy.transform.localPosition = transform.localPosition;
+        copy.mCopy = true;
+        UICamera.currentTouch.current = copy.gameObject;
+    }
+
+    protected virtual void OnDragEnd()
+    {
+        if (mCopy) Destroy(gameObject);
+    }
 }
 
 /// <summary>The input stand-in: where NGUI's camera finds the collider under a finger, the host (player
-/// or test) names the object, and Tap delivers the touch to it as the camera would.</summary>
+/// or test) names the object, and Tap (or Drag) delivers the touch to it as the camera would.</summary>
 public partial class UICamera : MonoBehaviour
 {
     /// <summary>One touch: the object under it.</summary>
@@ -249,9 +262,7 @@ public partial class UICamera : MonoBehaviour
     /// inactive object, or one whose collider is disabled, is not hit and gets nothing (false).</summary>
     public static bool Tap(GameObject go)
     {
-        if (!NGUITools.GetActive(go)) return false;
-        Collider col = go.GetComponent<Collider>();
-        if (col != null && !col.enabled) return false;
+        if (!Hit(go)) return false;
         currentTouch = new MouseOrTouch { current = go };
         hoveredObject = go;
         try
@@ -267,5 +278,43 @@ public partial class UICamera : MonoBehaviour
             hoveredObject = null;
         }
         return true;
+    }
+
+    /// <summary>A finger pressed on the first object, dragged onto the second and lifted: OnPress(true) and
+    /// OnDragStart to the first, after which the touch carries what the drag picked up (currentTouch.current:
+    /// a drag-drop item's copy, else the object itself); OnDrag with the move to that; OnDragOver and OnDrop
+    /// (given the dragged object) to the second, the hovered object, unless it is not hit; OnDragEnd to
+    /// the dragged object; OnPress(false) to the first. False if the first is not hit.</summary>
+    public static bool Drag(GameObject from, GameObject to)
+    {
+        if (!Hit(from)) return false;
+        currentTouch = new MouseOrTouch { current = from };
+        hoveredObject = from;
+        try
+        {
+            Notify(from, "OnPress", true);
+            Notify(from, "OnDragStart", null);
+            GameObject dragged = currentTouch.current;
+            Notify(dragged, "OnDrag", (Vector2)(to.transform.position - from.transform.position));
+            hoveredObject = Hit(to) ? to : null;
+            Notify(hoveredObject, "OnDragOver", dragged);
+            Notify(hoveredObject, "OnDrop", dragged);
+            Notify(dragged, "OnDragEnd", null);
+            Notify(from, "OnPress", false);
+        }
+        finally
+        {
+            currentTouch = null;
+            hoveredObject = null;
+        }
+        return true;
+    }
+
+    /// <summary>Whether a touch hits the object: it is active, and its collider (if any) enabled.</summary>
+    static bool Hit(GameObject go)
+    {
+        if (!NGUITools.GetActive(go)) return false;
+        Collider col = go.GetComponent<Collider>();
+        return col == null || col.enabled;
     }
 }

@@ -1,7 +1,8 @@
 // Stands in for the engine's view of the device: Time (fixed 1/60 s frames, so runs repeat), Application,
-// Screen, SystemInfo, Input and TouchScreenKeyboard, answering as a phone with no keyboard, no touch
-// unless the host makes one, and network would.
+// Screen, SystemInfo, Input and TouchScreenKeyboard, answering as a phone with no keyboard (but the host's
+// keys), no touch unless the host makes one, and network would.
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -96,10 +97,26 @@ namespace UnityEngine
 
     public enum KeyCode { None = 0, Escape = 27, F = 102 }
 
-    /// <summary>No keyboard: no key is ever down.</summary>
+    /// <summary>No keyboard but the host's: a key that it presses (EngineHost.PressKey) goes down, and is
+    /// held, in the next frame, and comes up in the frame after.</summary>
     public static partial class Input
     {
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        static HashSet<KeyCode> pressed = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+
+        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
+        public static bool GetKey(KeyCode key) { return down.Contains(key); }
+        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
+
+        internal static void Press(KeyCode key) { pressed.Add(key); }
+        internal static void Reset() { pressed.Clear(); down.Clear(); up.Clear(); }
+
+        /// <summary>A new frame: the keys down in the last come up, those pressed since go down.</summary>
+        internal static void NextFrame()
+        {
+            up = down;
+            down = pressed;
+            pressed = new HashSet<KeyCode>();
+        }
     }
 
     /// <summary>The on-screen keyboard, which nothing opens here.</summary>

@@ -187,6 +187,7 @@ namespace UnityEngine
         internal static void RunFrame()
         {
             Time.Advance();
+            Input.NextFrame();
             RunSceneLoads();
             foreach (MonoBehaviour mb in behaviours.ToArray())
                 if (!mb.destroyed && mb.live && !mb.started) { mb.started = true; Call(mb, "Start"); }

@@ -1,8 +1,10 @@
 // The host's handle on the engine stand-in (its own API, not Unity's): what the player and the tests use
-// to register scenes, run frames, send the application's quit and pause, and look at the hierarchy.
+// to register scenes, run frames, send the application's quit and pause, press keys, and look at the
+// hierarchy.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
@@ -40,6 +42,7 @@ namespace UnityEngine
             Resources.Forget();
             Application.targetFrameRate = -1;
             TouchScreenKeyboard.hideInput = false;
+            Input.Reset();
         }
 
         /// <summary>The random numbers start again from their seed, as at the start of a run.</summary>
@@ -65,17 +68,31 @@ namespace UnityEngine
             return t.parent == null ? go.name : PathOf(t.parent.gameObject) + "/" + go.name;
         }
 
-        /// <summary>The object at that path, inactive ones included.</summary>
+        /// <summary>The object at that path, inactive ones included; a step "name[n]" is the n-th, from 1,
+        /// of the siblings (or roots) of that name.</summary>
         public static GameObject FindByPath(string path)
         {
-            string[] parts = path.Split('/');
-            foreach (GameObject root in Engine.roots.ToArray())
+            Transform found = Find(Engine.roots.Select(r => r.transform).ToArray(), path.Split('/'), 0);
+            return found == null ? null : found.gameObject;
+        }
+
+        static readonly Regex nth = new Regex(@"^(.*)\[(\d+)\]$");
+
+        static Transform Find(IEnumerable<Transform> level, string[] steps, int i)
+        {
+            Match m = nth.Match(steps[i]);
+            string name = m.Success ? m.Groups[1].Value : steps[i];
+            IEnumerable<Transform> named = level.Where(t => t.name == name);
+            if (m.Success) named = named.Skip(int.Parse(m.Groups[2].Value) - 1).Take(1);
+            foreach (Transform t in named.ToArray())
             {
-                if (root.name != parts[0]) continue;
-                Transform t = parts.Length == 1 ? root.transform : root.transform.Find(string.Join("/", parts.Skip(1)));
-                if (t != null) return t.gameObject;
+                Transform found = i + 1 == steps.Length ? t : Find(t.children, steps, i + 1);
+                if (found != null) return found;
             }
             return null;
         }
+
+        /// <summary>A key of the keyboard pressed: down in the next frame, up in the one after.</summary>
+        public static void PressKey(KeyCode key) { Input.Press(key); }
     }
 }
