@@ -113,7 +113,8 @@ static class Program
     }
 
     /// <summary>A drag as NGUI's UICamera delivers one, from the first object onto the second, its touch
-    /// handed to the touch kit's input first, as for a tap (paths may hold spaces: the two are split at the first space that leaves an object on each side).</summary>
+    /// handed to the touch kit's input first, as for a tap. Paths may hold spaces: the two are split at
+    /// the first space that leaves an object on each side.</summary>
     static void Drag(string paths)
     {
         for (int i = paths.IndexOf(' '); i > 0; i = paths.IndexOf(' ', i + 1))
