@@ -44,8 +44,9 @@ public static partial class Scenes
 
     /// <summary>
     /// The chat as its screen would hold it: a chat button, the chat popup (tabs, messages, input,
-    /// inbox, bubble options, donation request, clan helps, the monster picker), the cells' prefabs
-    /// with their buttons wired, the private chat toast with its avatars; the profile's message button.
+    /// inbox, bubble options, donation request, clan helps, the monster picker, a close button), the
+    /// cells' prefabs with their buttons wired, their parts and colours, the private chat toast with its
+    /// avatars; the profile popup with its message and close buttons.
     /// </summary>
     static void Chat(MSChatManager chat)
     {
