@@ -114,7 +114,7 @@ public static partial class Scenes
         SceneButton.Wire(helpButton.gameObject, helpCell, "HandleHelpButtonTap");
         MSChatClanHelpCell chatHelpCell = PrefabFrom<MSChatClanHelpCell>(chat, "chatClanHelpCell", "Prefabs/ChatClanHelpCell");
         SceneButton.Wire(Field<GameObject>(chatHelpCell, "helpButton"), chatHelpCell, "HandleHelpButtonTap");
-        PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell");
+        PrefabFrom<MSChatBattleHistoryCell>(chat, "chatBattleHistoryPrefab", "Prefabs/ChatBattleHistoryCell").avengedLabel.text = "Avenged";
         PrefabFrom<MSChatBonusSlotRequestCell>(chat, "chatBonusSlotCellPrefab", "Prefabs/ChatBonusSlotRequestCell");
         PrefabFrom<MSChatClanAvengeCell>(chat, "chatClanAvengeCellPrefab", "Prefabs/ChatClanAvengeCell");
         // A gift's cell: the collect button in its unopened part, the reward in its opened part.
