@@ -90,6 +90,14 @@ public static partial class Scenes
         Replace(upgrade, "DoUpgradeButton", town.upgradeScreen.bottomTab.buyButton);
     }
 
+    /// <summary>The HUD's running timers and the buttons that open screens: a tutorial hides them while it runs.</summary>
+    static void TutorialHud(Transform hud)
+    {
+        string[] parts = { "RunningTimers", "TeamButton", "CashItemsButton", "OilItemsButton", "ResearchButton", "ItemFactoryButton",
+            "DefenseBoardButton", "LeaderboardButton", "ShopButton", "SaleButton", "CashShortcut", "ProfileButton" };
+        Object.FindObjectOfType<MSTutorialManager>().TutorialUI.disableHUD = System.Array.ConvertAll(parts, part => hud.Find(part).gameObject);
+    }
+
     /// <summary>
     /// The HUD's shop button opens the shop (a popup, closed at first, closed by the back key too) and
     /// jumps to its tabs; its button's handlers (the shop's refresh) run once the shop is open.

@@ -41,7 +41,10 @@ public static partial class Scenes
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
         Clear(info, "propertyDetailScreen", "buildingTile", "currentBuilding");
-        Clear(PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField"), "buildingDetailScreen");
+        ImprovementsField row = PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        Clear(row, "buildingDetailScreen");
+        // the row prefab is loaded once: its details button is wired once
+        if (row.detailsButton.GetComponent<SceneButton>() == null) SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
         PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");

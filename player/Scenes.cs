@@ -84,6 +84,7 @@ public static partial class Scenes
         PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
         BattleScreen(combat, puzzle, skills);
         Dungeons();
+        TutorialHud(hud.transform);
     }
 
     /// <summary>
@@ -207,9 +208,11 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
-    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
-    /// sharing its level details screen), the upgrade button of the selected building's task bar, the
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a popup, a root of its
+    /// own, as deep as its rows need; its buy, details and go-to buttons tap through to their scripts,
+    /// its back button closes it, its rows sharing its level details screen, which its own back button
+    /// closes; its unlock tiles framed by a sprite), the upgrade button of the selected building's task
+    /// bar (opening the popup), the
     /// leaderboard's building on the map, the HUD's free builders, the shop's building list and the
     /// event schedule, hidden until opened.
     /// </summary>
@@ -223,10 +226,13 @@ public static partial class Scenes
         ground.SetActive(true);
 
         Singleton<MSLocalizationManager>();
-        Object.Destroy(town.upgradeScreen.gameObject);
+        Object.DestroyImmediate(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
         Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        MSPopup upgradePopup = upgrade.gameObject.AddComponent<MSPopup>();
+        upgrade.backButton.gameObject.AddComponent<MSClosePopupButton>();
+        upgrade.buildingTile.gameObject.AddComponent<UISprite>();
         upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
@@ -234,7 +240,11 @@ public static partial class Scenes
         SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
         Object.Destroy(row.buildingDetailScreen.gameObject);
         row.buildingDetailScreen = upgrade.propertyDetailScreen;
-        upgrade.propertyDetailScreen.InitInstance();
+        BuildingDetailScreen details = upgrade.propertyDetailScreen;
+        Replace(details, "helper", details.gameObject.AddComponent<MSUIHelper>());
+        details.gameObject.SetActive(false);
+        SceneButton.Wire(details.backButton.gameObject, details, "OnBackButtonClicked");
+        details.InitInstance();
         SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
@@ -243,6 +253,7 @@ public static partial class Scenes
         MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
         upgradeButton.transform.SetParent(bar.transform, false);
         upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
+        Replace(upgradeButton.gameObject.AddComponent<MSTriggerPopupButton>(), "popup", upgradePopup);
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
         Singleton<MSTutorialArrow>();

@@ -521,6 +521,7 @@ public class MSBuildingManager : MonoBehaviour {
 		if (!EndCharge(tag, status)) {
 			return;
 		}
+		MSAllRunningTimersList.Instance.RemoveTimer(building.upgrade.BuildTimer.UserDataUuid);
 		AddOrUpdateUserStructureList(new List<FullUserStructureProto> {
 			building.userStructProto.ToBuilder().SetIsComplete(true).SetLastRetrieved(time).Build()
 		});

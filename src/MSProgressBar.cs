@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The timer bar over a building, with the icon of the task it times: its fill bar shows the share of the
-/// time gone and its label (when asked) the time left; at the end it hides.
+/// The timer bar over a building, with the icon of the task it times: shown from init on, its fill bar shows
+/// the share of the time gone and its label (when asked) the time left; at the end it hides.
 /// </summary>
 public class MSProgressBar : MonoBehaviour {
 
@@ -25,6 +25,7 @@ public class MSProgressBar : MonoBehaviour {
 	}
 
 	public void init(long startTime, Func<long> timeLeft, bool showTime) {
+		gameObject.SetActive(true);
 		this.startTime = startTime;
 		this.timeLeft = timeLeft;
 		this.showTime = showTime;

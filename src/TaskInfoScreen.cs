@@ -157,9 +157,9 @@ public class TaskInfoScreen : MonoBehaviour
             MSSpriteUtil.instance.FitIn( researchIcon, frame);
 		}
 		);
-        // When the successor is already the highest level, the title shows "is at Max" instead of
+        // When the owned rank is already the highest level, the title shows "is at Max" instead of
         // a rank.
-        if(MSResearchManager.Instance.GetMaxLevel(proto) == proto.Level)
+        if(MSResearchManager.Instance.GetMaxLevel(proto) == node.Level)
         {
             screenTitle.text = proto.Name + " is at Max";
         }
@@ -299,14 +299,14 @@ public class TaskInfoScreen : MonoBehaviour
    
 	#region Start Research
 	/// <summary>
-	/// After a research starts, the tab is rebuilt with only the get-help action. The buy and
-	/// speed-up actions are removed, so neither can be triggered a second time.
+	/// After a research starts, the tab is rebuilt with the get-help and speed-up actions. The buy
+	/// action is removed, so it cannot be triggered a second time.
 	/// </summary>
 	public void OnResearchStart(ResearchProto proto)
 	{
         MSUtil.Log(" [TaskInfoScreen] Research Progress Started");
 
-		bottomTab.InitForResearch(this.proto,null, GetHelpForResearch,null);
+		bottomTab.InitForResearch(this.proto,null, GetHelpForResearch,OnResearchSpeedUp);
 	}
 	/// <summary>
 	/// Opens the item/speed-up dialog for the active research timer. Paying with gems happens only
@@ -327,11 +327,12 @@ public class TaskInfoScreen : MonoBehaviour
 	}	
 	/// <summary>
 	/// Once help has been asked for, the tab keeps only the speed-up action, so help cannot be
-	/// requested twice.
+	/// requested twice; the active research tab swaps its help button for its speed-up too.
 	/// </summary>
 	public void OnHelpRequested()
 	{
 		bottomTab.InitForResearch(this.activeNode, null, null, OnResearchSpeedUp);
+		MSResearchScreen.Instance.activeResearchTab.CheckForButtonStatus();
 	}
 	
 	/// <summary>

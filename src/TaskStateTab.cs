@@ -33,6 +33,19 @@ using UnityEngine;
 			isUnlocked = MSResearchManager.Instance.IsResearchUnlocked(entry);
 			isActive = MSResearchManager.Instance.IsActive(entry);
 
+			// At the top rank the entry is the rank already reached: there is nothing left to buy.
+			if(!isActive && MSResearchManager.Instance.IsResearchComplete(entry))
+			{
+				InitMax();
+				title.text = "Research at Max";
+				title.color = readyForUpgradeColor;
+				description.text = "This research cannot be upgraded anymore";
+				description.color = readyForUpgradeDescriptionColor;
+				stateBg.spriteName = "researchbottompressed";
+				timeLeftContainer.SetActive(false);
+				return;
+			}
+
 			if(isUnlocked)
 			{
 				if(isActive)

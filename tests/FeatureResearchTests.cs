@@ -53,6 +53,9 @@ public class FeatureResearchTests : FeatureTest
         Assert.Equal(ResourceType.CASH, start.ResourceType);
         Assert.Equal(0, start.GemsCost);
         Shows("Currently Researching!", Info + "bottomTab/title");
+        Assert.True(Find("MSBuildingManager/Research House/progressBar(Clone)").activeInHierarchy);
+        Tap(Info + "bottomTab/speedUpButton");
+        Assert.True(MSItemManager.instance.itemSelectionPopup.gameObject.activeSelf);
         Assert.Equal(4500, Cash);
         Assert.Equal(4500, server.Player.Sender.Cash);
         Assert.Equal("Tough Hides", Text(Screen + "activeResearchHelper/activeResearchTab/researchName"));
@@ -75,6 +78,7 @@ public class FeatureResearchTests : FeatureTest
         StartTown();
         OpenTree();
         OpenInfo("Tough Hides");
+        Assert.Equal("Research for Rank 2", Text(Info + "screenTitle"));
         Tap(Info + "bottomTab/buyButton");
         Assert.Equal(2, WaitSent<PerformResearchRequestProto>().ResearchId);
         Shows("Tough Hides", Screen + "activeResearchHelper/activeResearchTab/researchName");
@@ -91,6 +95,20 @@ public class FeatureResearchTests : FeatureTest
         Assert.Equal(100 - finish.GemsCost, server.Player.Sender.Gems);
         Assert.True(WaitFor(() => server.Player.GetUserResearchs(0).Complete));
         Assert.Equal(2, MSResearchManager.Instance.GetCurrentResearchForResearchName("Tough Hides").Level);
+    }
+
+    [Fact]
+    public void ATopRankShowsAtMaxAndCannotBeBoughtAgain()
+    {
+        OwnResearch(2, true);
+        StartTown();
+        OpenTree();
+        Assert.Equal("2/2", Node("Tough Hides").researchRank.text);
+        OpenInfo("Tough Hides");
+        Assert.Equal("Tough Hides is at Max", Text(Info + "screenTitle"));
+        Assert.Equal("Research at Max", Text(Info + "bottomTab/title"));
+        Assert.False(Find(Info + "bottomTab/buyButton").activeSelf);
+        Assert.False(Find(Info + "bottomTab/speedUpButton").activeSelf);
     }
 
     [Fact]
@@ -113,6 +131,22 @@ public class FeatureResearchTests : FeatureTest
     }
 
     [Fact]
+    public void HelpAskedFromTheInfoScreenSwapsBothHelpButtonsForSpeedUps()
+    {
+        InAClan();
+        StartTown();
+        OpenTree();
+        OpenInfo("Tough Hides");
+        Tap(Info + "bottomTab/buyButton");
+        Shows("Tough Hides", Screen + "activeResearchHelper/activeResearchTab/researchName");
+        Tap(Info + "bottomTab/getHelpButton");
+        WaitSent<SolicitClanHelpRequestProto>();
+        Assert.True(Find(Info + "bottomTab/speedUpButton").activeSelf);
+        Assert.False(Find(Screen + "activeResearchHelper/activeResearchTab/getHelpButton").activeSelf);
+        Assert.True(Find(Screen + "activeResearchHelper/activeResearchTab/speedUpButton").activeSelf);
+    }
+
+    [Fact]
     public void ALockedResearchShowsItsPrerequisiteChainAndWhatIsMissingAndCannotBeBought()
     {
         StartTown();
@@ -127,6 +161,7 @@ public class FeatureResearchTests : FeatureTest
         Assert.Equal(BottomInfoTab.researchNotAvailable, tab.background.spriteName);
 
         Tap(tab);
+        Assert.Equal("Research for Rank 1", Text(Info + "screenTitle"));
         Assert.Equal("Woops!", Text(Info + "bottomTab/title"));
         Assert.Equal("You are missing 1 requirements to Research", Text(Info + "bottomTab/description"));
         Tap(Info + "bottomTab/buyButton");

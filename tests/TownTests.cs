@@ -107,7 +107,11 @@ public class TownTests : GameTest
         Assert.Same(townHall, Town.selected);
         TaskInfoScreen screen = OpenUpgrade(townHall);
         Assert.Equal("Upgrade to Level 2?", screen.screenTitle.text);
-        Assert.Contains(screen.buildingUnlockGrid.GetComponentsInChildren<MSUnlockBuildingTile>(), t => t.name == "Cash Printer" && t.GetComponentInChildren<UILabel>().text == "1x");
+        MSUnlockBuildingTile[] unlocks = screen.buildingUnlockGrid.GetComponentsInChildren<MSUnlockBuildingTile>();
+        Assert.Equal(7, unlocks.Length);
+        Assert.Contains(unlocks, t => t.name == "Cash Printer" && t.GetComponentInChildren<UILabel>().text == "1x");
+        Assert.Contains(unlocks, t => t.name == "Cash Printer" && t.GetComponentInChildren<UILabel>().text == "LVL 2");
+        Assert.Equal(new[] { "Pvp Cost:", "Resource Capacity:" }, screen.improvementsGrid.GetComponentsInChildren<ImprovementsField>().Select(f => f.propertyName.text));
 
         UICamera.Tap(screen.bottomTab.buyButton);
         Assert.Equal(5000 - 2000, Cash);
@@ -187,6 +191,18 @@ public class TownTests : GameTest
     }
 
     [Fact]
+    public void TheUpgradeScreenClosesAndTheNextBuildingsShowsOnlyItsRows()
+    {
+        TaskInfoScreen screen = OpenUpgrade(Building("Lab"));
+        Assert.Equal(new[] { "Queue Size:", "XP Multiplier:" }, screen.improvementsGrid.GetComponentsInChildren<ImprovementsField>().Select(f => f.propertyName.text));
+        UICamera.Tap(screen.backButton.gameObject);
+        EngineHost.RunFrame();
+        Assert.False(screen.gameObject.activeSelf);
+        OpenUpgrade(Building("Cash Printer"));
+        Assert.Equal(new[] { "Rate:", "Capacity:" }, screen.improvementsGrid.GetComponentsInChildren<ImprovementsField>().Select(f => f.propertyName.text));
+    }
+
+    [Fact]
     public void TheDetailsOfAPropertyListEveryLevel()
     {
         TaskInfoScreen screen = OpenUpgrade(Building("Cash Printer"));
@@ -228,12 +244,16 @@ public class TownTests : GameTest
         townHall.upgrade.OnFinishUpgrade += () => finished = true;
         Town.Upgrade(townHall);
         Assert.True(Until(() => !townHall.userStructProto.IsComplete));
+        System.Func<MSRunningTimerCell[]> cells = () => MSAllRunningTimersList.Instance.GetComponentsInChildren<MSRunningTimerCell>();
+        Assert.True(Until(() => cells().Length == 1));
         int gems = MSMath.GemsForTime(townHall.upgrade.BuildTimer.timeLeft, true);
         Assert.True(gems > 0);
         Town.SpeedUpBuilding(townHall.structUUID);
         Assert.Equal(100 - gems, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.True(Until(() => finished));
         Assert.Equal(gems, Sent<FinishNormStructWaittimeWithDiamondsRequestProto>().GemCostToSpeedup);
+        EngineHost.RunFrames(2);
+        Assert.Empty(cells());
         Assert.True(townHall.userStructProto.IsComplete);
         Assert.Equal(2, MSBuildingManager.currTownHall.StructInfo.Level);
         Assert.Equal(20000 + 10000, MSResourceManager.maxes[ResourceType.CASH]);

@@ -117,13 +117,14 @@ namespace UnityEngine
         }
 
         /// <summary>Instantiate's copy of one component: serialized fields (the engine's own state for a
-        /// built-in component), with references into the copied tree pointed into the copy.</summary>
+        /// built-in component, but a transform's place in the tree, which the copy's tree already holds),
+        /// with references into the copied tree pointed into the copy.</summary>
         internal static void CopyComponent(Component from, Component to, Dictionary<Object, Object> map)
         {
             if (from is Behaviour b) ((Behaviour)to).enabled = b.enabled;
             if (IsEngineType(from.GetType()))
             {
-                for (Type t = from.GetType(); t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+                for (Type t = from.GetType(); t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Transform); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                         f.SetValue(to, Copy(f.GetValue(from), map, 0));
                 return;
