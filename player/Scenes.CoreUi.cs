@@ -90,12 +90,42 @@ public static partial class Scenes
         Replace(upgrade, "DoUpgradeButton", town.upgradeScreen.bottomTab.buyButton);
     }
 
-    /// <summary>The HUD's running timers and the buttons that open screens: a tutorial hides them while it runs.</summary>
+    /// <summary>
+    /// The HUD's running timers and the buttons that open screens, which a tutorial hides while it runs; and
+    /// the enhance tutorial (its dialogues the tutorial's), which leads through the lab's enhance screen,
+    /// opened by the task bar's enhance button (the lab's): the monster to enhance, the one to feed it, and
+    /// the enhance, free and collect buttons that it points at (blank: no screen of the scripts starts,
+    /// finishes or collects an enhancement).
+    /// </summary>
     static void TutorialHud(Transform hud)
     {
         string[] parts = { "RunningTimers", "TeamButton", "CashItemsButton", "OilItemsButton", "ResearchButton", "ItemFactoryButton",
             "DefenseBoardButton", "LeaderboardButton", "ShopButton", "SaleButton", "CashShortcut", "ProfileButton" };
-        Object.FindObjectOfType<MSTutorialManager>().TutorialUI.disableHUD = System.Array.ConvertAll(parts, part => hud.Find(part).gameObject);
+        MSTutorialManager tutorial = Object.FindObjectOfType<MSTutorialManager>();
+        tutorial.TutorialUI.disableHUD = System.Array.ConvertAll(parts, part => hud.Find(part).gameObject);
+
+        MSEnhanceTutorial enhance = Add<MSEnhanceTutorial>(tutorial, "EnhanceTutorial");
+        Replace(enhance, "leftDialogue", tutorial.TutorialUI.leftDialogue);
+        Replace(enhance, "rightDialogue", tutorial.TutorialUI.rightDialogue);
+        MSPopup screen = Screen<MSPopup>(hud, "EnhanceScreen");
+        MSPickEnhanceScreen pick = Add<MSPickEnhanceScreen>(screen, "PickEnhanceScreen");
+        PrefabFrom<MSGoonCard>(pick.Grid, "cardPrefab", "Prefabs/GoonCard");
+        MSDoEnhanceScreen feed = Add<MSDoEnhanceScreen>(screen, "DoEnhanceScreen");
+        PrefabFrom<MSGoonCard>(feed.grid, "cardPrefab", "Prefabs/GoonCard");
+        Replace(enhance, "pickEnhanceScreen", pick);
+        Replace(enhance, "doEnhanceScreen", feed);
+        foreach (string field in new[] { "DoEnhanceButton", "GetHelpButton", "FreeEnhanceButton", "collectButton", "CloseEnhanceScreenButton" })
+            Field<GameObject>(enhance, field).transform.SetParent(screen.transform, false);
+        Field<GameObject>(enhance, "GetHelpButton").SetActive(false);
+        Field<GameObject>(enhance, "CloseEnhanceScreenButton").AddComponent<MSClosePopupButton>();
+        Field<GameObject>(enhance, "AttackMapButton").SetActive(false);
+
+        MSTaskBar bar = Object.FindObjectOfType<MSTaskBar>();
+        MSTaskButton button = Add<MSTaskButton>(bar, "EnhanceButton");
+        button.structType = StructureInfoProto.Types.StructType.LAB;
+        Replace(button.gameObject.AddComponent<MSTriggerPopupButton>(), "popup", screen);
+        bar.taskButtons.Add(button);
+        button.gameObject.SetActive(false);
     }
 
     /// <summary>

@@ -246,13 +246,13 @@ public class MSBuildingManager : MonoBehaviour {
 		return building;
 	}
 
-	/// <summary>Selects the building and shows the task bar's buttons for it.</summary>
+	/// <summary>Selects the building and shows the task bar's buttons for it: those of every building and those of its kind.</summary>
 	public void SelectBuilding(MSBuilding building) {
 		FullDeselect();
 		selected = building;
 		if (MSTaskBar.instance != null) {
 			foreach (MSTaskButton button in MSTaskBar.instance.taskButtons) {
-				button.gameObject.SetActive(true);
+				button.gameObject.SetActive(button.structType == StructType.NO_STRUCT || button.structType == building.combinedProto.structInfo.StructType);
 			}
 		}
 	}

@@ -1,9 +1,10 @@
+using com.lorvolin.proto;
 using UnityEngine;
 
 /// <summary>
-/// Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi. While a
-/// tutorial waits, a tap on currUi (or a click of the dialogue, which the tutorial hands to OnClick) sets
-/// clicked. The back key in a tutorial asks whether to quit the game.
+/// Runs the tutorials: the opening one and the mini tutorials that wait for a tap on currUi (the enhance
+/// tutorial starts from here). While a tutorial waits, a tap on currUi (or a click of the dialogue, which
+/// the tutorial hands to OnClick) sets clicked. The back key in a tutorial asks whether to quit the game.
 /// </summary>
 public class MSTutorialManager : MonoBehaviour {
 
@@ -43,10 +44,27 @@ public class MSTutorialManager : MonoBehaviour {
 
 	void OnEnable() {
 		MSActionManager.Controls.OnBackButton += OnBackButton;
+		MSActionManager.Scene.OnCity += OnCity;
 	}
 
 	void OnDisable() {
 		MSActionManager.Controls.OnBackButton -= OnBackButton;
+		MSActionManager.Scene.OnCity -= OnCity;
+	}
+
+	/// <summary>
+	/// Back in the city from the mini tutorials' task, won, with a lab to enhance in, the enhance tutorial
+	/// is asked to start, unless the building upgrade tutorial takes this return.
+	/// </summary>
+	void OnCity() {
+		BeginDungeonResponseProto dungeon = MSWhiteboard.loadedDungeon;
+		if (dungeon == null || dungeon.TaskId != MSWhiteboard.constants.MiniTuts.MiniTutorialTaskId || MSEnhanceTutorial.Instance == null
+		    || !MSWhiteboard.UserTasksCompletedList.Exists(task => task.TaskId == dungeon.TaskId) || MSBuildingManager.enhanceLabs.Count == 0) {
+			return;
+		}
+		if (MSBuildingUpgradeTutorial.Instance == null || !MSBuildingUpgradeTutorial.Instance.isUpgradeTutorialAvailable()) {
+			MSEnhanceTutorial.Instance.OnTutorialCheck();
+		}
 	}
 
 	void OnBackButton() {

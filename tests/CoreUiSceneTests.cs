@@ -148,6 +148,7 @@ public class CoreUiSceneTests : GameTest
 
         Assert.True(WaitFor(() => tutorial.currUi == dialogue.clickbox));
         Assert.StartsWith("Hey Player!", dialogue.dialogue.text);
+        Assert.False(Find("MSUIManager/ResearchButton").activeSelf || Find("MSUIManager/ShopButton").activeSelf);
         UICamera.Tap(dialogue.clickbox);
         Assert.True(WaitFor(() => MSTutorialArrow.instance.gameObject.activeSelf && tutorial.currUi == MSBuildingManager.townHall.gameObject));
         UICamera.Tap(MSBuildingManager.townHall.gameObject);
@@ -162,7 +163,39 @@ public class CoreUiSceneTests : GameTest
         Assert.True(WaitFor(() => tutorial.currUi == dialogue.clickbox && dialogue.dialogue.text.StartsWith("Keep on upgrading")));
         UICamera.Tap(dialogue.clickbox);
         Assert.True(WaitFor(() => !tutorial.inTutorial));
+        Assert.True(Find("MSUIManager/ResearchButton").activeSelf && Find("MSUIManager/ShopButton").activeSelf);
         Assert.False(MSHudNotificationManager.Instance.IsPaused);
         Assert.False(MSTutorialArrow.instance.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void BackFromTheMiniTutorialsTaskWithTheTownHallUpTheGuideLeadsThroughTheLabsEnhance()
+    {
+        server.Structures[0] = server.Structures[0].ToBuilder().SetStructId(2).Build();
+        StartCity();
+        MSWhiteboard.loadedDungeon = com.lorvolin.proto.BeginDungeonResponseProto.CreateBuilder().SetTaskId(1).Build();
+        MSWhiteboard.UserTasksCompletedList.Add(com.lorvolin.proto.UserTaskCompletedProto.CreateBuilder().SetTaskId(1).Build());
+        MSTutorialManager tutorial = MSTutorialManager.instance;
+        MSActionManager.Scene.OnCity();
+        Assert.True(WaitFor(() => tutorial.inTutorial && tutorial.currUi != null));
+        Assert.StartsWith("Greeting simpleton!", tutorial.TutorialUI.leftDialogue.dialogue.text);
+        Assert.False(Find("MSUIManager/ResearchButton").activeSelf);
+        // each step's target tapped in turn, as the arrow shows it
+        var targets = new System.Collections.Generic.List<string>();
+        for (int i = 0; i < 200 && tutorial.inTutorial; i++)
+        {
+            GameObject target = tutorial.currUi;
+            if (target == null || !target.activeInHierarchy) { EngineHost.RunFrames(5); continue; }
+            MSGoonCard card = target.GetComponent<MSGoonCard>();
+            string step = card != null ? card.monster.userMonster.UserMonsterUuid : target.name;
+            if (targets.Count == 0 || targets[targets.Count - 1] != step) targets.Add(step);
+            UICamera.Tap(target);
+            EngineHost.RunFrames(30);
+        }
+        Assert.False(tutorial.inTutorial);
+        Assert.Equal(new[] { "Lab", "EnhanceButton", "um-1", "um-4", "DoEnhanceButton", "FreeEnhanceButton", "collectButton", "AttackMapButton" },
+            targets.FindAll(step => step != "clickbox"));
+        Assert.True(Find("MSUIManager/ResearchButton").activeSelf);
+        Assert.False(Find("MSUIManager/EnhanceScreen").activeSelf);
     }
 }
