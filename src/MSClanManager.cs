@@ -83,6 +83,7 @@ public class MSClanManager : MonoBehaviour {
 			GiveClanHelpResponseProto response = UWSNetworkManager.GetResponse<GiveClanHelpResponseProto>(uuid);
 			if (response.Status == ResponseStatus.SUCCESS) {
 				clanHelpUtil.AddClanHelpProtos(response.ClanHelpsList, response.Sender);
+				MSMiniEventManager.instance.CheckClanHelp(clanHelpUuids.Count);
 			} else {
 				MSUtil.LogError("Give clan help failed: " + response.Status);
 			}
@@ -105,8 +106,12 @@ public class MSClanManager : MonoBehaviour {
 		});
 	}
 
-	/// <summary>Asks the clan for monsters up to the clan house's power limit.</summary>
+	/// <summary>Asks the clan for monsters up to the clan house's power limit; without a clan house, nothing is asked.</summary>
 	public void DoSolicitTeamDonation(string message, Action onComplete) {
+		if (MSBuildingManager.currClanHouse == null) {
+			MSActionManager.Popup.DisplayRedError("Build a Clan House to ask your clan for a Toon.");
+			return;
+		}
 		SolicitTeamDonationRequestProto.Builder builder = SolicitTeamDonationRequestProto.CreateBuilder();
 		builder.Sender = MSWhiteboard.localMup;
 		builder.Msg = message;

@@ -38,13 +38,17 @@ namespace GameServer
                 response.MergeFrom(Common);
                 response.ServerTimeMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 response.UpdateStatus = StartupResponseProto.Types.UpdateStatus.NO_UPDATE;
-                UserState user = DeviceUser(request.Udid);
+                MinimumUserProto clanmate = ClanmateOn(request.Udid);
+                UserState user = DeviceUser(request.Udid) ?? (clanmate == null ? null : known);
                 if (Maintenance) response.StartupStatus = StartupStatus.SERVER_IN_MAINTENANCE;
                 else if (user == null) response.StartupStatus = StartupStatus.USER_NOT_IN_DB;
                 else
                 {
-                    LogIn(user, request.Udid);
+                    LogIn(user, request.Udid, clanmate == null ? user.Player.Sender.UserUuid : clanmate.UserUuid);
                     response.MergeFrom(Player.Clone().Build());
+                    // A clanmate's device plays the known user's town as that clanmate.
+                    if (clanmate != null) response.Sender = response.Sender.ToBuilder().SetUserUuid(clanmate.UserUuid).SetName(clanmate.Name)
+                        .SetAvatarMonsterId(clanmate.AvatarMonsterId).SetClan(clanmate.Clan).Build();
                     response.StartupStatus = StartupStatus.USER_IN_DB;
                 }
             });

@@ -32,6 +32,8 @@ namespace GameServer
         readonly Dictionary<EventProtocolRequest, Action<IMessage, object>> handlers = new Dictionary<EventProtocolRequest, Action<IMessage, object>>();
         HttpListener listener;
         readonly List<WebSocket> clients = new List<WebSocket>();
+        /// <summary>The client whose request is being answered.</summary>
+        WebSocket asking;
 
         /// <summary>The device id of the data file's user (the data file's "udid" unless set; that device
         /// stays the user's too).</summary>
@@ -105,13 +107,14 @@ namespace GameServer
             lock (clients) foreach (WebSocket client in clients) client.Abort();
         }
 
-        /// <summary>Sends an event that no request asked for to every connected client, as the server
-        /// does for chat and clan helps; returns its uuid.</summary>
-        public string Push(EventProtocolResponse type, IMessage message)
+        /// <summary>Sends an event that no request asked for to every connected client (or, from a
+        /// handler, to every other client than the asking one), as the server does for chat and clan
+        /// helps; returns its uuid.</summary>
+        public string Push(EventProtocolResponse type, IMessage message, bool toOthers = false)
         {
             string uuid = Guid.NewGuid().ToString();
             byte[] frame = Frame((int)type, message, uuid, 0);
-            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open)) Send(client, frame);
+            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open && !(toOthers && c == asking))) Send(client, frame);
             return uuid;
         }
 
@@ -129,7 +132,8 @@ namespace GameServer
             }
         }
 
-        /// <summary>One client connection: each message holds one or more request frames.</summary>
+        /// <summary>One client connection: each message holds one or more request frames; after each
+        /// answer, the users as they stand go to the state file.</summary>
         async Task Serve(WebSocket client)
         {
             var buffer = new byte[1 << 16];
@@ -153,8 +157,9 @@ namespace GameServer
                     for (int index = 0; index + 4 <= data.Length;)
                     {
                         int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
-                        byte[] answer = Answer(client, EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
+                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()), client);
                         if (answer != null) Send(client, answer);
+                        lock (this) SaveState();
                         index += 4 + length;
                     }
                 }
@@ -173,9 +178,8 @@ namespace GameServer
             lock (client) client.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
         }
 
-        /// <summary>The framed answer to one request event of the client, or null where the request has
-        /// none; the users as they stand afterwards go to the state file.</summary>
-        byte[] Answer(WebSocket client, EventProto request)
+        /// <summary>The framed answer to one request event of the client, or null where the request has none.</summary>
+        byte[] Answer(EventProto request, WebSocket client)
         {
             var type = (EventProtocolRequest)request.EventType;
             string name = type.ToString();
@@ -187,6 +191,7 @@ namespace GameServer
             lock (this)
             try
             {
+                asking = client;
                 if (!sessions.TryGetValue(client, out serving)) sessions[client] = serving = new Session { Client = client };
                 answering = request;
                 IMessage parsed = requestClass == null ? request
@@ -210,7 +215,6 @@ namespace GameServer
                 }
                 if (handlers.TryGetValue(type, out Action<IMessage, object> handler)) handler(requestClass == null ? null : parsed, builder);
                 IMessage response = ((IBuilderLite)builder).WeakBuildPartial();
-                SaveState();
                 return Frame((int)responseType, response, request.EventUuid, request.TagNum);
             }
             finally { serving = null; }

@@ -26,11 +26,13 @@ namespace GameServer
             public int Strength;
         }
 
-        /// <summary>One client connection: the user that its start-up named, and when.</summary>
+        /// <summary>One client connection: the user that its start-up named (the state it plays and the
+        /// user uuid it plays as), and when.</summary>
         class Session
         {
             public WebSocket Client;
             public UserState User;
+            public string UserUuid;
             public long LoginTime;
         }
 
@@ -96,13 +98,15 @@ namespace GameServer
             return created.TryGetValue(udid, out UserState user) ? user : null;
         }
 
-        /// <summary>The connection now answers for the user; the user's other connections are logged out.</summary>
-        void LogIn(UserState user, string udid)
+        /// <summary>The connection now answers for the user, playing as that uuid; the other connections
+        /// playing as it are logged out.</summary>
+        void LogIn(UserState user, string udid, string uuid)
         {
-            foreach (Session other in sessions.Values.Where(s => s != serving && s.User == user && s.Client.State == WebSocketState.Open))
+            foreach (Session other in sessions.Values.Where(s => s != serving && s.UserUuid == uuid && s.Client.State == WebSocketState.Open))
                 Send(other.Client, Frame((int)EventProtocolResponse.S_FORCE_LOGOUT_EVENT, ForceLogoutResponseProto.CreateBuilder()
                     .SetUdid(udid).SetPreviousLoginTime(other.LoginTime).Build(), NewUuid(), 0));
             serving.User = user;
+            serving.UserUuid = uuid;
             serving.LoginTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         }
 
