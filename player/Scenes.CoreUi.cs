@@ -28,14 +28,41 @@ public static partial class Scenes
         Wire(accept, terms, "OnAcceptClicked");
     }
 
-    /// <summary>The loader's loading screen: the loading dots.</summary>
+    /// <summary>The loader's loading screen: the loading dots; the loader's language button.</summary>
     static void Splash(UMQLoader loader)
     {
+        UILabel language = Add<UILabel>(loader, "LanguageButton");
+        language.text = "Language";
+        Wire(language, loader, "ShowLanguageSelectPopup");
         UILabel dots = Screen<UILabel>(loader.loadingScreen.transform, "LoadingLabel");
         Set(dots.gameObject.AddComponent<MSLoadingLabelUpdate>(), "UpdateLabelAfterSeconds", 0.5f);
         dots.gameObject.SetActive(true);
         // the splash picture, one of the game's six at random
         Add<UISprite>(loader.loadingScreen.transform, "SplashBg").gameObject.AddComponent<MSSplashBg>();
+    }
+
+    /// <summary>
+    /// The language select popup, closed until opened: a radio sprite for each of the game's languages
+    /// (named after it; the current one marked, a tapped one marked instead) and the close button.
+    /// </summary>
+    static void LanguageSelect(MSLanguageSelectPopup select)
+    {
+        MSPopup main = Add<MSPopup>(select, "MainPopup");
+        Replace(select, "thisPopup", main);
+        main.gameObject.SetActive(false);
+        MSSpriteRadioButton radio = Add<MSSpriteRadioButton>(main, "Languages");
+        radio.activeSpriteName = "radioon";
+        radio.deactivatedSpriteName = "radiooff";
+        foreach (string name in new[] { LanguageType.ENGLISH_US, LanguageType.CHINESE_SIMPLIFIED, LanguageType.GERMAN, LanguageType.FRENCH, LanguageType.SPANISH })
+        {
+            UISprite sprite = Add<UISprite>(radio, name);
+            Add<UILabel>(sprite, "Label").text = name;
+            SceneButton.Wire(sprite.gameObject, radio, "OnSpriteClick");
+            radio.spritesInGroup.Add(sprite);
+        }
+        UISprite close = Add<UISprite>(main, "CloseButton");
+        close.spriteName = "closebutton";
+        Wire(close, select, "CloseLanguagePopup");
     }
 
     /// <summary>The screens that the popup manager opens start closed.</summary>
@@ -74,11 +101,15 @@ public static partial class Scenes
         }
     }
 
-    /// <summary>The tutorials: their dialogues and popups closed, the camera's zoom on a building.</summary>
+    /// <summary>The tutorials: their dialogues and popups closed (the username popup's input, submitted,
+    /// names the new user), the camera's zoom on a building.</summary>
     static void Tutorial(MSTutorialManager tutorial)
     {
         foreach (Transform part in tutorial.transform) part.gameObject.SetActive(false);
         tutorial.TutorialValues.cameraSize = 11f;
+        Add<UILabel>(tutorial.TutorialUI.usernamePopup, "Title").text = "Choose a name";
+        UIInput name = Add<UIInput>(tutorial.TutorialUI.usernamePopup, "NameInput");
+        name.onSubmit.Add(new EventDelegate(() => tutorial.CreateUser(name.value)));
     }
 
     /// <summary>The building upgrade tutorial: its dialogue is the tutorial's left one, its last step the upgrade's buy button.</summary>
@@ -88,6 +119,44 @@ public static partial class Scenes
         MSBuildingUpgradeTutorial upgrade = Add<MSBuildingUpgradeTutorial>(tutorial, "BuildingUpgradeTutorial");
         Replace(upgrade, "leftDialogue", tutorial.TutorialUI.leftDialogue);
         Replace(upgrade, "DoUpgradeButton", town.upgradeScreen.bottomTab.buyButton);
+    }
+
+    /// <summary>
+    /// The HUD's running timers and the buttons that open screens, which a tutorial hides while it runs; and
+    /// the enhance tutorial (its dialogues the tutorial's), which leads through the lab's enhance screen,
+    /// opened by the task bar's enhance button (the lab's): the monster to enhance, the one to feed it, and
+    /// the enhance, free and collect buttons that it points at (blank: no screen of the scripts starts,
+    /// finishes or collects an enhancement).
+    /// </summary>
+    static void TutorialHud(Transform hud)
+    {
+        string[] parts = { "RunningTimers", "TeamButton", "CashItemsButton", "OilItemsButton", "ResearchButton", "ItemFactoryButton",
+            "DefenseBoardButton", "LeaderboardButton", "ShopButton", "SaleButton", "CashShortcut", "ProfileButton" };
+        MSTutorialManager tutorial = Object.FindObjectOfType<MSTutorialManager>();
+        tutorial.TutorialUI.disableHUD = System.Array.ConvertAll(parts, part => hud.Find(part).gameObject);
+
+        MSEnhanceTutorial enhance = Add<MSEnhanceTutorial>(tutorial, "EnhanceTutorial");
+        Replace(enhance, "leftDialogue", tutorial.TutorialUI.leftDialogue);
+        Replace(enhance, "rightDialogue", tutorial.TutorialUI.rightDialogue);
+        MSPopup screen = Screen<MSPopup>(hud, "EnhanceScreen");
+        MSPickEnhanceScreen pick = Add<MSPickEnhanceScreen>(screen, "PickEnhanceScreen");
+        PrefabFrom<MSGoonCard>(pick.Grid, "cardPrefab", "Prefabs/GoonCard");
+        MSDoEnhanceScreen feed = Add<MSDoEnhanceScreen>(screen, "DoEnhanceScreen");
+        PrefabFrom<MSGoonCard>(feed.grid, "cardPrefab", "Prefabs/GoonCard");
+        Replace(enhance, "pickEnhanceScreen", pick);
+        Replace(enhance, "doEnhanceScreen", feed);
+        foreach (string field in new[] { "DoEnhanceButton", "GetHelpButton", "FreeEnhanceButton", "collectButton", "CloseEnhanceScreenButton" })
+            Field<GameObject>(enhance, field).transform.SetParent(screen.transform, false);
+        Field<GameObject>(enhance, "GetHelpButton").SetActive(false);
+        Field<GameObject>(enhance, "CloseEnhanceScreenButton").AddComponent<MSClosePopupButton>();
+        Field<GameObject>(enhance, "AttackMapButton").SetActive(false);
+
+        MSTaskBar bar = Object.FindObjectOfType<MSTaskBar>();
+        MSTaskButton button = Add<MSTaskButton>(bar, "EnhanceButton");
+        button.structType = StructureInfoProto.Types.StructType.LAB;
+        Replace(button.gameObject.AddComponent<MSTriggerPopupButton>(), "popup", screen);
+        bar.taskButtons.Add(button);
+        button.gameObject.SetActive(false);
     }
 
     /// <summary>
@@ -103,6 +172,14 @@ public static partial class Scenes
         shopButton.AddComponent<UIButton>().onClick.AddRange(button.onClick);
         Replace(trigger, "popup", shop.gameObject.AddComponent<MSPopup>());
         shop.gameObject.AddComponent<MSCloseOnBackButton>();
+        // the funds tab (sales and gem packs), where the shortcuts go: it refreshes the shop too
+        MSTabAdvanced funds = Add<MSTabAdvanced>(shop, "FundsTab");
+        funds.label.text = "Funds";
+        funds.activeTabTitleColor = funds.inactiveTabTitleColor = Color.white;
+        funds.associatedGameObjects.Add(shop.salesPackGrid.gameObject);
+        Wire(funds, shop, "RefreshShop");
+        trigger.shortCutTabs = new MSTabAdvanced[(int)MSTriggerShopPopupButton.Button.FUNDS + 1];
+        trigger.shortCutTabs[(int)MSTriggerShopPopupButton.Button.FUNDS] = funds;
         shop.gameObject.SetActive(false);
     }
 

@@ -35,13 +35,18 @@ public static partial class Scenes
     {
         MSResearchScreen screen = Screen<MSResearchScreen>(parent, "ResearchScreen");
         ResearchTypeEntry type = Resources.Load<ResearchTypeEntry>("Prefabs/ResearchTypeEntry");
-        SceneButton.Wire(type.gameObject, type, "OnResearchClick");
+        if (FirstUse(type)) SceneButton.Wire(type.gameObject, type, "OnResearchClick");
         Object.Destroy(screen.researchTypePrefab);
         screen.researchTypePrefab = type.gameObject;
         screen.researchGrid.transform.SetParent(screen.selectResearchHelper.transform, false);
         TaskInfoScreen info = screen.taskInfoScreen;
         Clear(info, "propertyDetailScreen", "buildingTile", "currentBuilding");
-        Clear(PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField"), "buildingDetailScreen");
+        ImprovementsField row = PrefabFrom<ImprovementsField>(info, "improvementsPrefab", "Prefabs/ImprovementsField");
+        if (FirstUse(row))
+        {
+            Clear(row, "buildingDetailScreen");
+            SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
+        }
         PrefabFrom<RequirementsField>(info, "requirementsPrefab", "Prefabs/RequirementsField");
         SceneButton.Wire(info.detailButton.gameObject, info, "OnDetailClicked");
         Wire(info.backButton, screen, "GotoResearchTreeScreen", info, "BackButtonClicked", info, "InitResearchTreeFromInfoScreen");
@@ -60,10 +65,13 @@ public static partial class Scenes
 
         ResearchTree tree = Add<ResearchTree>(screen.centralPanel.transform, "ResearchTree");
         ResearchNodeEntry node = PrefabFrom<ResearchNodeEntry>(tree, "researchNodeEntryPrefab", "Prefabs/ResearchNodeEntry");
-        node.gameObject.AddComponent<UIWidget>();
-        node.lockSprite.gameObject.SetActive(false);
+        if (FirstUse(node))
+        {
+            node.gameObject.AddComponent<UIWidget>();
+            node.lockSprite.gameObject.SetActive(false);
+            SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
+        }
         Clear(tree, "currentSelectedNode");
-        SceneButton.Wire(node.gameObject, node, "OnNodeSelect");
         tree.researchRowGrid.gameObject.SetActive(false);
         for (int i = 0; i < 2; i++)
         {
@@ -86,11 +94,14 @@ public static partial class Scenes
     {
         MSItemFactoryScreen screen = Screen<MSItemFactoryScreen>(parent, "ItemFactoryScreen");
         BattleItemTile tile = PrefabFrom<BattleItemTile>(screen, "battleItemPrefab", "Prefabs/BattleItemTile");
-        tile.gameObject.AddComponent<UIWidget>();
-        Clear(tile, "myPrefab");
-        SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
-        SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
-        SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
+        if (FirstUse(tile))
+        {
+            tile.gameObject.AddComponent<UIWidget>();
+            Clear(tile, "myPrefab");
+            SceneButton.Wire(tile.gameObject, tile, "OnTileClicked");
+            SceneButton.Wire(tile.cancelButton, tile, "OnMinusClicked");
+            SceneButton.Wire(tile.infoButtonContainer, tile, "OnInfoButtonClicked");
+        }
         Wire(screen.allItemModeButton, screen, "ActivateAllItemsMode");
         Wire(screen.potionModeButton, screen, "ActivatePotionMode");
         Wire(screen.puzzleModeButton, screen, "ActivatePuzzleMode");
@@ -137,8 +148,10 @@ public static partial class Scenes
     static void BoardBuilderScreen(Transform parent)
     {
         MSBoardBuilderScreen screen = Screen<MSBoardBuilderScreen>(parent, "BoardBuilderScreen");
-        PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement").gameObject.AddComponent<MSBoardBuilderElement>();
-        Clear(PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle").gameObject.AddComponent<MSPvPObstacleItem>(), "root");
+        MSSimplePoolable element = PrefabFrom<MSSimplePoolable>(screen, "boardElementPrefab", "Prefabs/BoardElement");
+        if (FirstUse(element)) element.gameObject.AddComponent<MSBoardBuilderElement>();
+        MSSimplePoolable obstacle = PrefabFrom<MSSimplePoolable>(screen, "boardObstaclePrefab", "Prefabs/BoardObstacle");
+        if (FirstUse(obstacle)) Clear(obstacle.gameObject.AddComponent<MSPvPObstacleItem>(), "root");
         Wire(Add<UIWidget>(screen.transform, "CloseButton"), screen, "OnCloseBuilderScreen");
     }
 
@@ -212,14 +225,24 @@ public static partial class Scenes
         ((GameObject)Get(leaderboard, "InfoMessageBar")).AddComponent<TweenAlpha>();
         ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
         ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
-        MSLeaderboardItem row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem").gameObject.AddComponent<MSLeaderboardItem>();
-        SceneButton.Wire(row.gameObject, row, "RowTapped");
+        MSSimplePoolable row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem");
+        if (FirstUse(row)) SceneButton.Wire(row.gameObject, row.gameObject.AddComponent<MSLeaderboardItem>(), "RowTapped");
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
         Replace(bubble, "scrollView", (UIScrollView)Get(leaderboard, "LeaderboardScroll"));
         Replace(bubble, "PanelParent", leaderboard.transform);
         Wire(Add<UIWidget>(bubble.transform, "MessageButton"), bubble, "Message");
         Wire(Add<UIWidget>(bubble.transform, "ProfileButton"), bubble, "Profile");
+        // The rows scroll, a column of them, in the clipped panel (the grid's panel), a drag on a row moving
+        // them; the loading row at the grid's end asks for the next page once it is scrolled into view.
+        var scroll = (UIScrollView)Get(leaderboard, "LeaderboardScroll");
+        scroll.panel.clipping = UIDrawCall.Clipping.SoftClip;
+        scroll.panel.baseClipRegion = new Vector4(0f, -500f, 600f, 1200f);
+        Replace(leaderboard, "gridPanel", scroll.panel);
+        var grid = (UIGrid)Get(leaderboard, "grid");
+        grid.arrangement = UIGrid.Arrangement.Vertical;
+        grid.transform.SetParent(scroll.transform, false);
+        if (row.GetComponent<UIDragScrollView>() == null) row.gameObject.AddComponent<UIDragScrollView>();
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
         // The leaderboard button opens the popup, then loads it.
         Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();

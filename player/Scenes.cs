@@ -23,6 +23,9 @@ public static partial class Scenes
         Built<MSPopupManager>(PopupScreens);
         // sign-in: the loader asks it before the start-up request
         Singleton<MSFacebookManager>();
+        // the language: the game's, and its select popup (the loader's button opens it)
+        Singleton<MSLocalizationManager>();
+        Built<MSLanguageSelectPopup>(LanguageSelect);
         Splash(Singleton<UMQLoader>());
     }
 
@@ -77,6 +80,8 @@ public static partial class Scenes
         HudButtons(hud);
         RateUs();
         GameServices(hud);
+        // controls: the touch input, the retreat question, the popups' back buttons
+        Controls(hud);
         // combat
         PZCombatManager combat = Singleton<PZCombatManager>();
         Singleton<PZCombatScheduler>();
@@ -84,6 +89,7 @@ public static partial class Scenes
         PZSkillManagerNew skills = Singleton<PZSkillManagerNew>();
         BattleScreen(combat, puzzle, skills);
         Dungeons();
+        TutorialHud(hud.transform);
     }
 
     /// <summary>
@@ -151,10 +157,13 @@ public static partial class Scenes
         itemPopup.transform.SetParent(battle.transform, false);
         Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
         BattleItemSelectionEntry entry = ItemPopup(itemPopup);
-        Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
-        Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
-        Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
-        Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        if (FirstUse(entry))
+        {
+            Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
+            Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
+            Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+            Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
+        }
         BattleItemAnimator(battle);
         LifeStealParticle();
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");
@@ -210,9 +219,11 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The town's ground, and the screens of its buildings: the upgrade screen (a root of its own, as
-    /// deep as its rows need; its buy, details and go-to buttons tap through to their scripts, its rows
-    /// sharing its level details screen), the upgrade button of the selected building's task bar, the
+    /// The town's ground, and the screens of its buildings: the upgrade screen (a popup, a root of its
+    /// own, as deep as its rows need; its buy, details and go-to buttons tap through to their scripts,
+    /// its back button closes it, its rows sharing its level details screen, which its own back button
+    /// closes; its unlock tiles framed by a sprite), the upgrade button of the selected building's task
+    /// bar (opening the popup), the
     /// leaderboard's building on the map, the HUD's free builders, the shop's building list and the
     /// event schedule, hidden until opened.
     /// </summary>
@@ -225,11 +236,13 @@ public static partial class Scenes
         ground.AddComponent<MSGround>();
         ground.SetActive(true);
 
-        Singleton<MSLocalizationManager>();
-        Object.Destroy(town.upgradeScreen.gameObject);
+        Object.DestroyImmediate(town.upgradeScreen.gameObject);
         town.upgradeScreen = Singleton<TaskInfoScreen>();
         TaskInfoScreen upgrade = town.upgradeScreen;
         Replace(upgrade, "helper", upgrade.gameObject.AddComponent<MSUIHelper>());
+        MSPopup upgradePopup = upgrade.gameObject.AddComponent<MSPopup>();
+        upgrade.backButton.gameObject.AddComponent<MSClosePopupButton>();
+        upgrade.buildingTile.gameObject.AddComponent<UISprite>();
         upgrade.gameObject.SetActive(false);
         TaskStateTab tab = upgrade.bottomTab;
         SceneButton.Wire(tab.buyButton, tab.buyButton.AddComponent<MSBuyButton>(), "OnBuyClicked");
@@ -237,7 +250,11 @@ public static partial class Scenes
         SceneButton.Wire(row.detailsButton, row, "OnDetailsClicked");
         Object.Destroy(row.buildingDetailScreen.gameObject);
         row.buildingDetailScreen = upgrade.propertyDetailScreen;
-        upgrade.propertyDetailScreen.InitInstance();
+        BuildingDetailScreen details = upgrade.propertyDetailScreen;
+        Replace(details, "helper", details.gameObject.AddComponent<MSUIHelper>());
+        details.gameObject.SetActive(false);
+        SceneButton.Wire(details.backButton.gameObject, details, "OnBackButtonClicked");
+        details.InitInstance();
         SceneButton.Wire(upgrade.requirementsPrefab.goToRequirementButton, upgrade.requirementsPrefab, "Go");
         tab.getHelpButton.AddComponent<MSGetHelpButton>();
         tab.speedUpButton.AddComponent<MSSpeedUpButton>();
@@ -246,6 +263,7 @@ public static partial class Scenes
         MSTaskButton upgradeButton = new GameObject("UpgradeButton").AddComponent<MSTaskButton>();
         upgradeButton.transform.SetParent(bar.transform, false);
         upgradeButton.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(() => town.ShowUpgradeScreen(town.selected)));
+        Replace(upgradeButton.gameObject.AddComponent<MSTriggerPopupButton>(), "popup", upgradePopup);
         bar.taskButtons.Add(upgradeButton);
         bar.CloseTaskBar();
         Singleton<MSTutorialArrow>();

@@ -46,8 +46,23 @@ public class FeatureMiniEventTests : FeatureTest
         Shows("You collected your Tier 1 reward!", () => MSPopupManager.instance.errorLabel.text);
         Assert.True(server.Player.UserMiniEvent.TierOneRedeemed);
         Assert.Equal(110, server.Player.Sender.Gems);
+        Shows("110", Hud + "GEMSBar/capacityLabel");
         Assert.False(Find(Details + "CollectRewardSection").activeSelf);
         Assert.False(Find(Button + "BadgeContainer").activeSelf);
+    }
+
+    [Fact]
+    public void AFinishedBuildCountsTheStrengthItAddsForTheBuildingGoal()
+    {
+        StartTown();
+        MSBuilding townHall = MSBuildingManager.townHall;
+        MSBuildingManager.instance.Upgrade(townHall);
+        WaitSent<UpgradeNormStructureRequestProto>();
+        MSBuildingManager.instance.SpeedUpBuilding(townHall.structUUID);
+        UserMiniEventGoalProto goal = WaitSent<UpdateMiniEventRequestProto>().UpdatedGoalsList.Single();
+        Assert.Equal(1, goal.MiniEventGoalId);
+        Assert.Equal(10, goal.Progress);
+        Assert.Equal(10, MSMiniEventManager.instance.pointsEarned);
     }
 
     [Fact]

@@ -12,7 +12,7 @@ namespace GameServer
     public partial class Server
     {
         /// <summary>The known user's strength, as the client last reported it.</summary>
-        public int Strength { get; private set; }
+        public int Strength { get { return User.Strength; } private set { User.Strength = value; } }
 
         partial void RegisterFeatureHandlers()
         {
@@ -49,7 +49,8 @@ namespace GameServer
                 List<UserMiniEventGoalProto> goals = userEvent.GoalsList.Where(g => !updated.Contains(g.MiniEventGoalId)).Concat(request.UpdatedGoalsList).ToList();
                 Player.UserMiniEvent = userEvent.ClearGoals().AddRangeGoals(goals).Build();
             });
-            // A tier's rewards: items go to the user's items (and back in the answer), resources to the user.
+            // A tier's rewards: items go to the user's items (and back in the answer), resources to the user
+            // (pushed to the client).
             On<RedeemMiniEventRewardRequestProto, RedeemMiniEventRewardResponseProto.Builder>(EventProtocolRequest.C_REDEEM_MINI_EVENT_REWARD_EVENT, (request, response) =>
             {
                 if (!Player.HasUserMiniEvent) return;
@@ -60,14 +61,9 @@ namespace GameServer
                 Player.UserMiniEvent = userEvent.Build();
                 UserRewardProto.Builder rewards = UserRewardProto.CreateBuilder();
                 foreach (MiniEventTierRewardProto tierReward in userEvent.MiniEvent.LvlEntered.RewardsList.Where(r => r.TierLvl == (int)request.TierRedeemed))
-                {
-                    RewardProto reward = tierReward.RewardProto;
-                    if (reward.Typ == RewardProto.Types.RewardType.ITEM) rewards.AddUpdatedUserItems(GiveItem(reward.StaticDataId, reward.Amt));
-                    else if (reward.Typ == RewardProto.Types.RewardType.GEMS) Gain(ResourceType.GEMS, reward.Amt);
-                    else if (reward.Typ == RewardProto.Types.RewardType.CASH) Gain(ResourceType.CASH, reward.Amt);
-                    else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
-                }
+                    Grant(tierReward.RewardProto, rewards);
                 response.Rewards = rewards.Build();
+                UpdateClientUser();
             });
 
             On<UpdateUserStrengthRequestProto, UpdateUserStrengthResponseProto.Builder>(EventProtocolRequest.C_UPDATE_USER_STRENGTH_EVENT, (request, response) =>
@@ -85,6 +81,15 @@ namespace GameServer
                 response.SenderLeaderBoardInfo = board.First(p => p.Mup.UserUuid == self.UserUuid);
                 response.AddRangeLeaderBoardInfo(board.Where(p => p.Rank >= request.MinRank && p.Rank <= request.MaxRank));
             });
+        }
+
+        /// <summary>A reward given: an item to the user's items (and to the answer's rewards), resources to the user.</summary>
+        void Grant(RewardProto reward, UserRewardProto.Builder rewards)
+        {
+            if (reward.Typ == RewardProto.Types.RewardType.ITEM) rewards.AddUpdatedUserItems(GiveItem(reward.StaticDataId, reward.Amt));
+            else if (reward.Typ == RewardProto.Types.RewardType.GEMS) Gain(ResourceType.GEMS, reward.Amt);
+            else if (reward.Typ == RewardProto.Types.RewardType.CASH) Gain(ResourceType.CASH, reward.Amt);
+            else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
         }
 
         UserItemProto GiveItem(int itemId, int quantity)

@@ -5,7 +5,7 @@
 // generated message classes and answers it with the matching response event (C_X_EVENT with
 // XRequestProto gets S_X_EVENT with XResponseProto): status SUCCESS and the fields that the request
 // carries under the same name. A few requests get answers written by hand (Handlers.cs), from the
-// data file (data.json) and the little state kept in memory. It can also push an event to the client.
+// data file (data.json) and the state kept for each user (Users.cs). It can also push an event to the client.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,8 +32,11 @@ namespace GameServer
         readonly Dictionary<EventProtocolRequest, Action<IMessage, object>> handlers = new Dictionary<EventProtocolRequest, Action<IMessage, object>>();
         HttpListener listener;
         readonly List<WebSocket> clients = new List<WebSocket>();
+        /// <summary>The client whose request is being answered.</summary>
+        WebSocket asking;
 
-        /// <summary>The device id of the one known user (the data file's "udid" unless set).</summary>
+        /// <summary>The device id of the data file's user (the data file's "udid" unless set; that device
+        /// stays the user's too).</summary>
         public string Udid { get; set; }
 
         /// <summary>Start-up answers SERVER_IN_MAINTENANCE while set.</summary>
@@ -48,30 +51,33 @@ namespace GameServer
         // The state: what the start-up and later answers hand out, changed by the requests.
         /// <summary>What every start-up answer carries: constants and static data.</summary>
         public StartupResponseProto Common { get; private set; }
-        /// <summary>The known user's part of the start-up answer: the user and resources, monsters,
-        /// items, research, battle items and their queue, the mini event.</summary>
-        public StartupResponseProto.Builder Player { get; private set; }
-        /// <summary>The known user's structures.</summary>
-        public List<FullUserStructureProto> Structures { get; private set; }
+        /// <summary>The user's part of the start-up answer: the user and resources, monsters, items,
+        /// research, battle items and their queue, the mini event (the user of the request being
+        /// answered; outside a request, the known user's).</summary>
+        public StartupResponseProto.Builder Player { get { return User.Player; } }
+        /// <summary>The user's structures (as Player).</summary>
+        public List<FullUserStructureProto> Structures { get { return User.Structures; } }
         /// <summary>The stages (with their monsters) of each task, by task id.</summary>
         public Dictionary<int, List<TaskStageProto>> TaskStages { get; private set; }
         /// <summary>The whole data file, for the answers that read more of it.</summary>
         public JsonElement Data { get; private set; }
 
-        public Server(string dataFile = null)
+        /// <summary>Reads the data file (data.json beside the stand-in unless named) and, when a state file
+        /// is named, the users kept in it.</summary>
+        public Server(string dataFile = null, string stateFile = null)
         {
-            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(dataFile ?? System.IO.Path.Combine(AppContext.BaseDirectory, "data.json"))))
+            StateFile = stateFile;
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(DataFile(dataFile))))
             {
                 JsonElement root = data.RootElement;
                 Data = root.Clone();
-                Udid = root.GetProperty("udid").GetString();
+                Udid = dataUdid = root.GetProperty("udid").GetString();
                 Common = (StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("startup"));
-                Player = ((StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), root.GetProperty("player"))).ToBuilder();
-                Structures = root.GetProperty("structures").EnumerateArray()
-                    .Select(s => (FullUserStructureProto)ProtoJson.Read(typeof(FullUserStructureProto), s)).ToList();
+                known = StartingUser(null);
                 TaskStages = root.GetProperty("taskStages").EnumerateObject().ToDictionary(task => int.Parse(task.Name),
                     task => task.Value.EnumerateArray().Select(s => (TaskStageProto)ProtoJson.Read(typeof(TaskStageProto), s)).ToList());
             }
+            LoadState();
             RegisterHandlers();
         }
 
@@ -101,13 +107,14 @@ namespace GameServer
             lock (clients) foreach (WebSocket client in clients) client.Abort();
         }
 
-        /// <summary>Sends an event that no request asked for to every connected client, as the server
-        /// does for chat and clan helps; returns its uuid.</summary>
-        public string Push(EventProtocolResponse type, IMessage message)
+        /// <summary>Sends an event that no request asked for to every connected client (or, from a
+        /// handler, to every other client than the asking one), as the server does for chat and clan
+        /// helps; returns its uuid.</summary>
+        public string Push(EventProtocolResponse type, IMessage message, bool toOthers = false)
         {
             string uuid = Guid.NewGuid().ToString();
             byte[] frame = Frame((int)type, message, uuid, 0);
-            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open)) Send(client, frame);
+            lock (clients) foreach (WebSocket client in clients.Where(c => c.State == WebSocketState.Open && !(toOthers && c == asking))) Send(client, frame);
             return uuid;
         }
 
@@ -125,7 +132,8 @@ namespace GameServer
             }
         }
 
-        /// <summary>One client connection: each message holds one or more request frames.</summary>
+        /// <summary>One client connection: each message holds one or more request frames; after each
+        /// answer, the users as they stand go to the state file.</summary>
         async Task Serve(WebSocket client)
         {
             var buffer = new byte[1 << 16];
@@ -149,14 +157,19 @@ namespace GameServer
                     for (int index = 0; index + 4 <= data.Length;)
                     {
                         int length = data[index] << 24 | data[index + 1] << 16 | data[index + 2] << 8 | data[index + 3];
-                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()));
+                        byte[] answer = Answer(EventProto.ParseFrom(data.Skip(index + 4).Take(length).ToArray()), client);
                         if (answer != null) Send(client, answer);
+                        lock (this) SaveState();
                         index += 4 + length;
                     }
                 }
             }
             catch (Exception e) when (e is WebSocketException || e is ObjectDisposedException || e is OperationCanceledException) { }
-            finally { lock (clients) clients.Remove(client); }
+            finally
+            {
+                lock (clients) clients.Remove(client);
+                lock (this) sessions.Remove(client);
+            }
         }
 
         /// <summary>Sends one message; sends to a client go one at a time, as a WebSocket needs.</summary>
@@ -165,8 +178,8 @@ namespace GameServer
             lock (client) client.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
         }
 
-        /// <summary>The framed answer to one request event, or null where the request has none.</summary>
-        byte[] Answer(EventProto request)
+        /// <summary>The framed answer to one request event of the client, or null where the request has none.</summary>
+        byte[] Answer(EventProto request, WebSocket client)
         {
             var type = (EventProtocolRequest)request.EventType;
             string name = type.ToString();
@@ -176,7 +189,11 @@ namespace GameServer
             Type responseClass = MessageClass(stem, "ResponseProto");
 
             lock (this)
+            try
             {
+                asking = client;
+                if (!sessions.TryGetValue(client, out serving)) sessions[client] = serving = new Session { Client = client };
+                answering = request;
                 IMessage parsed = requestClass == null ? request
                     : (IMessage)requestClass.GetMethod("ParseFrom", new[] { typeof(byte[]) }).Invoke(null, new object[] { request.EventBytes.ToByteArray() });
                 lock (Requests) Requests.Add(parsed);
@@ -200,6 +217,7 @@ namespace GameServer
                 IMessage response = ((IBuilderLite)builder).WeakBuildPartial();
                 return Frame((int)responseType, response, request.EventUuid, request.TagNum);
             }
+            finally { serving = null; }
         }
 
         /// <summary>XRequestProto or XResponseProto for the event name's X_Y (RETRIEVE_PRIVATE_CHAT_POST
