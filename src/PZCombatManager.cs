@@ -170,7 +170,8 @@ public class PZCombatManager : MonoBehaviour {
 	/// The battle's own part of a task's saved state (the server keeps the stage and the team's health):
 	/// which enemy of the stage fights, with its health, the team member fighting, the board, both skill
 	/// charges, the skill manager's saved skills (its controllers as JSON, linked by their saved ids) and
-	/// the enemy's status from the player's skills. Kept as gzip-compressed JSON.
+	/// the enemy's status from the player's skills, the skill buttons' locks and whether the player's turn
+	/// comes next. Kept as gzip-compressed JSON.
 	/// </summary>
 	[System.Serializable]
 	class SavedBattle {
@@ -179,6 +180,7 @@ public class PZCombatManager : MonoBehaviour {
 		public PZToonSave player;
 		public string board;
 		public int playerSkillPoints, enemySkillPoints;
+		public bool playerSkillLocked, enemySkillLocked, playerTurnNext;
 		/// <summary>The enemy's confused, poisoned, missing, stunned and evading flags, then its poison damage,
 		/// turns and chance, confusion turns and chance, stun turns and chance.</summary>
 		public bool[] enemyFlags = new bool[0];
@@ -280,7 +282,8 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		SavedBattle save = new SavedBattle { enemyInStage = enemyIndex - enemyStages.IndexOf(enemyStages[enemyIndex]), enemy = new PZToonSave(activeEnemy.monster),
 			player = activePlayer.monster != null ? new PZToonSave(activePlayer.monster) : null, board = PZPuzzleManager.instance.SaveBoard(),
-			playerSkillPoints = playerSkillPoints, enemySkillPoints = enemySkillPoints };
+			playerSkillPoints = playerSkillPoints, enemySkillPoints = enemySkillPoints, playerSkillLocked = playerSkillLocked, enemySkillLocked = enemySkillLocked,
+			playerTurnNext = awaitingMoves || PZCombatScheduler.instance.Upcoming(1)[0] };
 		// a save of its own each time: the manager's kept save shares its status lists, which a second
 		// save into it would clear
 		PZSkillManagerNew.Instance.savedState = null;
@@ -431,6 +434,9 @@ public class PZCombatManager : MonoBehaviour {
 		if (resumedSave != null) {
 			playerSkillPoints = resumedSave.playerSkillPoints;
 			enemySkillPoints = resumedSave.enemySkillPoints;
+			playerSkillLocked = resumedSave.playerSkillLocked;
+			enemySkillLocked = resumedSave.enemySkillLocked;
+			PZCombatScheduler.instance.Init(activePlayer.monster.speed, activeEnemy.monster.speed, resumedSave.playerTurnNext);
 			resumedSave = null;
 			UpdateSkillLabels();
 		}

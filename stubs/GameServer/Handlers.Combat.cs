@@ -1,7 +1,8 @@
 // Part of the game server's stand-in: the answers for battles. A dungeon under way is kept as the known
 // user's current task (the stage the client reports, the task found by that stage), so that a later
 // start-up offers to resume it (with the battle's own saved state); ending it won gives the stages' rewards and marks the task completed
-// (the first win of a boss stage of the map also gives the item it drops). A level-up is granted by the level table.
+// (the first win of a boss stage of the map also gives the item it drops). A level-up is granted by the level table,
+// and the user pushed back.
 // The team's health is kept as the client reports it. A PvP opponent's team is the data file's
 // "pvpTeam", whoever the opponent is; a PvP win gives what the opponent would lose.
 using System.Collections.Generic;
@@ -63,7 +64,11 @@ namespace GameServer
                 StaticUserLevelInfoProto next = Common.StaticDataStuffProto.SlipList.FirstOrDefault(l => l.Level == request.NextLevel);
                 if (next == null || request.NextLevel != Player.Sender.Level + 1 || Player.Sender.Experience < next.RequiredExperience)
                     response.Status = ResponseStatus.FAIL_OTHER;
-                else Player.Sender = Player.Sender.ToBuilder().SetLevel(request.NextLevel).Build();
+                else
+                {
+                    Player.Sender = Player.Sender.ToBuilder().SetLevel(request.NextLevel).Build();
+                    UpdateClientUser();
+                }
             });
 
             On<RetrieveUserMonsterTeamRequestProto, RetrieveUserMonsterTeamResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_USER_MONSTER_TEAM_EVENT, (request, response) =>
