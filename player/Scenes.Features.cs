@@ -130,13 +130,17 @@ public static partial class Scenes
         Wire(Add<UIWidget>(items.transform, "CloseButton"), items, "CloseItemPopup");
         BattleItemSelectionEntry entry = PrefabFrom<BattleItemSelectionEntry>(items, "battleItemPrefab", "Prefabs/BattleItemSelectionEntry");
         // the entry prefab is shared by the factory's popup and the battle's: its buttons are made once
-        var use = (GameObject)Get(entry, "useButton");
-        if (use.GetComponent<UISprite>() == null)
+        if (FirstUse(entry))
         {
             SceneButton.Wire(((Component)Get(entry, "discardButton")).gameObject, entry, "OnDiscardClick");
             SceneButton.Wire(((Component)Get(entry, "button")).gameObject, entry, "OnInfoClick");
-            use.AddComponent<UISprite>();
-            Add<UILabel>(use.transform, "label");
+            foreach (string button in new[] { "useButton", "buyWithGemsButton" })
+            {
+                Field<GameObject>(entry, button).AddComponent<UISprite>();
+                Add<UILabel>(Field<GameObject>(entry, button), "label");
+            }
+            Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
+            Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
         }
         ItemInfoScreen info = ((GameObject)Get(items, "infoPanel")).AddComponent<ItemInfoScreen>();
         Replace(info, "popup", items);
@@ -226,7 +230,11 @@ public static partial class Scenes
         ((GameObject)Get(leaderboard, "tableLoadingIndicator")).AddComponent<UIWidget>();
         ((Component)Get(leaderboard, "MyLeaderboardItem")).gameObject.AddComponent<UIWidget>();
         MSSimplePoolable row = PrefabFrom<MSSimplePoolable>(leaderboard, "leaderboardPrefab", "Prefabs/LeaderboardItem");
-        if (FirstUse(row)) SceneButton.Wire(row.gameObject, row.gameObject.AddComponent<MSLeaderboardItem>(), "RowTapped");
+        if (FirstUse(row))
+        {
+            SceneButton.Wire(row.gameObject, row.gameObject.AddComponent<MSLeaderboardItem>(), "RowTapped");
+            row.gameObject.AddComponent<UIDragScrollView>();
+        }
         Wire(Add<UIWidget>(leaderboard.transform, "CloseButton"), leaderboard, "ClosePopup");
         MSLeaderboardBubbleOptions bubble = Add<MSLeaderboardBubbleOptions>(leaderboard.transform, "BubbleOptions");
         Replace(bubble, "scrollView", (UIScrollView)Get(leaderboard, "LeaderboardScroll"));
@@ -242,7 +250,6 @@ public static partial class Scenes
         var grid = (UIGrid)Get(leaderboard, "grid");
         grid.arrangement = UIGrid.Arrangement.Vertical;
         grid.transform.SetParent(scroll.transform, false);
-        if (row.GetComponent<UIDragScrollView>() == null) row.gameObject.AddComponent<UIDragScrollView>();
         Replace(MSPopupManager.instance.popups, "leaderboardPopup", leaderboard);
         // The leaderboard button opens the popup, then loads it.
         Add<MSTriggerPopupButton>(hud, "LeaderboardButton").popup = leaderboard.GetComponent<MSPopup>();

@@ -129,7 +129,7 @@ public static partial class Scenes
         // holds its level.
         MSChatTeamDonateCell donateCell = PrefabFrom<MSChatTeamDonateCell>(chat, "chatTeamDonationPrefab", "Prefabs/ChatTeamDonateCell");
         GameObject donate = Field<GameObject>(donateCell, "donateButton");
-        if (donate.GetComponent<UISprite>() == null)
+        if (FirstUse(donateCell))
         {
             donate.AddComponent<UISprite>();
             Replace(donateCell, "donateButtonCollider", donate.AddComponent<BoxCollider>());
@@ -181,7 +181,7 @@ public static partial class Scenes
         PrefabFrom<MSGemsIAPCard>(shop, "gemsPackPrefab", "Prefabs/GemsIAPCard");
         // a sale card's buy button buys it; its items are item cards (the cached prefab, set up once)
         MSSalesPackCard sale = PrefabFrom<MSSalesPackCard>(shop, "salesPackPrefab", "Prefabs/SalesPackCard");
-        if (sale.iapButton.GetComponent<SceneButton>() == null)
+        if (FirstUse(sale))
         {
             Wire(sale.iapButton, sale.iapButton, "OnIAPButtonClick");
             PrefabFrom<MSSalesItemCard>(sale, "itemsCardPrefab", "Prefabs/SalesItemCard");

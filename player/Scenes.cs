@@ -156,14 +156,7 @@ public static partial class Scenes
         ItemSelectionPopup itemPopup = Field<ItemSelectionPopup>(items, "BattleSelectPopUp");
         itemPopup.transform.SetParent(battle.transform, false);
         Replace(itemPopup, "screenMode", ItemPopupSelectionMode.BATTLE_ITEMS_COMBAT);
-        BattleItemSelectionEntry entry = ItemPopup(itemPopup);
-        if (FirstUse(entry))
-        {
-            Field<GameObject>(entry, "buyWithGemsButton").AddComponent<UISprite>();
-            Add<UILabel>(Field<GameObject>(entry, "buyWithGemsButton"), "label");
-            Wire(Field<GameObject>(entry, "useButton"), entry, "OnItemUse");
-            Wire(Field<GameObject>(entry, "buyWithGemsButton"), entry, "OnItemBuyAndUse");
-        }
+        ItemPopup(itemPopup);
         BattleItemAnimator(battle);
         LifeStealParticle();
         PZSwapButton swap = Add<PZSwapButton>(battle, "SwapButton");

@@ -94,9 +94,8 @@ namespace UnityEngine
             {
                 copy = CopyTree(source, map);
                 copy.name = source.name + "(Clone)";
-                // a transform's place and hierarchy are the copy's own, set above
                 foreach (var pair in map)
-                    if (pair.Key is Component from && !(from is Transform)) Serialization.CopyComponent(from, (Component)pair.Value, map);
+                    if (pair.Key is Component from) Serialization.CopyComponent(from, (Component)pair.Value, map);
                 Transform t = copy.transform;
                 if (parent != null) t.SetParent(parent, worldStays);
                 if (position.HasValue) { t.position = position.Value; t.rotation = rotation.Value; }
