@@ -84,7 +84,13 @@ public static partial class Scenes
         MSPrivateChatEntry entry = PrefabFrom<MSPrivateChatEntry>(popup.privateChatList, "privateChatEntryPrefab", "Prefabs/PrivateChatEntry");
         if (FirstUse(entry)) SceneButton.Wire(entry.gameObject, entry, "HandleTap");
         MSPrivateChatAttackLogCell log = PrefabFrom<MSPrivateChatAttackLogCell>(popup.privateChatList, "privateChatAttackLogPrefab", "Prefabs/PrivateChatAttackLogCell");
-        if (FirstUse(log)) SceneButton.Wire(log.gameObject, log, "HandleTap");
+        if (FirstUse(log))
+        {
+            SceneButton.Wire(log.gameObject, log, "HandleTap");
+            // the loot rows, which the cell hides when nothing was stolen: each label in its own
+            foreach (string loot in new[] { "cash", "oil" })
+                Field<UILabel>(log, loot + "Label").transform.SetParent(Add<UIWidget>(log, loot + "Row").transform, false);
+        }
         foreach (MSPrivateChatEntry cell in new[] { entry, log })
         {
             Set(cell, "maxPreviewLength", 40);
