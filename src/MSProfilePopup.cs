@@ -42,8 +42,8 @@ public class MSProfilePopup : MonoBehaviour {
 			strengthLabel.text = MSUtil.CommafyNumber(user.TotalStrength);
 			avatar.Init(user.AvatarMonsterId);
 			messageButton.SetActive(user.UserUuid != MSWhiteboard.localMup.UserUuid);
-			gameObject.SetActive(true);
 			MSActionManager.Popup.OnPopup(selfPopup);
+			gameObject.SetActive(true);
 		});
 	}
 }
