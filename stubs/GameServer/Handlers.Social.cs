@@ -72,8 +72,9 @@ namespace GameServer
                     else if (FindUser(uuid).HasName)
                     {
                         MinimumUserProto user = FindUser(uuid);
+                        StrengthLeaderBoardProto row = Leaderboard().FirstOrDefault(p => p.Mup.UserUuid == uuid);
                         FullUserProto.Builder full = FullUserProto.CreateBuilder().SetUserUuid(uuid).SetName(user.Name)
-                            .SetAvatarMonsterId(user.AvatarMonsterId).SetTotalStrength(user.Strength).SetLevel(1);
+                            .SetAvatarMonsterId(user.AvatarMonsterId).SetTotalStrength(row != null ? row.Strength : user.Strength).SetLevel(Level(uuid));
                         if (user.HasClan) full.Clan = user.Clan;
                         response.AddRequestedUsers(full);
                     }
@@ -238,9 +239,21 @@ namespace GameServer
                 .Concat(Player.RecentNBattlesList.SelectMany(b => new[] { Minimum(b.Attacker), Minimum(b.Defender) }))
                 .Concat(Player.ClanData.ClanHelpingsList.Select(h => h.Mup))
                 .Concat(ClanInfo().MembersList.Select(m => m.Sender))
-                .Concat(Data.GetProperty("leaderboard").EnumerateArray().Select(p => ((StrengthLeaderBoardProto)ProtoJson.Read(typeof(StrengthLeaderBoardProto), p)).Mup))
+                .Concat(Leaderboard().Select(p => p.Mup))
                 .FirstOrDefault(user => user.UserUuid == uuid && user.HasName)
                 ?? MinimumUserProto.CreateBuilder().SetUserUuid(uuid).Build();
+        }
+
+        /// <summary>The data file's leaderboard: each other player's strength.</summary>
+        IEnumerable<StrengthLeaderBoardProto> Leaderboard()
+        {
+            return Data.GetProperty("leaderboard").EnumerateArray().Select(p => (StrengthLeaderBoardProto)ProtoJson.Read(typeof(StrengthLeaderBoardProto), p));
+        }
+
+        /// <summary>Another player's level, as the data file keeps it ("userLevels"; 1 where it keeps none).</summary>
+        int Level(string uuid)
+        {
+            return Data.TryGetProperty("userLevels", out JsonElement levels) && levels.TryGetProperty(uuid, out JsonElement level) ? level.GetInt32() : 1;
         }
 
         static MinimumUserProto Minimum(FullUserProto user)
