@@ -1,9 +1,12 @@
-// Stands in for the app store's billing SDK (Soomla.Store). There is no store behind it: it has no
-// price list, so a product is listed under its id with no price, and every purchase answers unpaid.
+// Stands in for the app store's billing SDK (Soomla.Store). There is no store behind it: the store's
+// listing is a data file beside it (products.json: each product's title, price and currency), a product
+// it doesn't list has no price, and every purchase answers unpaid.
 // Only a test's own call, SoomlaStore.TestSetPurchased, makes the next purchase of a product paid.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using UnityEngine;
 
 namespace Soomla.Store
@@ -22,9 +25,14 @@ namespace Soomla.Store
     {
         static readonly HashSet<string> paidByTest = new HashSet<string>();
 
+        static readonly Dictionary<string, MarketProduct> listing = JsonSerializer.Deserialize<List<MarketProduct>>(
+            File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Soomla", "products.json")), new JsonSerializerOptions { IncludeFields = true })
+            .ToDictionary(product => product.productId);
+
         public static void RequestProducts(IEnumerable<string> productIds, Action<List<MarketProduct>> received)
         {
-            received(productIds.Select(id => new MarketProduct { productId = id, title = id, price = "", currencyCode = "" }).ToList());
+            received(productIds.Select(id => listing.TryGetValue(id, out MarketProduct listed) ? listed
+                : new MarketProduct { productId = id, title = id, price = "", currencyCode = "" }).ToList());
         }
 
         /// <summary>Unpaid (failed) unless a test set this product paid; then paid, with a receipt.</summary>
