@@ -181,6 +181,8 @@ public static partial class Scenes
         Wire(Add<UISprite>(rewards.selfPopup, "CloseButton"), rewards, "ClosePopup");
         rewards.selfPopup.gameObject.SetActive(false);
         MSShopManager shop = Singleton<MSShopManager>();
+        // awake with the scene, though closed until opened: a purchase verified before then resets it
+        shop.SendMessage("Awake");
         Replace(rewards, "shopManager", shop);
         Replace(shop, "gemPackContainer", Resources.Load<UIGrid>("Prefabs/GemPackContainer").gameObject);
         if (FirstUse(shop.gemPackContainer.transform)) shop.gemPackContainer.AddComponent<MSSimplePoolable>();

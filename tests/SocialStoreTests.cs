@@ -99,4 +99,25 @@ public class SocialSaleTests : SocialTest
         Tap(rewards.selfPopup.transform.Find("CloseButton"));
         Assert.False(rewards.selfPopup.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void APaidPurchaseFromTheLaunchsSaleAlertBeforeTheShopOpenedShowsItsItemsAndLaterPurchasesStillReachTheHud()
+    {
+        StartCity();
+        MSIAPButton buy = MSUIManager.instance.GetComponentInChildren<MSSoloSalePackAlertPopup>(true).GetComponentInChildren<MSIAPButton>(true);
+        Assert.True(WaitFor(() => buy.productId == "sale.starter"));
+        MSRewardPopup rewards = UnityEngine.Object.FindObjectOfType<MSRewardPopup>();
+
+        SoomlaStore.TestSetPurchased("sale.starter");
+        Tap(buy);
+        Assert.True(WaitFor(() => rewards.selfPopup.gameObject.activeSelf));
+        Assert.Equal(new[] { "15m x5", "1K x2" }, Shown<MSSalesItemCard>(rewards).Select(c => c.itemName.text + " " + c.itemQuantity.text));
+        Tap(rewards.selfPopup.transform.Find("CloseButton"));
+
+        int gems = MSResourceManager.resources[ResourceType.GEMS];
+        Tap(MSUIManager.instance.transform.Find("ShopButton"));
+        SoomlaStore.TestSetPurchased("gems.small");
+        Tap(Assert.Single(Shown<MSGemsIAPCard>(MSShopManager.Instance)));
+        Assert.True(WaitFor(() => MSResourceManager.resources[ResourceType.GEMS] == gems + 100));
+    }
 }
