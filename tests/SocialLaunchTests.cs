@@ -28,6 +28,18 @@ public class SocialLaunchTests : SocialTest
     }
 
     [Fact]
+    public void ALaunchFromAPushNotificationFollowsItsDeepLinkToTheShopsFunds()
+    {
+        System.Environment.SetEnvironmentVariable("GAME_LAUNCH_NOTIFICATION", "{\"viewName\":\"gemShopView\"}");
+        StartCity();
+
+        MSPopup shop = MSShopManager.Instance.GetComponent<MSPopup>();
+        Assert.True(WaitFor(() => MSPopupManager.instance.IsOpen(shop)));
+        Assert.Equal(2, Shown<MSSalesPackCard>(shop).Length);
+        Assert.Single(Shown<MSGemsIAPCard>(shop));
+    }
+
+    [Fact]
     public void AfterThreeSessionsTheLaunchAsksForARatingAndFeedbackGoesToTheHelpDesk()
     {
         PlayerPrefs.SetInt(MSRateUsManager.SESS_KEY, 3);

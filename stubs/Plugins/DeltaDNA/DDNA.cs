@@ -3,7 +3,8 @@
 // Application.persistentDataPath (this machine stands in for the collect service); once the SDK has
 // started, it uploads by itself in the background, every minute and when the app quits; an engagement
 // answers an empty decision, as the engage service does when no campaign applies; push registration
-// fails, since the device has no push service; ClientInfo describes this machine.
+// fails, since the device has no push service, but a launch from a notification (the host's part: the
+// payload in GAME_LAUNCH_NOTIFICATION) is handed on when the game registers; ClientInfo describes this machine.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -104,8 +105,13 @@ namespace DeltaDNA
         public event Action<string> OnDidReceivePushNotification;
         public event Action<string> OnDidLaunchWithPushNotification;
 
+        /// <summary>The notification that the app was launched from, if any, goes to the launch event once;
+        /// then the registration fails.</summary>
         public void RegisterForPushNotifications(bool secondary)
         {
+            string launch = Environment.GetEnvironmentVariable("GAME_LAUNCH_NOTIFICATION");
+            Environment.SetEnvironmentVariable("GAME_LAUNCH_NOTIFICATION", null);
+            if (!string.IsNullOrEmpty(launch) && OnDidLaunchWithPushNotification != null) OnDidLaunchWithPushNotification(launch);
             if (OnDidFailToRegisterForPushNotifications != null) OnDidFailToRegisterForPushNotifications("no push service on this device");
         }
     }
