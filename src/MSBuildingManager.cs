@@ -313,9 +313,13 @@ public class MSBuildingManager : MonoBehaviour {
 	}
 
 	IEnumerator OpenUpgradeScreen(MSBuilding building) {
-		yield return StartCoroutine(townHallUnlocks.UpdateTownHallUnlocks(building));
-		upgradeScreen.ActivateScreen();
 		MSFullBuildingProto next = building.combinedProto.successor;
+		if (next != null) {
+			yield return StartCoroutine(townHallUnlocks.UpdateTownHallUnlocks(building));
+		} else {
+			townHallUnlocks = new TownHallUnlocks();
+		}
+		upgradeScreen.ActivateScreen();
 		if (next == null) {
 			upgradeScreen.Init(building);
 		} else {
@@ -531,6 +535,9 @@ public class MSBuildingManager : MonoBehaviour {
 		}
 		if (MSActionManager.Building.OnBuildingUpgradeComplete != null) {
 			MSActionManager.Building.OnBuildingUpgradeComplete(building);
+		}
+		if (MSActionManager.UI.OnStrengthRecalculate != null) {
+			MSActionManager.UI.OnStrengthRecalculate();
 		}
 	}
 
