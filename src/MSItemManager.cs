@@ -44,7 +44,8 @@ public class MSItemManager : MonoBehaviour {
 		items.Add(gems);
 		itemSelectionPopup.Init("SPEED UP", items, item => {
 			if (item is GemsItemObject) {
-				itemSelectionPopup.Close();
+				// a research paid in gems closes the dialog itself, as the top layer, once its finish is answered
+				if (actionType != GameActionType.PERFORMING_RESEARCH || timer.isFree) itemSelectionPopup.Close();
 				if (onGemsUsed != null) onGemsUsed();
 				return;
 			}

@@ -100,6 +100,30 @@ public class FeatureResearchTests : FeatureTest
     }
 
     [Fact]
+    public void GemsFromTheInfoScreensSpeedUpDialogCloseOnlyTheDialogAndTheTreeOpensAgainWithEachNodeOnce()
+    {
+        OwnResearch(1, true);
+        OutOfClan();
+        StartTown();
+        Tap(Hud + "soloSalesPackPopup/CloseButton");
+        Tap(Hud + "uiCenterTransform/AttackedAlert(Clone)/CloseButton");
+        OpenTree();
+        OpenInfo("Tough Hides");
+        Tap(Info + "bottomTab/buyButton");
+        WaitSent<PerformResearchRequestProto>();
+        Tap(Info + "bottomTab/speedUpButton");
+        Tap("MSItemManager/itemSelectionPopup/grid/Gems");
+        Assert.True(WaitSent<FinishPerformingResearchRequestProto>().GemsCost > 0);
+        Assert.True(WaitFor(() => MSResearchManager.Instance.GetCurrentResearchForResearchName("Tough Hides").Level == 2));
+        Assert.False(MSItemManager.instance.itemSelectionPopup.gameObject.activeSelf);
+        Assert.True(Find(Screen + "taskInfoScreen").activeInHierarchy);
+
+        Tap(Goon + "CloseButton");
+        OpenTree();
+        Assert.Single(ResearchTree.Instance.GetComponentsInChildren<ResearchNodeEntry>(), n => n.researchName.text == "Tough Hides");
+    }
+
+    [Fact]
     public void ATopRankShowsAtMaxAndCannotBeBoughtAgain()
     {
         OwnResearch(2, true);
