@@ -94,7 +94,7 @@ public class MSResourceManager : MonoBehaviour {
 
 	/// <summary>
 	/// Adds the change (a spend is negative). With enforceMax a gain stops at the storage capacity,
-	/// or at what is already held above it; nothing goes below zero.
+	/// or at what is already held above it; nothing goes below zero. The local user holds the balances.
 	/// </summary>
 	public void ResourceStateUpdate(ResourceType type, int change, bool enforceMax, bool fireEvent) {
 		int value = resources[type] + change;
@@ -102,6 +102,10 @@ public class MSResourceManager : MonoBehaviour {
 			value = Mathf.Min(value, Mathf.Max(maxes[type], resources[type]));
 		}
 		resources[type] = Mathf.Max(0, value);
+		if (MSWhiteboard.localUser != null) {
+			MSWhiteboard.localUser = MSWhiteboard.localUser.ToBuilder().SetCash(resources[ResourceType.CASH]).SetOil(resources[ResourceType.OIL])
+				.SetGems(resources[ResourceType.GEMS]).SetGachaCredits(resources[ResourceType.GACHA_CREDITS]).Build();
+		}
 		if (fireEvent && MSActionManager.UI.OnChangeResource[type] != null) {
 			MSActionManager.UI.OnChangeResource[type](resources[type]);
 		}

@@ -129,6 +129,20 @@ public class TownTests : GameTest
     }
 
     [Fact]
+    public void AnAnalyticsEventAfterASpendCarriesTheBalancesThatTheHudShows()
+    {
+        Town.Upgrade(MSBuildingManager.townHall);
+        Assert.Equal("3000/20000", EngineHost.FindByPath("MSUIManager/CASHBar/capacityLabel").GetComponent<UILabel>().text);
+        Assert.True(Until(() => Sent<UpgradeNormStructureRequestProto>() != null && !MSBuildingManager.townHall.userStructProto.IsComplete));
+        MSAnalyticsManager.Upload();
+        string upgrade = System.IO.File.ReadAllLines(System.IO.Path.Combine(Application.persistentDataPath, "analytics-events.jsonl"))
+            .Last(e => e.Contains("\"eventName\":\"upgradeBuilding\""));
+        Assert.Contains("\"cashBalance\":3000,", upgrade);
+        Assert.Contains("\"oilBalance\":5000,", upgrade);
+        Assert.Contains("\"gemBalance\":100,", upgrade);
+    }
+
+    [Fact]
     public void ABuildingCardBuysANewBuildingWhereThereIsRoom()
     {
         Root("MSBuildingMenu").SetActive(true);
