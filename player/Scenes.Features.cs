@@ -108,6 +108,8 @@ public static partial class Scenes
 
         BattleItemQueue queue = screen.battleItemQueue;
         Clear(queue.queuedItemGrid, "parentTransform");
+        queue.queuedItemGrid.placement = Placement.Horizontal;
+        queue.queuedItemGrid.direction = new Vector2(1, 0);
         Wire(queue.getHelpButton, queue.getHelpButton.AddComponent<MSGetHelpButton>(), "OnGetHelpClicked");
         Wire(queue.speedUpButton, queue.speedUpButton.AddComponent<MSSpeedUpButton>(), "OnSpeedUpClicked");
 
@@ -222,6 +224,7 @@ public static partial class Scenes
         info.SetActive(false);
         Replace(bar, "selfPopup", info.AddComponent<MSPopup>());
         ((GameObject)Get(bar, "TapWall")).SetActive(false);
+        ((GameObject)Get(bar, "TapWall")).AddComponent<MSClosePopupButton>();
 
         MSLeaderboardPopup leaderboard = Add<MSLeaderboardPopup>(popups, "LeaderboardPopup");
         leaderboard.gameObject.SetActive(false);

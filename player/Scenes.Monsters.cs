@@ -25,6 +25,7 @@ public static partial class Scenes
         MSItemSelectionPopup dialog = items.itemSelectionPopup;
         Replace(Field<GenericItemsPopup>(dialog, "genericPopup"), "selfPopup", dialog.gameObject.AddComponent<MSPopup>());
         dialog.gameObject.SetActive(false);
+        Wire(Add<UIWidget>(dialog.transform, "CloseButton"), dialog, "Close");
         foreach (var resource in new[] { com.lorvolin.proto.ResourceType.CASH, com.lorvolin.proto.ResourceType.OIL })
         {
             MSItemUsageButton button = Add<MSItemUsageButton>(hud, MSUtil.StringForResourceType(resource) + "ItemsButton");

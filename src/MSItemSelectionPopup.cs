@@ -18,6 +18,14 @@ public class MSItemSelectionPopup : MonoBehaviour {
 	private List<UILabel> rows = new List<UILabel>();
 	private Action onClose;
 
+	void OnEnable() {
+		MSActionManager.Controls.OnBackButton += Close;
+	}
+
+	void OnDisable() {
+		MSActionManager.Controls.OnBackButton -= Close;
+	}
+
 	public void Init(string title, List<ItemObject> items, Action<ItemObject> onUse, Action onClose) {
 		this.onClose = onClose;
 		genericPopup.itemsPopupTitle.text = title;
