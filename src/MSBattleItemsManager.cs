@@ -564,7 +564,7 @@ public class MSBattleItemsManager : MonoBehaviour {
 
 			// A new per-item timer is made on every reset; UpdateBattleItemTimer watches it and
 			// completes the head item when it finishes.
-			activeBattleItemTimer = new MSTimer( GameActionType.NO_HELP, string.Empty,0,0,0);
+			activeBattleItemTimer = new MSTimer( GameActionType.CREATE_BATTLE_ITEM, string.Empty,0,0,0);
 			activeBattleItemTimer.Set( firstItem.ExpectedStartTime, MSWhiteboard.calculateMilliSecondsToCreateBattleItem(firstItemDef), firstItem.Priority.ToString());
 
 			// It is started by name so that it can be stopped by name inside

@@ -36,7 +36,24 @@ public class MSTimer {
 	}
 
 	public long finishTime {
-		get { return startTime + duration - speedUpTime; }
+		get { return startTime + duration - speedUpTime - helpTime; }
+	}
+
+	/// <summary>What the clan's helps on the task take off: for each helper, the start-up's seconds for
+	/// its help type or that share of the task's time, whichever is more.</summary>
+	long helpTime {
+		get {
+			int helps = MSClanManager.clanHelpUtil != null ? MSClanManager.clanHelpUtil.GetNumClanHelpsForType(timerType, UserDataUuid) : -1;
+			if (helps <= 0 || MSWhiteboard.constants == null) {
+				return 0;
+			}
+			foreach (StartupResponseProto.Types.StartupConstants.Types.ClanHelpConstants help in MSWhiteboard.constants.ClanHelpConstantsList) {
+				if (help.HelpType == timerType) {
+					return helps * Math.Max(MSUtil.SecsToMilliseconds(help.AmountRemovedPerHelp), (long)(help.PercentRemovedPerHelp * duration));
+				}
+			}
+			return 0;
+		}
 	}
 
 	public long timeLeft {

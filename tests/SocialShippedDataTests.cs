@@ -62,11 +62,36 @@ public class SocialShippedDataTests : SocialTest
             mate.Send(EventProtocolRequest.C_GIVE_CLAN_HELP_EVENT, GiveClanHelpRequestProto.CreateBuilder().SetSender(sender).AddClanHelpUuids(asked.ClanHelpUuid).Build().ToByteString());
             Assert.True(WaitFor(() => MSPopupManager.instance.errorLabel.text == "Mira just helped you research Tough Hides R1!"));
             Assert.Equal(new[] { "mate-1" }, server.Player.ClanData.ClanHelpingsList.Single(help => help.ClanHelpUuid == asked.ClanHelpUuid).HelperUuidsList);
+            Assert.InRange(MSResearchManager.Instance.timeLeft, 1, 4 * 60000);
 
             mate.Send(EventProtocolRequest.C_PRIVATE_CHAT_POST_EVENT, PrivateChatPostRequestProto.CreateBuilder().SetSender(sender)
                 .SetRecipientUuid("user-1").SetContent("On my way").Build().ToByteString());
             Assert.True(WaitFor(() => MSChatManager.instance.AllUnreadPrivateChats.Any(chat => chat.Message == "On my way")));
         }
+    }
+
+    [Fact]
+    public void EachHelperTakesTheConstantsTimeOffTheTimersThatShowTheTask()
+    {
+        // The Town Hall's upgrade to level 2 (10 minutes) with two helpers, a research (5 minutes) with one;
+        // each help takes off 60 s, more than 1% of either.
+        int townHall = server.Structures.FindIndex(s => s.UserStructUuid == "us-1");
+        server.Structures[townHall] = server.Structures[townHall].ToBuilder().SetStructId(2).SetPurchaseTime(Now).SetIsComplete(false).Build();
+        server.Player.AddUserResearchs(UserResearchProto.CreateBuilder().SetUserResearchUuid("ur-1").SetUserUuid("user-1").SetResearchId(1)
+            .SetTimePurchased(Now).SetComplete(false));
+        MinimumUserProto self = MinimumUserProto.CreateBuilder().SetUserUuid("user-1").SetName("Player").Build();
+        server.Player.ClanData = server.Player.ClanData.ToBuilder()
+            .AddClanHelpings(ClanHelpProto.CreateBuilder().SetClanHelpUuid("ch-9").SetClanUuid(ClanUuid).SetMup(self).SetUserDataUuid("us-1")
+                .SetHelpType(GameActionType.UPGRADE_STRUCT).SetStaticDataId(2).SetTimeRequested(Now).SetMaxHelpers(5).AddHelperUuids("mate-1").AddHelperUuids("mate-2").SetOpen(true))
+            .AddClanHelpings(ClanHelpProto.CreateBuilder().SetClanHelpUuid("ch-10").SetClanUuid(ClanUuid).SetMup(self).SetUserDataUuid("ur-1")
+                .SetHelpType(GameActionType.PERFORMING_RESEARCH).SetStaticDataId(1).SetTimeRequested(Now).SetMaxHelpers(5).AddHelperUuids("mate-1").SetOpen(true)).Build();
+        StartCity();
+
+        Assert.InRange(MSBuildingManager.instance.GetBuildingWithUUID("us-1").upgrade.BuildTimer.timeLeft, 7 * 60000, 8 * 60000);
+        Assert.InRange(MSResearchManager.Instance.timeLeft, 3 * 60000, 4 * 60000);
+        // The HUD's cells, the Town Hall's and the research's.
+        Assert.True(WaitFor(() => Shown<MSRunningTimerCell>(MSUIManager.instance).Select(cell => cell.transform.Find("TimeRemainingLabel").GetComponent<UILabel>().text.Split(' ')[0])
+            .OrderByDescending(time => time).SequenceEqual(new[] { "7m", "3m" })));
     }
 
     [Fact]
