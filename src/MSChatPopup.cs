@@ -30,13 +30,15 @@ public class MSChatPopup : MonoBehaviour {
 
 	void OnEnable() {
 		MessageBroker.Subscribe("//clan/GiftsChangedNotification", GiftsChanged);
+		MessageBroker.Subscribe("//clan/ClanHelpChangedNotification", GiftsChanged);
 	}
 
 	void OnDisable() {
 		MessageBroker.UnSubscribe("//clan/GiftsChangedNotification", GiftsChanged);
+		MessageBroker.UnSubscribe("//clan/ClanHelpChangedNotification", GiftsChanged);
 	}
 
-	/// <summary>A gift collected in a cell: the tab is redrawn with it opened.</summary>
+	/// <summary>A gift collected in a cell, or a clan help given or pushed: the tab is redrawn with it.</summary>
 	void GiftsChanged(string messageUrl, IDictionary<string, object> param) {
 		Reload();
 	}
