@@ -113,6 +113,34 @@ public class SocialShippedDataTests : SocialTest
     }
 
     [Fact]
+    public void AClanmatesDonationAndAvengeRequestsReachTheClanTabAndADonationToThemReachesTheClanmate()
+    {
+        MinimumUserProto mira = MinimumUserProto.CreateBuilder().SetUserUuid("mate-1").SetName("Mira").SetAvatarMonsterId(2).SetClan(Clan).Build();
+        StartCity();
+        OpenChat("ClanTab");
+        using (var mate = new OtherDevice(server.Url))
+        {
+            mate.Send(EventProtocolRequest.C_SOLICIT_TEAM_DONATION_EVENT, SolicitTeamDonationRequestProto.CreateBuilder().SetSender(mira)
+                .SetMsg("Need a flyer").SetPowerLimit(10).SetClientTime(Now).Build().ToByteString());
+            Assert.True(WaitFor(() => Shown<MSChatTeamDonateCell>(Chat.chatTable).Length == 3));
+            mate.Send(EventProtocolRequest.C_BEGIN_CLAN_AVENGING_EVENT, BeginClanAvengingRequestProto.CreateBuilder().SetSender(mira)
+                .AddRecentNBattles(PvpHistoryProto.CreateBuilder().SetAttacker(Enemy).SetBattleEndTime(Now - 60000).SetAttackerWon(true)).SetClientTime(Now).Build().ToByteString());
+            Assert.True(WaitFor(() => Shown<MSChatClanAvengeCell>(Chat.chatTable).Any(cell => cell.transform.Find("playerName").GetComponent<UILabel>().text == "Raider")));
+
+            EngineHost.RunFrame();
+            MSChatTeamDonateCell asked = Shown<MSChatTeamDonateCell>(Chat.chatTable).Last(cell => cell.transform.Find("emptySection/donateButton") is Transform button && button.gameObject.activeInHierarchy);
+            Assert.True(Tap(asked.transform.Find("emptySection/donateButton")));
+            EngineHost.RunFrame();
+            Assert.True(Tap(Shown<MSTeamDonateMonsterSelect>(Chat.monsterSelectPopup)[0]));
+            Assert.True(WaitForRequest<FulfillTeamDonationSolicitationRequestProto>());
+            ByteString given = null;
+            Assert.True(WaitFor(() => (given = mate.Take(EventProtocolResponse.S_FULFILL_TEAM_DONATION_SOLICITATION_EVENT)) != null));
+            ClanMemberTeamDonationProto donation = FulfillTeamDonationSolicitationResponseProto.ParseFrom(given).Solicitation;
+            Assert.Equal(new[] { "Need a flyer", "Player" }, new[] { donation.Msg, donation.GetDonations(0).User.Name });
+        }
+    }
+
+    [Fact]
     public void AToonIsDonatedToAClanmatesRequestFromThePicker()
     {
         StartCity();

@@ -1,7 +1,8 @@
 // Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's data
 // (help and donation requests) and the private posts are kept in the known user's part of the start-up
 // answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
-// client, a clan help asked or given and a private post to the other clients (a clanmate's device among them);
+// client, a clan help asked or given, a donation or avenge request and a private post to the other clients (a
+// clanmate's device among them; its posts, gifts and research are its clanmate's own);
 // a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
 using System;
 using System.Collections.Generic;
@@ -60,7 +61,7 @@ namespace GameServer
                 Push(EventProtocolResponse.S_PRIVATE_CHAT_POST_EVENT, response.Clone().Build(), true);
             });
             On<RetrievePrivateChatPostsRequestProto, RetrievePrivateChatPostsResponseProto.Builder>(EventProtocolRequest.C_RETRIEVE_PRIVATE_CHAT_POST_EVENT, (request, response) =>
-                response.AddRangePosts(Player.PcppList
+                response.AddRangePosts(Player.PcppList.Where(post => new[] { post.Poster.UserUuid, post.Recipient.UserUuid }.Contains(serving.UserUuid ?? Player.Sender.UserUuid))
                     .Where(post => post.Poster.UserUuid == request.OtherUserUuid || post.Recipient.UserUuid == request.OtherUserUuid)
                     .Select(post => GroupChatMessageProto.CreateBuilder().SetChatUuid(post.PrivateChatPostUuid).SetSender(post.Poster)
                         .SetTimeOfChat(post.TimeOfPost).SetContent(post.Content).Build())));
@@ -105,6 +106,8 @@ namespace GameServer
                     response.AddClanAvengings(PvpClanAvengeProto.CreateBuilder().SetClanAvengeUuid(NewUuid()).SetDefenderClanUuid(ClanUuid())
                         .SetAttacker(Minimum(battle.Attacker)).SetDefender(request.Sender).SetBattleEndTime(battle.BattleEndTime)
                         .SetAvengeRequestTime(request.ClientTime).Build());
+                ChangeClanData(data => data.AddRangeClanAvengings(response.ClanAvengingsList));
+                Push(EventProtocolResponse.S_BEGIN_CLAN_AVENGING_EVENT, response.Clone().Build(), true);
             });
 
             // Team donations: a request of the asker's clan, fulfilled by one monster.
@@ -115,6 +118,7 @@ namespace GameServer
                     .SetTimeOfSolicitation(request.ClientTime).Build();
                 ChangeClanData(data => data.AddClanDonationSolicitations(donation));
                 response.Solicitation = donation;
+                Push(EventProtocolResponse.S_SOLICIT_TEAM_DONATION_EVENT, response.Clone().Build(), true);
             });
             On<FulfillTeamDonationSolicitationRequestProto, FulfillTeamDonationSolicitationResponseProto.Builder>(EventProtocolRequest.C_FULFILL_TEAM_DONATION_SOLICITATION_EVENT, (request, response) =>
             {
@@ -129,6 +133,7 @@ namespace GameServer
                         .Select(d => d.DonationUuid == response.Solicitation.DonationUuid ? response.Solicitation : d).ToList();
                     data.ClearClanDonationSolicitations().AddRangeClanDonationSolicitations(donations);
                 });
+                Push(EventProtocolResponse.S_FULFILL_TEAM_DONATION_SOLICITATION_EVENT, response.Clone().Build(), true);
             });
 
             // Purchases: the receipt must be one the store stand-in gave for a paid purchase of a known
@@ -227,6 +232,23 @@ namespace GameServer
         {
             return Data.TryGetProperty("clanmateDevices", out JsonElement devices) && devices.TryGetProperty(udid, out JsonElement uuid)
                 ? ClanInfo().MembersList.Select(m => m.Sender).FirstOrDefault(user => user.UserUuid == uuid.GetString()) : null;
+        }
+
+        readonly Dictionary<string, StartupResponseProto.Builder> clanmateParts = new Dictionary<string, StartupResponseProto.Builder>();
+
+        /// <summary>What a clanmate's device keeps of its own (the data file's "clanmates": the clanmate's research).</summary>
+        StartupResponseProto.Builder ClanmatePart(string uuid)
+        {
+            if (!clanmateParts.TryGetValue(uuid, out StartupResponseProto.Builder part))
+                clanmateParts[uuid] = part = Data.TryGetProperty("clanmates", out JsonElement mates) && mates.TryGetProperty(uuid, out JsonElement own)
+                    ? ((StartupResponseProto)ProtoJson.Read(typeof(StartupResponseProto), own)).ToBuilder() : StartupResponseProto.CreateBuilder();
+            return part;
+        }
+
+        /// <summary>Whose research a request changes: on a clanmate's device the clanmate's own, else the user's.</summary>
+        StartupResponseProto.Builder Researcher
+        {
+            get { return serving != null && serving.UserUuid != null && serving.UserUuid != Player.Sender.UserUuid ? ClanmatePart(serving.UserUuid) : Player; }
         }
 
         /// <summary>A player met in the known user's chats, battles or clan helps, a clanmate or one on the

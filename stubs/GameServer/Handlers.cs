@@ -46,9 +46,13 @@ namespace GameServer
                 {
                     LogIn(user, request.Udid, clanmate == null ? user.Player.Sender.UserUuid : clanmate.UserUuid);
                     response.MergeFrom(Player.Clone().Build());
-                    // A clanmate's device plays the known user's town as that clanmate.
+                    // A clanmate's device plays the known user's town as that clanmate, with the clanmate's own
+                    // research and no gifts (the user's); each user's posts are the ones it wrote or got.
                     if (clanmate != null) response.Sender = response.Sender.ToBuilder().SetUserUuid(clanmate.UserUuid).SetName(clanmate.Name)
                         .SetAvatarMonsterId(clanmate.AvatarMonsterId).SetClan(clanmate.Clan).Build();
+                    if (clanmate != null) response.ClearUserGifts().ClearUserResearchs().AddRangeUserResearchs(Researcher.UserResearchsList);
+                    List<PrivateChatPostProto> posts = response.PcppList.Where(p => p.Poster.UserUuid == serving.UserUuid || p.Recipient.UserUuid == serving.UserUuid).ToList();
+                    response.ClearPcpp().AddRangePcpp(posts);
                     response.StartupStatus = StartupStatus.USER_IN_DB;
                 }
             });
@@ -92,15 +96,15 @@ namespace GameServer
                 string uuid = request.UserResearchUuid != "" ? request.UserResearchUuid : NewUuid();
                 UserResearchProto research = UserResearchProto.CreateBuilder().SetUserResearchUuid(uuid).SetUserUuid(Player.Sender.UserUuid)
                     .SetResearchId(request.ResearchId).SetTimePurchased(request.ClientTime).SetComplete(false).Build();
-                int index = Player.UserResearchsList.ToList().FindIndex(r => r.UserResearchUuid == uuid);
-                if (index < 0) Player.AddUserResearchs(research);
-                else Player.SetUserResearchs(index, research);
+                int index = Researcher.UserResearchsList.ToList().FindIndex(r => r.UserResearchUuid == uuid);
+                if (index < 0) Researcher.AddUserResearchs(research);
+                else Researcher.SetUserResearchs(index, research);
                 response.UserResearchUuid = uuid;
             });
             On<FinishPerformingResearchRequestProto, FinishPerformingResearchResponseProto.Builder>(EventProtocolRequest.C_FINISH_PERFORMING_RESEARCH_EVENT, (request, response) =>
             {
-                int index = Player.UserResearchsList.ToList().FindIndex(r => r.UserResearchUuid == request.UserResearchUuid);
-                if (index >= 0) Player.SetUserResearchs(index, Player.GetUserResearchs(index).ToBuilder().SetComplete(true).Build());
+                int index = Researcher.UserResearchsList.ToList().FindIndex(r => r.UserResearchUuid == request.UserResearchUuid);
+                if (index >= 0) Researcher.SetUserResearchs(index, Researcher.GetUserResearchs(index).ToBuilder().SetComplete(true).Build());
             });
 
             // The battle item queue: its entries are known by their priority (the last one sent for each).
