@@ -489,6 +489,7 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		activePlayer.Init(monster);
 		playerSkillPoints = 0;
+		playerSkillLocked = false;
 		PZSkillManagerNew.Instance.InitPlayerSkill(monster.offensiveSkill);
 		if (PZSkillManagerNew.Instance.enemyController != null) {
 			PZSkillManagerNew.Instance.enemyController.SetUids();
@@ -504,6 +505,7 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		activeEnemy.Init(enemy, enemyMultipliers[enemyIndex]);
 		enemySkillPoints = 0;
+		enemySkillLocked = false;
 		enemyCountLabel.text = "ENEMY " + (enemyIndex + 1) + "/" + enemies.Count;
 		enemyCountLabel.alpha = 1f;
 		PZSkillManagerNew.Instance.InitEnemySkill(enemy.defensiveSkill);

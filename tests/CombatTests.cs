@@ -464,6 +464,39 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void AMonsterThatLeavesTheFightTakesItsSkillsHoldAndTheNextOnesSkillChargesAndFires()
+    {
+        // Sparky with Poison Powder; the marsh's first enemy poisons the orbs at once, which holds its skill
+        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
+        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(6).Build());
+        Fight("Toxic Marsh", 2, Stage(2, 0, true), Stage(2, 1, true));
+        Assert.Equal("Poison ACTIVE", Combat.enemySkillLabel.text);
+        Paint((0, 7, 3), (1, 7, 3), (2, 6, 3));
+        Swap(2, 6, 2, 7);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Tap("Battle/SkillButton");
+        Assert.True(WaitFor(() => Ready && Combat.activeEnemy.isPoisoned, 3000));
+        Assert.Equal("Poison Powder ACTIVE", Combat.playerSkillLabel.text);
+
+        // swapped out, its poison runs on and Blaze's skill charges
+        Tap("Battle/SwapButton");
+        Assert.Equal("Flame Strike 0/3", Combat.playerSkillLabel.text);
+        Assert.True(Combat.activeEnemy.isPoisoned);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((0, 7, 0), (1, 7, 0), (2, 6, 0));
+        Swap(2, 6, 2, 7);
+        Assert.True(WaitFor(() => Ready || !Combat.CanMove(), 3000));
+        Assert.Equal("Flame Strike READY", Combat.playerSkillLabel.text);
+
+        // the first enemy down, the second's Poison Skewer hits and poisons at once
+        Combat.activeEnemy.monster.currHP = 1;
+        PlayUntil(() => Combat.enemyCountLabel.text == "ENEMY 2/2" && Ready);
+        PZPoisonedPlayer poison;
+        Assert.True(PZSkillManagerNew.Instance.IsInPoisonedList(Combat.PlayerUuid, out poison));
+        Assert.Contains("PLAYER poisonskewer", EngineHost.FindByPath("Battle/TurnDisplay/iconsLabel").GetComponent<UILabel>().text);
+    }
+
+    [Fact]
     public void ExperienceFromWinsRaisesTheLevelByTheTableShowingThePopupAndTellingTheServer()
     {
         // 10 short of level 4; the tower's one enemy gives 10
