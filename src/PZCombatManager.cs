@@ -154,10 +154,10 @@ public class PZCombatManager : MonoBehaviour {
 		PreInitTask();
 		userTaskUuid = task.UserTaskUuid;
 		taskId = task.TaskId;
-		int current = Mathf.Max(0, stages.FindIndex(s => s.StageId == task.CurTaskStageId));
-		SetStages(stages.Skip(current).ToList());
-		if (save != null && save.enemy != null && save.enemyInStage < enemies.Count) {
-			enemyIndex = save.enemyInStage;
+		SetStages(stages);
+		enemyIndex = Mathf.Max(0, enemyStages.IndexOf(task.CurTaskStageId));
+		if (save != null && save.enemy != null && enemyIndex + save.enemyInStage < enemies.Count) {
+			enemyIndex += save.enemyInStage;
 			enemies[enemyIndex].currHP = save.enemy.currHP;
 		}
 		resumedSave = save;

@@ -20,7 +20,8 @@ public class PZCombatScheduler : MonoBehaviour {
 		instance = this;
 	}
 
-	/// <summary>A new pair of units: both start from nothing, each a step of its own speed away.</summary>
+	/// <summary>A new pair of units: both start from nothing, each a step of its own speed away; the side
+	/// that hits first (playerFirst) takes the first turn whatever the speeds.</summary>
 	public void Init(int player, int enemy, bool playerFirst) {
 		now = 0f;
 		playerSpeed = Mathf.Max(1, player);
@@ -30,6 +31,8 @@ public class PZCombatScheduler : MonoBehaviour {
 		playerFirstOnTie = playerFirst;
 		if (!playerFirst && PlayerIsNext(playerNext, enemyNext)) {
 			playerNext = enemyNext + 1f / playerSpeed;
+		} else if (playerFirst && !PlayerIsNext(playerNext, enemyNext)) {
+			enemyNext = playerNext + 1f / enemySpeed;
 		}
 	}
 

@@ -497,6 +497,24 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void ABattleResumedOnThePlayersTurnGoesOnWithThePlayersMovesAndCountsItsEnemiesAmongAllTheStages()
+    {
+        // the quarry's first two stages, the enemy first; its second enemy is faster than Sparky
+        server.TaskStages[3] = server.TaskStages[3].Take(2).ToList();
+        StartCity();
+        Tap("Dungeons/Bomb Quarry");
+        PlayUntil(() => Combat.enemyCountLabel.text == "ENEMY 2/2" && Ready);
+        Assert.True(Combat.activeEnemy.monster.speed > Combat.activePlayer.monster.speed);
+        int health = Combat.activePlayer.health;
+
+        RestartAndResume();
+        Assert.Equal("ENEMY 2/2", Combat.enemyCountLabel.text);
+        Assert.Equal("YOUR TURN", Combat.messageLabel.text);
+        Assert.Equal(health, Combat.activePlayer.health);
+        Assert.Equal(0, Combat.currTurn);
+    }
+
+    [Fact]
     public void ExperienceFromWinsRaisesTheLevelByTheTableShowingThePopupAndTellingTheServer()
     {
         // 10 short of level 4; the tower's one enemy gives 10
