@@ -561,9 +561,10 @@ public class PZPuzzleManager : MonoBehaviour {
 		blocked = false;
 	}
 
+	/// <summary>A tutorial's end: the board is shown again, every gem in full, to be played.</summary>
 	public void FadeOutAllGems() {
 		foreach (PZGem gem in Gems(g => true)) {
-			gem.sprite.alpha = 0f;
+			gem.sprite.alpha = 1f;
 		}
 	}
 

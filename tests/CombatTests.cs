@@ -515,6 +515,13 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void AfterTheSkillTutorialEveryGemOfTheBoardIsShown()
+    {
+        EnterDungeon();
+        Assert.All(Board.board.Cast<PZGem>(), gem => Assert.Equal(1f, gem.sprite.alpha));
+    }
+
+    [Fact]
     public void ExperienceFromWinsRaisesTheLevelByTheTableShowingThePopupAndTellingTheServer()
     {
         // 10 short of level 4; the tower's one enemy gives 10
