@@ -99,8 +99,10 @@ public class PZCombatManager : MonoBehaviour {
 		battleScreen.SetActive(true);
 	}
 
-	/// <summary>Back in the city (Done, or leaving a PvP battle): the battle stops and its screen goes.</summary>
+	/// <summary>Back in the city (Done, a retreat, or leaving a PvP battle): a dungeon still under way is saved
+	/// as a quit one is, for a later resume; the battle stops and its screen goes.</summary>
 	void OnCity() {
+		onApplicationPause(true);
 		StopAllCoroutines();
 		battleRunning = awaitingMoves = false;
 		PZPuzzleManager.instance.ClearBoard();
