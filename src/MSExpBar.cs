@@ -71,6 +71,7 @@ public class MSExpBar : MonoBehaviour {
         MSActionManager.Popup.CloseAllPopups += ClosePopup;
         MSActionManager.Popup.CloseTopPopupLayer += ClosePopup;
         MSUpdateUserClientManager.Instance.Subscribe(OnUpdateUserClient);
+        MSActionManager.Loading.OnStartup += OnStartup;
         // Runs at once so changes made while disabled are picked up, since StrengthUpdate skips
         // them when inactive.
         StrengthUpdate();
@@ -86,6 +87,13 @@ public class MSExpBar : MonoBehaviour {
         MSActionManager.Popup.CloseAllPopups -= ClosePopup;
         MSActionManager.Popup.CloseTopPopupLayer -= ClosePopup;
         MSUpdateUserClientManager.Instance.Unscribe(OnUpdateUserClient);
+        MSActionManager.Loading.OnStartup -= OnStartup;
+    }
+
+    /// <summary>The user as the start-up gave it, shown as a pushed one is.</summary>
+    void OnStartup(StartupResponseProto response)
+    {
+        OnUpdateUserClient(response.Sender);
     }
 
     /// <summary>The user as the server pushed it: the level and the avatar.</summary>
