@@ -99,8 +99,10 @@ public class PZCombatManager : MonoBehaviour {
 		battleScreen.SetActive(true);
 	}
 
-	/// <summary>Back in the city (Done, or leaving a PvP battle): the battle stops and its screen goes.</summary>
+	/// <summary>Back in the city (Done, a retreat, or leaving a PvP battle): a dungeon still under way is saved
+	/// as a quit one is, for a later resume; the battle stops and its screen goes.</summary>
 	void OnCity() {
+		onApplicationPause(true);
 		StopAllCoroutines();
 		battleRunning = awaitingMoves = false;
 		PZPuzzleManager.instance.ClearBoard();
@@ -154,10 +156,10 @@ public class PZCombatManager : MonoBehaviour {
 		PreInitTask();
 		userTaskUuid = task.UserTaskUuid;
 		taskId = task.TaskId;
-		int current = Mathf.Max(0, stages.FindIndex(s => s.StageId == task.CurTaskStageId));
-		SetStages(stages.Skip(current).ToList());
-		if (save != null && save.enemy != null && save.enemyInStage < enemies.Count) {
-			enemyIndex = save.enemyInStage;
+		SetStages(stages);
+		enemyIndex = Mathf.Max(0, enemyStages.IndexOf(task.CurTaskStageId));
+		if (save != null && save.enemy != null && enemyIndex + save.enemyInStage < enemies.Count) {
+			enemyIndex += save.enemyInStage;
 			enemies[enemyIndex].currHP = save.enemy.currHP;
 		}
 		resumedSave = save;
@@ -489,6 +491,7 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		activePlayer.Init(monster);
 		playerSkillPoints = 0;
+		playerSkillLocked = false;
 		PZSkillManagerNew.Instance.InitPlayerSkill(monster.offensiveSkill);
 		if (PZSkillManagerNew.Instance.enemyController != null) {
 			PZSkillManagerNew.Instance.enemyController.SetUids();
@@ -504,6 +507,7 @@ public class PZCombatManager : MonoBehaviour {
 		}
 		activeEnemy.Init(enemy, enemyMultipliers[enemyIndex]);
 		enemySkillPoints = 0;
+		enemySkillLocked = false;
 		enemyCountLabel.text = "ENEMY " + (enemyIndex + 1) + "/" + enemies.Count;
 		enemyCountLabel.alpha = 1f;
 		PZSkillManagerNew.Instance.InitEnemySkill(enemy.defensiveSkill);
