@@ -148,7 +148,8 @@ public class MSBuildingManager : MonoBehaviour {
 
 	/// <summary>
 	/// What the town's buildings give: the special buildings and their levels (a building being
-	/// built counts at the level before), the kinds built, free builders, and the storage caps.
+	/// built counts at the level before), the kinds built, free builders, and the storage caps, which the
+	/// resource bars show.
 	/// </summary>
 	void UpdateTown() {
 		residences.Clear();
@@ -198,6 +199,11 @@ public class MSBuildingManager : MonoBehaviour {
 		int townHallCap = currTownHall != null ? currTownHall.ResourceCapacity : 0;
 		MSResourceManager.maxes[ResourceType.CASH] = townHallCap + cashCap;
 		MSResourceManager.maxes[ResourceType.OIL] = townHallCap + oilCap;
+		foreach (ResourceType type in new[] { ResourceType.CASH, ResourceType.OIL }) {
+			if (MSActionManager.UI.OnChangeResource[type] != null) {
+				MSActionManager.UI.OnChangeResource[type](MSResourceManager.resources[type]);
+			}
+		}
 	}
 
 	/// <summary>Where a width by height building fits, looking in rings around start (range 0: the whole grid).</summary>
