@@ -830,6 +830,10 @@ public class MSBattleItemsManager : MonoBehaviour {
 		while (activeBattleItemTimer!=null && battleItemQueueForUser!=null && battleItemQueueForUser.Count > 0) {
 			if( activeBattleItemTimer.done){
 				StopCoroutine("UpdateBattleItemTimer");
+				// A clan help ends the head item early: as after a speed-up, the items behind it start when it finished.
+				BattleItemProto headDef = MSDataManager.instance.Get<BattleItemProto>( battleItemQueueForUser[0].BattleItemId);
+				UpdateExpectedStartTime( battleItemQueueForUser[0], activeBattleItemTimer.finishTime - battleItemQueueForUser[0].ExpectedStartTime - MSWhiteboard.calculateMilliSecondsToCreateBattleItem( headDef));
+				ReadjustQueueObjects();
 				BattleItemQueueForUserProto battleItemQueueObject = battleItemQueueForUser[0];
 				AddToCompletedBattleItemQueue( battleItemQueueObject);
 				StartCoroutine( SequentialUpdateOfBattleItemQueue());

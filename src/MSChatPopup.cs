@@ -31,14 +31,16 @@ public class MSChatPopup : MonoBehaviour {
 	void OnEnable() {
 		MessageBroker.Subscribe("//clan/GiftsChangedNotification", GiftsChanged);
 		MessageBroker.Subscribe("//clan/ClanHelpChangedNotification", GiftsChanged);
+		MessageBroker.Subscribe("//clan/ReceivedClanHelpNotification", GiftsChanged);
 	}
 
 	void OnDisable() {
 		MessageBroker.UnSubscribe("//clan/GiftsChangedNotification", GiftsChanged);
 		MessageBroker.UnSubscribe("//clan/ClanHelpChangedNotification", GiftsChanged);
+		MessageBroker.UnSubscribe("//clan/ReceivedClanHelpNotification", GiftsChanged);
 	}
 
-	/// <summary>A gift collected in a cell, or a clan help given or pushed: the tab is redrawn with it.</summary>
+	/// <summary>A gift collected in a cell, a clan help given or pushed, or a help on one's own request: the tab is redrawn with it.</summary>
 	void GiftsChanged(string messageUrl, IDictionary<string, object> param) {
 		Reload();
 	}

@@ -147,6 +147,27 @@ public class FeatureBattleItemTests : FeatureTest
     }
 
     [Fact]
+    public void AHelpedItemEndsEarlyAndTheItemBehindItStartsWhenItFinished()
+    {
+        StartTown();
+        OpenFactory();
+        Tap(Tile("Board Shuffle"));
+        Tap(Tile("Board Shuffle"));
+        Tap(Queue + "getHelpButton");
+        WaitSent<SolicitClanHelpRequestProto>();
+        // A clanmate's help, pushed as the server pushes it: 60 s off the item being made.
+        ClanHelpProto asked = server.Player.ClanData.ClanHelpingsList.Single(help => help.HelpType == GameActionType.CREATE_BATTLE_ITEM);
+        MSClanManager.instance.HandleGiveClanHelpResponseProto(GiveClanHelpResponseProto.CreateBuilder().SetStatus(ResponseStatus.SUCCESS)
+            .SetSender(MinimumUserProto.CreateBuilder().SetUserUuid("mate-1").SetName("Mira")).AddClanHelps(asked.ToBuilder().AddHelperUuids("mate-1")).Build());
+
+        Later(4);
+        Assert.Equal(1, WaitSent<CompleteBattleItemRequestProto>().BiqfuCompletedList.Single().Priority);
+        Assert.InRange(MSBattleItemsManager.Instance.currentQueueTimer.timeLeft, 4 * 60000, 5 * 60000);
+        Later(5);
+        Assert.Equal(2, WaitSent<CompleteBattleItemRequestProto>(2).BiqfuCompletedList.Single().Priority);
+    }
+
+    [Fact]
     public void OwnedItemsAreListedShownInDetailAndDiscardedOneAtATime()
     {
         StartTown();

@@ -1,7 +1,7 @@
 // Part of the game server's stand-in: the answers for clans, chat, gifts and purchases. The clan's data
 // (help and donation requests) and the private posts are kept in the known user's part of the start-up
 // answer (Player), so that a later start-up hands out what changed. A chat message goes back to every
-// client, a clan help asked or given, a donation or avenge request and a private post to the other clients (a
+// client, a clan help asked, given or ended, a donation or avenge request and a private post to the other clients (a
 // clanmate's device among them; its posts, gifts and research are its clanmate's own);
 // a purchase is granted only for a receipt that the store stand-in issued for a paid purchase.
 using System;
@@ -41,7 +41,10 @@ namespace GameServer
                 Push(EventProtocolResponse.S_GIVE_CLAN_HELP_EVENT, response.Clone().Build(), true);
             });
             On<EndClanHelpRequestProto, EndClanHelpResponseProto.Builder>(EventProtocolRequest.C_END_CLAN_HELP_EVENT, (request, response) =>
-                ChangeClanHelps(request.ClanHelpUuidsList, help => help.Open = false));
+            {
+                ChangeClanHelps(request.ClanHelpUuidsList, help => help.Open = false);
+                Push(EventProtocolResponse.S_END_CLAN_HELP_EVENT, response.Clone().Build(), true);
+            });
 
             // Chat: a group message goes to every client; a private post is kept for its conversation.
             On<SendGroupChatRequestProto, SendGroupChatResponseProto.Builder>(EventProtocolRequest.C_SEND_GROUP_CHAT_EVENT, (request, response) =>
