@@ -23,6 +23,8 @@ namespace I2.Loc
 			else
 				iCurrentIndex = (iCurrentIndex+1)%Languages.Count;
 
+			LocalizationManager.CurrentLanguage = Languages[iCurrentIndex];
+
 			Invoke("test", 3); 
 		}
 	}
