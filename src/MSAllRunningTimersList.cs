@@ -237,7 +237,7 @@ public class MSAllRunningTimersList : MonoBehaviour
 				{
 					MoreButtonLabel.text = (timerCellPrefabsDict.Count - 2).ToString() + " More";
 					Quaternion rotation = moreButtonArrow.transform.localRotation;
-					rotation.z = -90;
+					rotation = Quaternion.Euler(rotation.eulerAngles.x, rotation.eulerAngles.y, -90);
 					moreButtonArrow.transform.localRotation = rotation;
 					background.height = (widgetHeight * 2) + 32;
 				}
@@ -246,7 +246,7 @@ public class MSAllRunningTimersList : MonoBehaviour
 					spriteName = "timersBGWithMore";
 					MoreButtonLabel.text = "Close";
 					Quaternion rotation = moreButtonArrow.transform.localRotation;
-					rotation.z = 90;
+					rotation = Quaternion.Euler(rotation.eulerAngles.x, rotation.eulerAngles.y, 90);
 					moreButtonArrow.transform.localRotation = rotation;
 					currentState = TimersUIState.TimersUIStateExpanded;
 					background.height = (widgetHeight * Mathf.Min(timerCount, 3)) + 32;
