@@ -253,14 +253,14 @@ public class MSBoardBuilderElement: UIDragDropItem {
 				int powerCost = tileproperty.PowerAmt;
 				// The obstacle is assigned before validation because isValidPlacement inspects the
 				// target; on failure Reset clears it again.
-				boardElement.AssignProperty(tileproperty);	
-				if (root.isValidPlacement(boardElement, powerCost)) {
+				boardElementInHand.AssignProperty(tileproperty);	
+				if (root.isValidPlacement(boardElementInHand, powerCost)) {
 					this.powerCost = powerCost;
-					boardElement.powerCost = this.powerCost;
-					root.AddToLocalObstaclesList(boardElement);
+					boardElementInHand.powerCost = this.powerCost;
+					root.AddToLocalObstaclesList(boardElementInHand);
 					boardElement.ReturnSpriteBackToNormal();
 				} else {
-					boardElement.Reset();
+					boardElementInHand.Reset();
 				}
 			}
 		}
