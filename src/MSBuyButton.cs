@@ -114,6 +114,8 @@ public class MSBuyButton : MonoBehaviour, MSPoolable {
 			InitDataStaructures();
 		}
 
+		this.cost = cost;
+		resourceType = resource;
 		unlocked = isUnlocked;
 		button.spriteName = unlocked ? buttonSpriteName[resource] : buttonSpriteName[ ResourceType.NO_RESOURCE] ;
 		price.text = string.Format("{0} {1}", iconTagName[resource], cost );
