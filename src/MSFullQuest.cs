@@ -40,7 +40,7 @@ public class MSFullQuest
 					questJobUserBuilder.SetIsComplete(false);
 					questJobUserBuilder.SetProgress(0);
 					userQuestJob = questJobUserBuilder.Build();
-					userQuest.UserQuestJobsList.Add(userQuestJob);
+					this.userQuest = userQuest = userQuest.ToBuilder().AddUserQuestJobs(userQuestJob).Build();
 				}
 
 
