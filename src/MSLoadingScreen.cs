@@ -10,6 +10,7 @@ public class MSLoadingScreen : MonoBehaviour {
     private WaitForSeconds waitFor;
     private float CheckAfterTime = 1f;
     private bool manualWait = true;
+    private bool popupPushed;
 
     /// <summary>
     /// Shows the screen, starts the bundle load and returns a coroutine that callers can yield on
@@ -45,6 +46,7 @@ public class MSLoadingScreen : MonoBehaviour {
     public Coroutine Init()
     {
         MSActionManager.Popup.OnPopup(selfPopup);
+        popupPushed = true;
         // This is reset first, so a stop call made before Init cannot end the new wait.
         manualWait = true;
         waitFor = new WaitForSeconds(CheckAfterTime);
@@ -71,10 +73,11 @@ public class MSLoadingScreen : MonoBehaviour {
 
     public void DeactivateObject()
     {
-        // Closes the top popup layer only when a popup is assigned.
-        if(selfPopup != null)
+        // Closes the top popup layer only when this screen pushed its assigned popup.
+        if(selfPopup != null && popupPushed)
         {
             MSActionManager.Popup.CloseTopPopupLayer();
+            popupPushed = false;
         }
         gameObject.SetActive(false);
     }
