@@ -28,7 +28,7 @@ public class MSLocalizationManager : MonoBehaviour
 
     private void Start()
     {
-        I2.Loc.LocalizationManager.CurrentLanguage = Application.systemLanguage.ToString();
+        CurrentLanguage = Application.systemLanguage.ToString();
     }
 
     public string Get(string key)
