@@ -100,9 +100,9 @@ public class MSMiniEventButton : MonoBehaviour
 
     private void PopulateButton()
     {
-        // Does nothing while inactive. Once the else branch below deactivates the button, later
-        // calls return here.
-        if(!this.gameObject.activeInHierarchy)
+        // Does nothing while a parent is inactive. When only the button itself was deactivated by
+        // the else branch below, it can be shown again.
+        if(this.transform.parent != null && !this.transform.parent.gameObject.activeInHierarchy)
             return;
 
         // Shown only while the squad reward button is hidden and a mini event is present;
@@ -111,6 +111,7 @@ public class MSMiniEventButton : MonoBehaviour
             MSMiniEventManager.instance.miniEventProto != null &&
             MSMiniEventManager.instance.miniEventProto.HasMiniEvent)
         {
+            this.gameObject.SetActive(true);
             MiniEventProto ev = MSMiniEventManager.instance.miniEventProto.MiniEvent;
 
             if(ev.HasIcon){
