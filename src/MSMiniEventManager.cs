@@ -345,22 +345,24 @@ public class MSMiniEventManager : MonoBehaviour
 	            yield return null;
 	        }
 
-			// The local redeemed flag is set once any reply arrives, before the response status is
-			// read.
-			if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_ONE )
-			{
-				tierOneRedeemed = true;
-			}
-			else if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_TWO )
-			{
-				tierTwoRedeemed = true;
-			}
-			else if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_THREE )
-			{
-				tierThreeRedeemed = true;
-			}
-			
 			RedeemMiniEventRewardResponseProto response = UWSNetworkManager.GetResponse<RedeemMiniEventRewardResponseProto>( tag );
+
+			// The local redeemed flag is set only when the reply reports success.
+			if( response.Status == ResponseStatus.SUCCESS )
+			{
+				if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_ONE )
+				{
+					tierOneRedeemed = true;
+				}
+				else if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_TWO )
+				{
+					tierTwoRedeemed = true;
+				}
+				else if( tierRedeemed == RedeemMiniEventRewardRequestProto.Types.RewardTier.TIER_THREE )
+				{
+					tierThreeRedeemed = true;
+				}
+			}
 			
 			if( null != callback )
 			{
