@@ -152,6 +152,7 @@ public class MSPrivateChatNotification : MonoBehaviour, MSHudNotification {
 	{
         if (allMessages == null || allMessages.Count == 0) return;
         _lastActiveAvatar = null;
+        _messageFromSingleUser = null;
 		for (int i = 0; i < avatarList.Length; ++i)
 		{
 			avatarList[i].gameObject.SetActive(false);
