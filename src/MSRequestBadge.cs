@@ -12,9 +12,11 @@ public class MSRequestBadge : MonoBehaviour {
 
     void OnEnable()
     {
-        // Count starts at zero on each enable and only refreshes on accept or reject events.
-        badge.notifications = 0;
+        // Count is read on each enable once the request manager is up, and refreshes on accept or
+        // reject events.
         MSActionManager.UI.OnRequestsAcceptOrReject += OnRequestsChange;
+        if (MSRequestManager.instance != null)
+            OnRequestsChange();
     }
 
     void OnDisable()
