@@ -370,7 +370,7 @@ public class MSResearchManager : MonoBehaviour
 	
 	public int GetPriorityForResearch(ResearchProto proto){
 		ResearchProto tmpProto = _researchTreeByType[proto.ResearchDomain][proto.Name].Find(item => item.Priority != 0f);
-		return tmpProto.Tier;
+		return (int)tmpProto.Priority;
 	}
 	
 	public int GetMinLevel(int researchId)
@@ -734,6 +734,18 @@ public class MSResearchManager : MonoBehaviour
 		return currentPercentage;
 	}
 	
+	private float GetCurrentAmount(ResearchProto proto)
+	{
+		float currentAmount = 0f;
+		ResearchProto currentResearchProto = GetCurrentResearchForResearchProto(proto);
+		foreach(ResearchProto item in ResearchListForResearchName(proto.Name)){
+			if(item.Level <= currentResearchProto.Level){
+				currentAmount += GetFloatField(MSResearchManager.AMOUNT_INCREASE, item);
+			}
+		}
+		return currentAmount;
+	}
+	
 	public float MakePercentage(float val){
 		// Converts a fraction to a percent. For example, 0.125 * 1000 / 10 = 12.5.
 		return ((val*1000)/10);
@@ -806,9 +818,8 @@ public class MSResearchManager : MonoBehaviour
 			int succ2 = GetIntField(MSResearchManager.AMOUNT_INCREASE, succProto);
 			int vori2 = GetIntField(MSResearchManager.AMOUNT_INCREASE, succProto);
 			float vori0 = GetIntField(MSResearchManager.AMOUNT_INCREASE, proto);
-			// The current value here comes from the PERCENTAGE sum, while the maximum comes from
-			// the AMOUNT_INCREASE sum.
-			float curre2 = GetCurrentPercentage(proto);
+			// Both the current value and the maximum come from AMOUNT_INCREASE sums.
+			float curre2 = GetCurrentAmount(proto);
 			float bigger2 = curre2 + vori2;
 			float maxi2 = GetTotalAmountForResearch(proto);//the total amount is used as the maximum
 			float margin12 = curre2/maxi2;
@@ -872,8 +883,8 @@ public class MSResearchManager : MonoBehaviour
 			return improvement;
 		case ResearchType.SPEED_INCREASE:
 			int step = GetIntField(MSResearchManager.AMOUNT_INCREASE, succ);
-			// The text is only built when the step is 0; any other step returns an empty string.
-			if(step == 0){
+			// The text is only built when the step is not 0; a step of 0 returns an empty string.
+			if(step != 0){
 				improvement = string.Format("+{0} Bonus Speed", step);
 			}
 			return improvement;
@@ -1297,7 +1308,7 @@ public class MSResearchManager : MonoBehaviour
 		if(ActiveResearchToFinish != null){
 			ResearchProto proto = GetResearchById(ActiveResearchToFinish.ResearchId);
 			MSPopupManager.instance.CreatePopup("Research In Progress!"
-			                                    , "Speed research up for (g)  " + MSMath.GemsForTime(researchTimer.timeLeft, researchTimer.canBeFree) + " and start this research?"
+			                                    , "Speed research up for (g)  " + MSMath.GemsForTime(researchTimer.timeLeft, false) + " and start this research?"
 			                                    , new string[]{"Cancel", "Speed Up"}
 			, new string[]{"greymenuoption", "purplemenuoption"}
 			, new WaitFunction[]{ MSUtil.QuickCloseTop,WaitUntilFinish}

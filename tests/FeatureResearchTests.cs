@@ -124,6 +124,20 @@ public class FeatureResearchTests : FeatureTest
     }
 
     [Fact]
+    public void ASecondResearchBoughtWhileOneRunsChargesTheGemsThatItsDialogShowsToFinishTheFirst()
+    {
+        // Tough Hides runs with its 5 minutes left, within the free speed-up time
+        OwnResearch(1, false);
+        OutOfClan();
+        StartTown();
+        MSResearchManager.Instance.BuyResearch(MSResearchManager.Instance.GetResearchById(3));
+        GameObject popup = Find("MSPopupManager/GenericPopup");
+        Assert.Equal("Speed research up for (g)  3 and start this research?", popup.transform.Find("message").GetComponent<UILabel>().text);
+        Tap(popup.transform.Find("buttons/Speed Up").gameObject);
+        Assert.Equal(3, WaitSent<FinishPerformingResearchRequestProto>().GemsCost);
+    }
+
+    [Fact]
     public void ATopRankShowsAtMaxAndCannotBeBoughtAgain()
     {
         OwnResearch(2, true);
