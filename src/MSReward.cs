@@ -248,8 +248,9 @@ public class MSReward
 
 	private void initWithItemId(int itemId, int quantity)
 	{
-		// Leaves rewardType at its default value.
+		rewardType = RewardType.RewardTypeItem;
 		this.itemId = itemId;
+		itemQuantity = quantity;
 	}
 
 	private void initWithItemPvpLeague(PvpLeagueProto pvpLeague)
