@@ -88,7 +88,9 @@ public class MSRunningTimerCell : MonoBehaviour, MSPoolable
 	/// </summary>
 	public void SetTimerInfo(MSTimer timer, string heading, MSAllRunningTimersList list, TimerProgressColor color = TimerProgressColor.TimerProgressColorGreen)
 	{
+		UIEventListener.Get(SpeedUpFreeButton).onClick -= SpeedUpFreeButtonTapped;
 		UIEventListener.Get(SpeedUpFreeButton).onClick += SpeedUpFreeButtonTapped;
+		UIEventListener.Get(HelpButton).onClick -= HelpButtonTapped;
 		UIEventListener.Get(HelpButton).onClick += HelpButtonTapped;
 		_allTimersList = list;
 		Timer = timer;
