@@ -24,8 +24,7 @@ public class MSSaleButton : MonoBehaviour
     
     void OnEnable()
     {
-        if(MSActionManager.Scene.OnCity != null)
-            MSActionManager.Scene.OnCity += this.OnCityLoaded;
+        MSActionManager.Scene.OnCity += this.OnCityLoaded;
     }
 
     void OnDisable()
