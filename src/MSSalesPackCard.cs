@@ -285,7 +285,7 @@ public class MSSalesPackCard : MonoBehaviour, MSPoolable {
 			UpdateListItemForReward(reward.ActualReward, itemCard);
 			itemCard.itemQuantity.text = "x" + reward.Amt;
 			MSUtil.Log("Reward : " + reward.ActualReward.RewardId);
-			break;
+			return;
 
 		}
 		
@@ -330,6 +330,7 @@ public class MSSalesPackCard : MonoBehaviour, MSPoolable {
 		foreach(MSSalesItemCard card in itemCardList) {
 			card.Pool();
 		}
+		itemCardList.Clear();
 	}
 
 	public MSPoolable prefab {
