@@ -415,14 +415,16 @@ public class MSTaskable : MonoBehaviour
       {
         MSActionManager.Popup.DisplayRedError("Your residences are full. Build another one now");
         MSBuildingManager.instance.PointArrowToUpgradeStructId(worst.baseStructId, max);
+        return;
       } else if (worst.combinedProto.structInfo.Level <= 3 && worst.combinedProto.incompletePrereqList.Count <= 0)
       {
         MSActionManager.Popup.DisplayRedError("Your residences are full. Upgrade one now");
         MSBuildingManager.instance.MoveToStruct(worst.baseStructId, max);
+        return;
       }
     }
 
-    // Reached whenever the lab branch did not return.
+    // Reached whenever no earlier branch returned.
     MSTownCamera.instance.DoCenterOnGroundPos(MSBuildingManager.residences[0].trans.position, .4f);
     MSBuildingManager.residences[0].SetArrow(true);
     MSActionManager.Popup.DisplayRedError("Your residences are full. Sell " + MSValues.monsterName + "s to free up space.");
