@@ -12,8 +12,8 @@ public class PZShieldLabel : MonoBehaviour
         label.text = amt.ToString();
 
         // Rewinds both tweens so that every call replays the pop-up from its start.
-        tPos.Sample(0, false);
-        tAlph.Sample(0, false);
+        tPos.ResetToBeginning();
+        tAlph.ResetToBeginning();
 
         tPos.PlayForward();
         tAlph.PlayForward();
