@@ -70,7 +70,7 @@ public class PZSkillBlindingLight : PZSkillController
     public override IEnumerator SkillUpdate(SkillTriggerPoint triggerPoint)
     {    
         // Cleared on every call so a miss rolled earlier never carries over to a later trigger.
-        ownerUnit.shouldMiss = false;
+        CurrentEnemy.shouldMiss = false;
         if (triggerPoint == UpdateSkillTriggerPoint)
         {
             switch (SkillOwner)
