@@ -42,7 +42,8 @@ public class PZSkillEnergize : PZSkillController
 		yield return StartCoroutine(base.SkillApply ());    
 		if(!isActive)
 		{
-			EffectDuration = skillData.SkillEffectDuration;
+			if (SkillOwner == SKillOwnerType.PLAYER)
+				EffectDuration = skillData.SkillEffectDuration;
 			yield return OwnerSkillAnimator.Animate(ownerUnit.monster.monster,skillData,SkillApplyText,skillData.Name,0);
 			switch (SkillOwner) {
 				case SKillOwnerType.PLAYER:   
@@ -101,9 +102,9 @@ public class PZSkillEnergize : PZSkillController
 				EffectDuration--;   
 				if(EffectDuration == 0)
 				{
-					// Undoes the speed change with the reciprocal times stackUps. Example: speed
-					// value 2 and one stack gives 0.5.
-					PZCombatScheduler.instance.EnergizeResetForPlayer (1.0f/GetSkillPropertyValue(SPEED_MULTI) * stackUps,1);
+					// Undoes the speed change with the reciprocal of the value to the power of
+					// stackUps. Example: speed value 2 and two stacks gives 0.25.
+					PZCombatScheduler.instance.EnergizeResetForPlayer (1.0f/Mathf.Pow(GetSkillPropertyValue(SPEED_MULTI), stackUps),1);
 					HideSkillFX(CurrentPlayer);
 					yield return PZCombatManager.instance.RunPickNextTurn(true);
 					yield return StartCoroutine(SkillDeactivate());
@@ -137,9 +138,8 @@ public class PZSkillEnergize : PZSkillController
 					PZCombatScheduler.instance.EnergizeResetForEnemy (GetSkillPropertyValue (SPEED_MULTI),-1);       
 					yield return PZCombatManager.instance.RunPickNextTurn (true);  
 				}
-				// The enemy copy deactivates once no orbs remain, even if the boost is still
-				// running.
-				if(specialGems.Count ==0)
+				// The enemy copy deactivates once no orbs remain and no boost is running.
+				if(specialGems.Count ==0 && EffectDuration <= 0)
 				{
 					yield return StartCoroutine(SkillDeactivate());
 				}
@@ -156,7 +156,7 @@ public class PZSkillEnergize : PZSkillController
 					if(EffectDuration <= 0)
 					{  
 						MSUtil.LogError("before deactive : " +CurrentEnemy.monster.speed);  
-						PZCombatScheduler.instance.EnergizeResetForEnemy (1.0f/GetSkillPropertyValue(SPEED_MULTI) * stackUps,1);
+						PZCombatScheduler.instance.EnergizeResetForEnemy (1.0f/Mathf.Pow(GetSkillPropertyValue(SPEED_MULTI), stackUps),1);
 						MSUtil.LogError("after deactive : " +CurrentEnemy.monster.speed); 
 						PZCombatManager.instance.currTurn = 0;  
 						yield return PZCombatManager.instance.RunPickNextTurn (true);
@@ -164,6 +164,10 @@ public class PZSkillEnergize : PZSkillController
 						// Set to -1 so the EffectDuration > 0 checks here and in ModifyDamage stop
 						// applying.
 						EffectDuration = -1;     
+						if(specialGems.Count == 0)
+						{
+							yield return StartCoroutine(SkillDeactivate());
+						}
 					}
 				}
 			}

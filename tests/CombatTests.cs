@@ -368,6 +368,30 @@ public class CombatTests : GameTest
     }
 
     [Fact]
+    public void AnEnergizeUsedTwiceGivesThePlayerItsOwnSpeedBackWhenItRunsOut()
+    {
+        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
+        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(23).Build());
+        EnterDungeon();
+        PZCombatScheduler.instance.Init(10, 10, true);
+        PZSkillController energize = PZSkillManagerNew.Instance.playerController;
+        for (int use = 1; use <= 2; use++)
+        {
+            Assert.True(WaitFor(() => Ready, 3000));
+            Paint((0, 7, 3), (1, 7, 3), (2, 6, 3));
+            Swap(2, 6, 2, 7);
+            Assert.True(WaitFor(() => Ready, 3000));
+            Tap("Battle/SkillButton");
+            Assert.True(WaitFor(() => Ready && energize.stackUps == use, 3000));
+        }
+        // its two turns run out: both boosts are taken back, and the turns alternate again
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, Combat.PlayerUuid);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, Combat.PlayerUuid);
+        Assert.True(WaitFor(() => Ready && energize.stackUps == 0, 3000));
+        Assert.Equal(3, PZCombatScheduler.instance.Upcoming(6).Count(player => player));
+    }
+
+    [Fact]
     public void SkillsSavedWhenTheGameGoesToTheBackgroundAreRestoredWhenTheBattleResumes()
     {
         PZCombatUnit player = DungeonAgainstTheBoss();
