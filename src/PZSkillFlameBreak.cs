@@ -123,12 +123,13 @@ public class PZSkillFlameBreak : PZSkillController
                         // here must reach the matching decrement or the board stays frozen.
                         PZPuzzleManager.instance.swapLock++;
                         
-                        // One expiring orb resets all remaining orbs visually, but they stay in
-                        // specialGems and keep ticking on later updates.
+                        // One expiring orb resets all remaining orbs and they are no longer
+                        // tracked in specialGems.
                         foreach(PZGem gem in specialGems)
                         { 
                             gem.ReturnBombsToNormal(PZGem.GemType.NORMAL);
                         }
+                        specialGems.Clear();
 
                         int damage = UnityEngine.Random.Range((int)GetSkillPropertyValue(DAMAGE_LIMIT), (int)GetSkillPropertyValue(DAMAGE_LIMIT));
                         int turns = UnityEngine.Random.Range(1, (int)GetSkillPropertyValue(STUN_LIMIT));
