@@ -54,7 +54,7 @@ public class PZSkillKnockout : PZSkillController {
 				// Above the threshold the hit is the fixed damage value. At or below it, the
 				// damage is current HP plus one, so the blow is always lethal.
 				if(CurrentPlayer.health > HP_threshold){
-					damage = (int)GetSkillPropertyValue(DAMAGE_RECEIVED);
+					damage = (int)GetSkillPropertyValue(DAMAGE_DONE);
 					SkillApplyText = string.Format("{0} atk", damage);
 				}else{
 					damage = CurrentPlayer.monster.currHP + 1;
