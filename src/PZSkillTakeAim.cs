@@ -193,7 +193,7 @@ public class PZSkillTakeAim : PZSkillController
                     float probability = GetSkillPropertyValue(MULTIPLIER_PROBABILITY)*specialGems.Count;
                     float losserChance = MSUtil.GetRandom();
                     Debug.LogError(probability + " " + losserChance);
-                    if (probability <= losserChance)
+                    if (losserChance < probability)
                     {
                         damage = Mathf.RoundToInt(damage * GetSkillPropertyValue(DAMAGE_MULTIPLIER));
                         SkillUpdateText = string.Format("{0}x DMG", GetSkillPropertyValue(DAMAGE_MULTIPLIER));
@@ -211,7 +211,7 @@ public class PZSkillTakeAim : PZSkillController
                 {
                     // Same scaling by stacks: 0.05 with 4 stacks gives 0.2.
                     float probability = GetSkillPropertyValue(ATTACKER_CHANCE)*stackUps;
-                    if (probability <= MSUtil.GetRandom())
+                    if (MSUtil.GetRandom() < probability)
                     {
                         damage = Mathf.RoundToInt(damage * GetSkillPropertyValue(DAMAGE_MULTIPLIER));
                         SkillUpdateText = string.Format("{0}x DMG", GetSkillPropertyValue(DAMAGE_MULTIPLIER));
