@@ -42,7 +42,8 @@ public class PZSkillThickSkin : PZSkillController
     /// </summary>
     public override IEnumerator SkillApply()
     {
-        yield return StartCoroutine(base.SkillApply());
+        if (isActive)
+            yield return StartCoroutine(base.SkillApply());
         // Reuse while active runs only the first base apply. It does not reset the duration or
         // register the skill again.
         if (!isActive)
