@@ -293,7 +293,7 @@ public static class PZUtil
     {
         if (MSTutorialManager.instance.inTutorial || boardLayoutData == null)
         {
-            return true;
+            return x >= 0 && x < PZPuzzleManager.instance.boardWidth && y >= 0 && y < PZPuzzleManager.instance.boardHeight;
         }
         int width = boardLayoutData.Width;
         int height = boardLayoutData.Height;
