@@ -133,14 +133,15 @@ public class UMQLoader : MonoBehaviour
             MSUtil.Log("[UMQLoader] User Has Facebook id");
             MSFacebookManager.instance.Init();
             
-			// Waits for both a finished login attempt and a logged-in state, so a failed or
-			// cancelled login keeps this loop running.
-			while (!MSFacebookManager.instance.hasTriedLogin || !Facebook.Unity.FB.IsLoggedIn)
+			// Waits for a finished login attempt; a failed or cancelled login continues without
+			// a Facebook id.
+			while (!MSFacebookManager.instance.hasTriedLogin)
 			{
 				yield return null;
 			}
 
-			builder.FbId = Facebook.Unity.AccessToken.CurrentAccessToken.UserId;
+			if (Facebook.Unity.FB.IsLoggedIn)
+				builder.FbId = Facebook.Unity.AccessToken.CurrentAccessToken.UserId;
 
 			actionTime = Time.realtimeSinceStartup;
         }
@@ -462,7 +463,8 @@ public class UMQLoader : MonoBehaviour
 				{
 					is_showingWebView = false;
 					MSGooglePlayConnectButton.IsShowingPlayGames = false;
-					MSHelpShiftHelper._instance.IsVisible = false;
+					if (null != MSHelpShiftHelper._instance)
+						MSHelpShiftHelper._instance.IsVisible = false;
 				}
 				else 
 				{
