@@ -969,6 +969,7 @@ public class UWSNetworkManager : MonoBehaviour
             {
                 // Default path: the response is kept in responseDict under its UUID so a caller
                 // can later pull it out with GetResponse<T>.
+                lock (responseDict)
                 try
                 {
                     if (!responseDict.ContainsKey(eventUUID))
@@ -988,6 +989,7 @@ public class UWSNetworkManager : MonoBehaviour
                 // A registered callback means this is the answer to our own request. The UUID is
                 // marked for Update to invoke the callback on the main thread. Unsolicited server
                 // pushes have no callback and go to the feature handlers below.
+                lock (receivedActionList)
                 if (actionDict.ContainsKey(eventUUID) && actionDict[eventUUID] != null)
                 {
                     try
@@ -1107,6 +1109,7 @@ public class UWSNetworkManager : MonoBehaviour
     /// </summary>
     void AddActionToUnityRespondList(Action<object> key, object obj)
     {
+        lock (RespondInUnityThread)
         try
         {
             if (RespondInUnityThread.ContainsKey(key))
@@ -1130,6 +1133,7 @@ public class UWSNetworkManager : MonoBehaviour
     /// </summary>
     void Update()
     {
+        lock (receivedActionList)
         if(respondToServerResponse)
         {
             List<string> removeKeys = new List<string>();
@@ -1156,19 +1160,24 @@ public class UWSNetworkManager : MonoBehaviour
             respondToServerResponse = false;
         }
 
-        if(RespondInUnityThread.Count > 0)
+        Dictionary<Action<object>, object> pending = null;
+        lock (RespondInUnityThread)
         {
-            // Keys are copied first so handlers can be called without enumerating the dictionary
-            // directly. Anything a handler queues during this pass is wiped by Clear below.
-            List<Action<object>> removeActionList = new List<Action<object>>(RespondInUnityThread.Keys);
-
-            foreach(Action<object> a in removeActionList)
+            if(RespondInUnityThread.Count > 0)
             {
-                if (RespondInUnityThread.ContainsKey(a))
-                    a(RespondInUnityThread[a]);
+                pending = new Dictionary<Action<object>, object>(RespondInUnityThread);
+                RespondInUnityThread.Clear();
             }
+        }
 
-            RespondInUnityThread.Clear();
+        if(pending != null)
+        {
+            // Entries are taken out under the lock first so handlers can be called without
+            // enumerating the shared dictionary. Anything queued during this pass runs on the next Update.
+            foreach(KeyValuePair<Action<object>, object> entry in pending)
+            {
+                entry.Key(entry.Value);
+            }
         }
     }
     /// <summary>
@@ -1220,6 +1229,7 @@ public class UWSNetworkManager : MonoBehaviour
         // A null callback is still stored, so the UUID counts as registered. ReceiveResponse then
         // neither invokes it nor falls through to the unsolicited handlers for that UUID. It is
         // stored before the send, so an answer that comes at once finds it.
+        lock (receivedActionList)
         actionDict.Add(fulleEvent.eventUuid, callback);
         connection.Send(byteMsg);
 
@@ -1251,6 +1261,7 @@ public class UWSNetworkManager : MonoBehaviour
     public static T GetResponse<T>(string tag)
     {
         T x = default(T);
+        lock (responseDict)
                if (responseDict.ContainsKey(tag))
         {
             List<object> resList = responseDict[tag];
