@@ -51,7 +51,10 @@ public class WelnorenWidgetContainer : MonoBehaviour
 	public void RepositionWidgets ()
 	{
 		if (attachWidgetAndCollider && containerCollider == null) {
-			containerCollider = gameObject.AddComponent<BoxCollider> ();
+			containerCollider = GetComponent<BoxCollider> ();
+			if (containerCollider == null) {
+				containerCollider = gameObject.AddComponent<BoxCollider> ();
+			}
 		}
 
 		current = maintainFirstElementsInitialPosition ? widgetList [0].cachedTransform.localPosition : Vector3.zero;
@@ -139,19 +142,23 @@ public class WelnorenWidgetContainer : MonoBehaviour
 			previousBound = bounds.extents.x;
 		}
 		else if (placement == Placement.Vertical) {
+			Vector3 slot = current;
 			current = new Vector3 (
 				current.x, 
 				current.y + (bounds.size.y + padding.y) * direction.y, 
 				current.z
 			);
 			previousBound = bounds.extents.y;
+			return slot;
 		}
 		else if (placement == Placement.Diagonal) {
+			Vector3 slot = current;
 			current = new Vector3 (
 				current.x + (bounds.size.x + padding.x) * direction.x,
 				current.y + (bounds.size.y + padding.y) * direction.y,
 				current.z
 			);
+			return slot;
 		}
 		return current;
 	}
