@@ -480,7 +480,7 @@ public class ItemSelectionPopup : MonoBehaviour
                 builder.SetFump(monster.userMonster);
 
                 FulfillTeamDonationSolicitationRequestProto request = builder.Build();
-                UWSNetworkManager.Instance.SendRequest(request.ToByteString(), 95, null, false);
+                UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_FULFILL_TEAM_DONATION_SOLICITATION_EVENT, null, false);
 
                 MSMiniEventManager.instance.checkClanDonate(MSWhiteboard.calculateStrengthForMonster(monster));
 

@@ -232,7 +232,7 @@ public class MSAnalyticsManager : MonoBehaviour
 		builder.IsForBrowsingList = false;
 		RetrieveClanInfoRequestProto request = builder.Build();
 		
-		string tagString = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), 30, null, false);
+		string tagString = UWSNetworkManager.Instance.SendRequest(request.ToByteString(), (int)EventProtocolRequest.C_RETRIEVE_CLAN_INFO_EVENT, null, false);
 		// The loop polls every frame until the reply with this tag shows up in the network
 		// manager's dictionary. It has no exit of its own, so the coroutine waits as long as the
 		// reply is absent.

@@ -168,7 +168,7 @@ public class MSExpBar : MonoBehaviour {
             var responseData = req.Build().ToByteString();
             // Kept so the callback only handles the latest request; a newer request makes older
             // responses ignored.
-            requestString = UWSNetworkManager.Instance.SendRequest(responseData, 211, OnUpdateUserStrengthEvent, false);
+            requestString = UWSNetworkManager.Instance.SendRequest(responseData, (int)EventProtocolRequest.C_UPDATE_USER_STRENGTH_EVENT, OnUpdateUserStrengthEvent, false);
 
             StartCoroutine(UpdateUI(newStrength));
         }

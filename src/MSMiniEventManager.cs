@@ -224,7 +224,7 @@ public class MSMiniEventManager : MonoBehaviour
 		req.SetSender( MSWhiteboard.localMup );
 		req.SetClientTime( MSUtil.timeNowMillis );
 		
-		string tag = UWSNetworkManager.Instance.SendRequest( req.Build().ToByteString(), 208, null, false );
+		string tag = UWSNetworkManager.Instance.SendRequest( req.Build().ToByteString(), (int)EventProtocolRequest.C_RETRIEVE_MINI_EVENT_EVENT, null, false );
 
 		// Polls once per frame until the network manager has stored a reply under this tag.
 		while( false == UWSNetworkManager.responseDict.ContainsKey( tag ) )
@@ -338,7 +338,7 @@ public class MSMiniEventManager : MonoBehaviour
 	        req.MefplId = miniEventProto.MiniEvent.LvlEntered.MefplId;
 	        req.SetClientTime( MSUtil.timeNowMillis );
 	
-	        string tag = UWSNetworkManager.Instance.SendRequest( req.Build().ToByteString(), 207, null, false );
+	        string tag = UWSNetworkManager.Instance.SendRequest( req.Build().ToByteString(), (int)EventProtocolRequest.C_REDEEM_MINI_EVENT_REWARD_EVENT, null, false );
 	
 	        while( false == UWSNetworkManager.responseDict.ContainsKey( tag ) )
 	        {
@@ -521,7 +521,7 @@ public class MSMiniEventManager : MonoBehaviour
 					UpdateMiniEventRequestProto reqProto = req.Build();
 					
 					// Send off updated goal progress to DB
-					UWSNetworkManager.Instance.SendRequest( reqProto.ToByteString(), 209, null, false );
+					UWSNetworkManager.Instance.SendRequest( reqProto.ToByteString(), (int)EventProtocolRequest.C_UPDATE_MINI_EVENT_EVENT, null, false );
 
 					// Only the first goal whose type matches is updated. Other goals of the same
 					// type get nothing.

@@ -1222,7 +1222,7 @@ public class MSResearchManager : MonoBehaviour
 		
 		MSAnalyticsManager.instance.LogResearchTransaction(proto.Name, proto.CostType == ResourceType.CASH ? cost : 0, proto.CostType == ResourceType.OIL ? cost : 0, gemCost);
 		
-		string tagNum = UWSNetworkManager.Instance.SendRequest(perfResReq.ToByteString(), 201, HandlePerformResearchResponse, false);
+		string tagNum = UWSNetworkManager.Instance.SendRequest(perfResReq.ToByteString(), (int)EventProtocolRequest.C_PERFORM_RESEARCH_EVENT, HandlePerformResearchResponse, false);
 		ResourceStateUpdate rs = new ResourceStateUpdate();
 		// Deducts the resource locally under the request tag, so the balance updates before the
 		// server replies.
@@ -1344,7 +1344,7 @@ public class MSResearchManager : MonoBehaviour
 		if(callback!=null){
 			ProcessResearchCompleteCallback = callback;
 		}
-		UWSNetworkManager.Instance.SendRequest(m_finishPerformingResearch.ToByteString(), 202, HandleResearchCompleteResponse, false);
+		UWSNetworkManager.Instance.SendRequest(m_finishPerformingResearch.ToByteString(), (int)EventProtocolRequest.C_FINISH_PERFORMING_RESEARCH_EVENT, HandleResearchCompleteResponse, false);
 	}
 	public void ProcessResearchCompletePremium(ResearchProto proto, int gems = 0, Action callback = null){
 		

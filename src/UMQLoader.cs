@@ -157,7 +157,7 @@ public class UMQLoader : MonoBehaviour
         StartupRequestProto startup = builder.Build();
 		
 		actionTime = Time.realtimeSinceStartup;
-		string eventUuid = UWSNetworkManager.Instance.SendRequest(startup.ToByteString(), 1, null, false);
+		string eventUuid = UWSNetworkManager.Instance.SendRequest(startup.ToByteString(), (int)EventProtocolRequest.C_STARTUP_EVENT, null, false);
 		// The town scene loads in parallel with the server round trip, and the loop further down
 		// waits for both before acting on the status.
 		sceneLoadingOperation = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync("TownScene", UnityEngine.SceneManagement.LoadSceneMode.Additive);
