@@ -369,6 +369,7 @@ public class MSBattleItemsManager : MonoBehaviour {
 		CreateBattleItemResponseProto response = UWSNetworkManager.GetResponse<CreateBattleItemResponseProto> (tag);
 		if (response.Status == ResponseStatus.SUCCESS) {
 			battleItemQueueForUser.Add(battleItemQueueObject);
+			battleItemQueueSnapshot.Add(battleItemQueueObject);
 			// Reassigning runs the setter so the new entry is sorted by priority.
 			battleItemQueueForUser = battleItemQueueForUser;
 			// Clearing the timer makes the next read rebuild it with the new item included.
@@ -416,6 +417,7 @@ public class MSBattleItemsManager : MonoBehaviour {
 		CreateBattleItemResponseProto response = UWSNetworkManager.GetResponse<CreateBattleItemResponseProto> (tag);
 		if (response.Status == ResponseStatus.SUCCESS) {
 			battleItemQueueForUser.Remove(battleItemQueueObject);
+			battleItemQueueSnapshot.RemoveAll(item => item.Priority == battleItemQueueObject.Priority);
 			ResetCurrentQueueTimer();
 			if (OnActionComplete != null) {
 				OnActionComplete ();
@@ -733,7 +735,7 @@ public class MSBattleItemsManager : MonoBehaviour {
 		} else {
 			MSUtil.Log ("[MSBattleItemsManager] Failed to add battle item to queue "+response.Status);
 			// On failure the local queue is rolled back to the last acknowledged snapshot.
-			battleItemQueueForUser = battleItemQueueSnapshot;
+			battleItemQueueForUser = takeSnapshot( battleItemQueueSnapshot);
 			if( updateQueueImmidiate){
 				MSActionManager.BattleItems.OnBattleItemQueueUpdate.Invoke ();
 			}
@@ -1090,12 +1092,14 @@ public class MSBattleItemsManager : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// A tap outside the UI cancels a targeted item by unhooking its gem and tap handlers.
+	/// A tap outside the UI cancels a targeted item by unhooking its gem, swap and tap handlers.
 	/// </summary>
 	private void OnTap( TCKTouchData touchData){
 		if (!touchData.ui) {
 			MSActionManager.Puzzle.OnGemPressed-=OnGemPressed;
+			MSActionManager.Puzzle.OnGemSwapSuccess-=OnGemSwapped;
 			MSActionManager.Controls.OnTap[0]-=OnTap;
+			currentlySelectedBattleItem = null;
 			MSActionManager.BattleItems.OnBattleItemHideAnimate ();
 		}
 	}

@@ -97,6 +97,29 @@ public class FeatureBattleItemTests : FeatureTest
     }
 
     [Fact]
+    public void AnItemAddedOrRemovedByItsOwnRequestIsNotSentAgainByTheNextQueueChange()
+    {
+        NoItemsOwned();
+        StartTown();
+        MSBattleItemsManager items = MSBattleItemsManager.Instance;
+        items.StartCoroutine(items.AddBattleItemToQueue(MSDataManager.instance.Get<BattleItemProto>(2), 1));
+        Assert.Equal(-150, WaitSent<CreateBattleItemRequestProto>().CashChange);
+        Assert.True(WaitFor(() => items.battleItemQueueForUser.Count == 1));
+        items.StartCoroutine(items.SetBattleItemQueueDirty());
+        CreateBattleItemRequestProto sync = WaitSent<CreateBattleItemRequestProto>(2);
+        Assert.Empty(sync.BiqfuNewList);
+        Assert.Equal(0, sync.CashChange);
+
+        items.StartCoroutine(items.RemoveFromBattleItemQueue(items.battleItemQueueForUser[0]));
+        Assert.Equal(150, WaitSent<CreateBattleItemRequestProto>(3).CashChange);
+        Assert.True(WaitFor(() => items.battleItemQueueForUser.Count == 0));
+        items.StartCoroutine(items.SetBattleItemQueueDirty());
+        sync = WaitSent<CreateBattleItemRequestProto>(4);
+        Assert.Empty(sync.BiqfuDeleteList);
+        Assert.Equal(0, sync.CashChange);
+    }
+
+    [Fact]
     public void SwitchingTabsLeavesTheQueuedTilesInTheQueue()
     {
         StartTown();
