@@ -102,7 +102,7 @@ public class PZSkillCurse : PZSkillController
 				PZSkillManagerNew.Instance.RemoveFromEnemySkills(this);
 				// Skill points are restored only when the manager's collection reads empty after
 				// this curse is removed.
-				if(PZSkillManagerNew.Instance.buffsAppliedToPlayer.Count == 0)
+				if(PZSkillManagerNew.Instance.skillsAppliedToEnemy.Count == 0)
 				{
 					PZCombatManager.instance.b_CanUpdatePlayerSkillPoints = true;		
 				}
@@ -111,7 +111,7 @@ public class PZSkillCurse : PZSkillController
 				break;
 			case SKillOwnerType.PLAYER:
 				PZSkillManagerNew.Instance.RemoveFromBuffsDict(ownerUUid );
-				if(PZSkillManagerNew.Instance.skillsAppliedToEnemy.Count == 0)
+				if(PZSkillManagerNew.Instance.buffsAppliedToPlayer.Count == 0)
 				{
 					PZCombatManager.instance.b_CanUpdateEnemySkillPoints =true;
 				}

@@ -8,8 +8,8 @@ using System.Collections.Generic;
 public class PZSkillEnergize : PZSkillController
 {
 	private const string ORBS_COUNT = "NUM_ORBS_TO_SPAWN";
-	private const string DAMAGE_MULTI = "SPEED_INCREASE_PERC";
-	private const string SPEED_MULTI = "ATTACK_INCREASE_PERC";
+	private const string DAMAGE_MULTI = "ATTACK_INCREASE_PERC";
+	private const string SPEED_MULTI = "SPEED_INCREASE_PERC";
 	private const string TICKS = "ORBS_SPAWN_COUNTER";
 	private const string MAX_ORBS = "MAX_ORBS";
 

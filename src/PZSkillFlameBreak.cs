@@ -49,9 +49,8 @@ public class PZSkillFlameBreak : PZSkillController
                     //player activated, simply do damage and stun
                 case SKillOwnerType.PLAYER:
                     TogglePlayerSkillLock(true);
-                    // Both bounds read the same property, so damage is always exactly that value;
-                    // Unity's int Range excludes its max, and equal bounds return that bound.
-                    int damage = UnityEngine.Random.Range((int)GetSkillPropertyValue(DAMAGE_LIMIT), (int)GetSkillPropertyValue(DAMAGE_LIMIT));
+                    // Int Range excludes the max, so a limit of 10 yields 1 to 9 damage.
+                    int damage = UnityEngine.Random.Range(1, (int)GetSkillPropertyValue(DAMAGE_LIMIT));
                     // Int Range excludes the max, so a limit of 4 yields 1 to 3 turns; a limit of
                     // 1 or less returns 1.
                     int turns = UnityEngine.Random.Range(1, (int)GetSkillPropertyValue(STUN_LIMIT));
@@ -131,7 +130,7 @@ public class PZSkillFlameBreak : PZSkillController
                         }
                         specialGems.Clear();
 
-                        int damage = UnityEngine.Random.Range((int)GetSkillPropertyValue(DAMAGE_LIMIT), (int)GetSkillPropertyValue(DAMAGE_LIMIT));
+                        int damage = UnityEngine.Random.Range(1, (int)GetSkillPropertyValue(DAMAGE_LIMIT));
                         int turns = UnityEngine.Random.Range(1, (int)GetSkillPropertyValue(STUN_LIMIT));
                         SkillUpdateText = string.Format("{0} DMG + {1} turns stun", damage, turns);
                         yield return OwnerSkillAnimator.Animate(ownerUnit.monster.monster, skillData, SkillUpdateText,skillData.Name);

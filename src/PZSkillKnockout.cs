@@ -53,11 +53,11 @@ public class PZSkillKnockout : PZSkillController {
 				int damage;
 				// Above the threshold the hit is the fixed damage value. At or below it, the
 				// damage is current HP plus one, so the blow is always lethal.
-				if(CurrentPlayer.health > HP_threshold){
+				if(CurrentEnemy.health > HP_threshold){
 					damage = (int)GetSkillPropertyValue(DAMAGE_DONE);
 					SkillApplyText = string.Format("{0} atk", damage);
 				}else{
-					damage = CurrentPlayer.monster.currHP + 1;
+					damage = CurrentEnemy.monster.currHP + 1;
 					SkillApplyText = string.Format("executed");
 				}
 				

@@ -429,15 +429,17 @@ public class PZSkillManagerNew : MonoBehaviour {
         }
 
         // Enemy-side skills are updated one at a time, each waiting for the previous coroutine.
-        // The index loop re-reads Count on every pass, and a skill removed during its own update
-        // shifts the indices.
+        // The index loop re-reads Count on every pass; a skill removed during its own update
+        // steps the index back, so the skill shifted into its place still gets this update.
         for (int i = 0; i < skillsAppliedToEnemy.Count; i++) {
             // The player's skill is locked before its update when it is flagged to stay locked.
             if (skillsAppliedToEnemy[i] == playerController && playerController.shouldBeLocked)
             {
                 PZCombatManager.instance.TogglePlayerSkillLock(true);
             }
-            yield return StartCoroutine(skillsAppliedToEnemy[i].SkillUpdate(triggerPoint));
+            PZSkillController skill = skillsAppliedToEnemy[i];
+            yield return StartCoroutine(skill.SkillUpdate(triggerPoint));
+            if (!skillsAppliedToEnemy.Contains(skill)) i--;
         }
     }
 

@@ -391,6 +391,69 @@ public class CombatTests : GameTest
         Assert.Equal(3, PZCombatScheduler.instance.Upcoming(6).Count(player => player));
     }
 
+    /// <summary>Sparky carries the skill, and the first dungeon is entered.</summary>
+    void EnterDungeonWithSparkysSkill(int skillId, bool againstTheBoss = false)
+    {
+        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
+        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(skillId).Build());
+        if (againstTheBoss) DungeonAgainstTheBoss();
+        else EnterDungeon();
+    }
+
+    [Fact]
+    public void AnEnergizedPlayerTakesTurnsFasterByItsSpeedIncrease()
+    {
+        EnterDungeonWithSparkysSkill(23);
+        PZCombatScheduler.instance.Init(10, 10, true);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Paint((0, 7, 3), (1, 7, 3), (2, 6, 3));
+        Swap(2, 6, 2, 7);
+        Assert.True(WaitFor(() => Ready, 3000));
+        Tap("Battle/SkillButton");
+        Assert.True(WaitFor(() => Ready && PZSkillManagerNew.Instance.playerController.stackUps == 1, 3000));
+        // the shipped Energize: speed up 1.2 times (its attack 1.5 times)
+        Assert.Equal(33, PZCombatScheduler.instance.Upcoming(60).Count(player => player));
+    }
+
+    [Fact]
+    public void APlayersKnockoutExecutesAnEnemyBelowItsThreshold()
+    {
+        EnterDungeonWithSparkysSkill(17);
+        PZMonster green = Combat.activeEnemy.monster;
+        green.currHP = 8;
+        Assert.True(WaitFor(() => Ready, 3000));
+        Tap("Battle/SkillButton");
+        Assert.True(WaitFor(() => green.currHP <= 0, 3000), "the enemy kept " + green.currHP);
+    }
+
+    [Fact]
+    public void APlayersFlameBreakDealsRandomDamageBelowItsUpperLimit()
+    {
+        EnterDungeonWithSparkysSkill(22);
+        PZCombatUnit green = Combat.activeEnemy;
+        Assert.True(WaitFor(() => Ready, 3000));
+        Tap("Battle/SkillButton");
+        Assert.True(WaitFor(() => green.health < 80, 3000));
+        Assert.InRange(80 - green.health, 1, 9);
+    }
+
+    [Fact]
+    public void APlayersCurseLetsTheEnemyChargeAgainWhenItEndsThoughTheEnemysRageStillRuns()
+    {
+        EnterDungeonWithSparkysSkill(24, true);
+        for (int move = 0; move < PZCombatManager.MOVES_PER_TURN; move++) WaterMove();
+        Assert.True(WaitFor(() => Ready && Combat.activeEnemy.roiding, 5000));
+        Tap("Battle/SkillButton");
+        PZSkillController curse = PZSkillManagerNew.Instance.playerController;
+        Assert.True(WaitFor(() => Ready && curse.isActive, 3000));
+        Assert.False(Combat.b_CanUpdateEnemySkillPoints);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, Combat.PlayerUuid);
+        PZSkillManagerNew.Instance.UpdateSkills(SkillTriggerPoint.PLAYER_TURN_END, Combat.PlayerUuid);
+        Assert.True(WaitFor(() => !curse.isActive, 3000));
+        Assert.Contains(PZSkillManagerNew.Instance.enemyController, PZSkillManagerNew.Instance.skillsAppliedToEnemy);
+        Assert.True(Combat.b_CanUpdateEnemySkillPoints);
+    }
+
     [Fact]
     public void SkillsSavedWhenTheGameGoesToTheBackgroundAreRestoredWhenTheBattleResumes()
     {
