@@ -138,6 +138,10 @@ public class MSChatGiftCell : MonoBehaviour
 			MSItemManager.instance.AddToItemId(currentUserGift.Reward.StaticDataId, currentUserGift.Reward.Amt);
 			break;
 		}
+		MSResourceManager.instance.ResourceStateUpdate(ResourceType.CASH, cash, true, true);
+		MSResourceManager.instance.ResourceStateUpdate(ResourceType.OIL, oil, true, true);
+		MSResourceManager.instance.ResourceStateUpdate(ResourceType.GEMS, gems, true, true);
+		MSResourceManager.instance.ResourceStateUpdate(ResourceType.GACHA_CREDITS, credits, true, true);
 
 		MSAnalyticsManager.instance.LogSquadSocialPurchase (currentUserGift.Reward); //Squad or Fellowship etc.. for gifts
 	}

@@ -133,6 +133,24 @@ public class SocialChatTests : SocialTest
     }
 
     [Fact]
+    public void CollectingAGiftOfCashAddsItToTheUsersCash()
+    {
+        server.Player.AddUserGifts(UserGiftProto.CreateBuilder().SetUgUuid("gift-1").SetGifterUser(Mate).SetTimeReceived(Now - 1000)
+            .SetGift(GiftProto.CreateBuilder().SetName("Cash Bag").SetHoursUntilExpiration(24))
+            .SetReward(RewardProto.CreateBuilder().SetTyp(RewardProto.Types.RewardType.CASH).SetAmt(300)));
+        StartCity();
+        int cash = MSResourceManager.resources[ResourceType.CASH];
+        MSChatManager.instance.GoToPrivateChat(Mate, true);
+
+        MSChatGiftCell cell = Assert.Single(Shown<MSChatGiftCell>(Chat.chatTable));
+        EngineHost.RunFrame();
+        Assert.True(Tap(cell.transform.Find("unOpenedSection/collectButton")));
+        Assert.True(WaitForRequest<CollectGiftRequestProto>());
+        Assert.Equal(cash + 300, MSResourceManager.resources[ResourceType.CASH]);
+        Assert.True(WaitFor(() => server.Player.Sender.Cash == cash + 300));
+    }
+
+    [Fact]
     public void APrivateMessageFromTheServerShowsAToastThatOpensTheConversation()
     {
         server.Player.ClearSalesPackages();   // a sale's alert would stand before the toast

@@ -90,6 +90,7 @@ namespace GameServer
             else if (reward.Typ == RewardProto.Types.RewardType.GEMS) Gain(ResourceType.GEMS, reward.Amt);
             else if (reward.Typ == RewardProto.Types.RewardType.CASH) Gain(ResourceType.CASH, reward.Amt);
             else if (reward.Typ == RewardProto.Types.RewardType.OIL) Gain(ResourceType.OIL, reward.Amt);
+            else if (reward.Typ == RewardProto.Types.RewardType.GACHA_CREDITS) Gain(ResourceType.GACHA_CREDITS, reward.Amt);
         }
 
         UserItemProto GiveItem(int itemId, int quantity)

@@ -93,11 +93,11 @@ namespace GameServer
                     response.AddRangeClanInfo(clan.ClanInfoList).AddRangeMembers(clan.MembersList);
             });
 
-            // Gifts: a collected gift stays, marked collected; an item it held is the user's.
+            // Gifts: a collected gift stays, marked collected; an item or resources it held are the user's.
             On<CollectGiftRequestProto, CollectGiftResponseProto.Builder>(EventProtocolRequest.C_COLLECT_GIFT_EVENT, (request, response) =>
             {
                 foreach (UserGiftProto gift in Player.UserGiftsList.Where(g => request.UgUuidsList.Contains(g.UgUuid) && !g.HasBeenCollected))
-                    if (gift.Reward.Typ == RewardProto.Types.RewardType.ITEM) GiveItem(gift.Reward.StaticDataId, gift.Reward.Amt);
+                    Grant(gift.Reward, UserRewardProto.CreateBuilder());
                 List<UserGiftProto> gifts = Player.UserGiftsList.Select(gift => request.UgUuidsList.Contains(gift.UgUuid)
                     ? gift.ToBuilder().SetHasBeenCollected(true).Build() : gift).ToList();
                 Player.ClearUserGifts().AddRangeUserGifts(gifts);
