@@ -96,6 +96,7 @@ public class SocialLaunchTests : SocialTest
         Assert.Equal(new[] { true, true, false }, slots.Select(slot => slot.gameObject.activeSelf));
         Assert.Equal(new[] { "200", "201" }, MSFacebookManager.instance.friendProfiles.Keys.OrderBy(id => id));
         Assert.All(MSFacebookManager.instance.friendProfiles.Values, profile => Assert.True(profile.finished));
+        Assert.All(MSFacebookManager.instance.friendProfiles.Values, profile => Assert.NotNull(profile.ProfileDetails));
     }
 }
 

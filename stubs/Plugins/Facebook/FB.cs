@@ -50,7 +50,7 @@ namespace Facebook.Unity
                     { "id", AccessToken.CurrentAccessToken.UserId },
                     { "name", TestUserName },
                     { "installed", true },
-                    { "data", new Dictionary<string, object> { { "url", "" } } },
+                    { "picture", new Dictionary<string, object> { { "data", new Dictionary<string, object> { { "url", "" } } } } },
                 };
             callback(result);
         }
