@@ -81,7 +81,7 @@ public class MSAnalyticsManager : MonoBehaviour
 
 	/// <summary>
 	/// The first instance to wake claims the static reference and survives scene loads. Later
-	/// copies stay in the scene but do not claim it here.
+	/// copies stay in the scene but do not claim it, and do nothing in Start.
 	/// </summary>
 	void Awake() {
 		if (instance == null) {
@@ -91,6 +91,9 @@ public class MSAnalyticsManager : MonoBehaviour
 	}
 
 	void Start() {
+		if (instance != this) {
+			return;
+		}
 		// The Adjust child is created only once per component, so Start cannot spawn a second
 		// tracker for the same object.
 		if (adjustObject == null) {
@@ -112,8 +115,7 @@ public class MSAnalyticsManager : MonoBehaviour
 			Adjust.start(config);
 		}
 
-		// This runs after Awake, so whichever component reaches Start sets the static reference,
-		// even one that did not claim it in Awake.
+		// Only the component that claimed the static reference in Awake gets here.
 		instance = this;
 		AnalyticsManager.Init();
 		// The session clock lives in PlayerPrefs, so it survives restarts. Each launch resets it

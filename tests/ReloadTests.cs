@@ -22,6 +22,7 @@ public class ReloadTests : FeatureTest
         StartTown();
         Assert.False(Find("UMQLoader/loadingScreen").activeSelf);
         int buildings = MSBuildingManager.instance.GetComponentsInChildren<MSBuilding>().Length;
+        MSAnalyticsManager analytics = MSAnalyticsManager.instance;
 
         PushForcedLogout();
         bool inCity = false;
@@ -36,6 +37,7 @@ public class ReloadTests : FeatureTest
         Assert.NotNull(EngineHost.FindByPath("Dungeons/Grub Cave"));
         Assert.False(Find("UMQLoader/loadingScreen").activeSelf);
         Assert.Single(EngineHost.RootObjects(), root => root.name == "MSUIManager");
+        Assert.Same(analytics, MSAnalyticsManager.instance);
     }
 
     [Fact]
