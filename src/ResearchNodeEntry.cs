@@ -166,6 +166,7 @@ public class ResearchNodeEntry : MonoBehaviour, MSPoolable
 		// Successor must be non-null here, or reading its Level throws.
 		rankString = "Rank " + Successor.Level;
 
+		lockSprite.gameObject.SetActive(false);
 		if (!unlocked) {
 			SetGreyMode(1f);
 			lockSprite.gameObject.SetActive(true);
@@ -186,13 +187,19 @@ public class ResearchNodeEntry : MonoBehaviour, MSPoolable
 	}
 
 	/// <summary>
-	/// Only the three base branches are deactivated here; parents is cleared so the node can be
-	/// linked again after reuse.
+	/// Every branch is deactivated here; parents is cleared so the node can be linked again after
+	/// reuse.
 	/// </summary>
 	public void Pool() {
 		leftBranch.Deactivate();
 		rightBranch.Deactivate ();
 		centerBranch.Deactivate ();
+		leftBigBranch.Deactivate();
+		leftVeryBigBranch.Deactivate();
+		leftVeryVeryBigBranch.Deactivate();
+		rightBigBranch.Deactivate();
+		rightVeryBigBranch.Deactivate();
+		rightVeryVeryBigBranch.Deactivate();
 		parents.Clear ();
 		MSPoolManager.instance.Pool (this);
 	}
