@@ -104,6 +104,7 @@ public class MSBoardBuilderScreen : MSFunctionalScreen {
 			for(int i = 0; i < obstaclesAvailable.Count; i++){
 				obstaclesAvailable[i].GetComponent<MSSimplePoolable>().Pool();
 			}
+			obstaclesAvailable.Clear();
 		}
 
 		foreach(PvpBoardObstacleProto proto in boardObstacleItemData){
