@@ -138,8 +138,9 @@ public class MSLeaderboardPopup : MonoBehaviour
 			    row.transform.localScale = Vector3.one;
 			    leaderboardItemList.Add(row);
 		}
-		// leaderlist must hold at least one entry here.
-		_highestRankShown = leaderlist[leaderlist.Count-1].Rank;
+		// An empty list (no ranked players yet) leaves the last rank shown as it was.
+		if (leaderlist.Count > 0)
+			_highestRankShown = leaderlist[leaderlist.Count-1].Rank;
 		
 		tableLoadingIndicator.transform.parent = grid.transform;
 		tableLoadingIndicator.transform.localScale = Vector3.one;
