@@ -348,9 +348,8 @@ public class CombatTests : GameTest
     public void BothSidesSkillsChangeTheSameHitOneAfterTheOther()
     {
         // Sparky's Thick Skin (used from the skill button once three light gems charge it) against the boss's Roid Rage
-        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
-        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(2).Build());
-        PZCombatUnit player = DungeonAgainstTheBoss();
+        EnterDungeonWithSparkysSkill(2, true);
+        PZCombatUnit player = Combat.activePlayer;
         Assert.Equal("Thick Skin 0/3", Combat.playerSkillLabel.text);
         Assert.True(WaitFor(() => Ready, 3000));
         Paint((0, 7, 3), (1, 7, 3), (2, 6, 3));
@@ -370,9 +369,7 @@ public class CombatTests : GameTest
     [Fact]
     public void AnEnergizeUsedTwiceGivesThePlayerItsOwnSpeedBackWhenItRunsOut()
     {
-        int sparky = server.Player.UsersMonstersList.ToList().FindIndex(m => m.MonsterId == 1);
-        server.Player.SetUsersMonsters(sparky, server.Player.GetUsersMonsters(sparky).ToBuilder().SetOffensiveSkillId(23).Build());
-        EnterDungeon();
+        EnterDungeonWithSparkysSkill(23);
         PZCombatScheduler.instance.Init(10, 10, true);
         PZSkillController energize = PZSkillManagerNew.Instance.playerController;
         for (int use = 1; use <= 2; use++)
