@@ -95,7 +95,7 @@ public class CombatTests : GameTest
     public void DungeonEnteredFromTheTownIsFoughtToItsEndAndTheTownShowsAgain()
     {
         EnterDungeon();
-        Assert.Equal(1, server.Requests.OfType<BeginDungeonRequestProto>().Single().TaskId);
+        Assert.Equal(1, Sent<BeginDungeonRequestProto>().Single().TaskId);
         Assert.Equal("Sgt. Green", Combat.activeEnemy.nameLabel.text);
         Assert.Equal("ENEMY 1/2", Combat.enemyCountLabel.text);
         Assert.Equal("Sparky", Combat.activePlayer.nameLabel.text);
@@ -103,8 +103,8 @@ public class CombatTests : GameTest
 
         PlayUntil(() => Ended);
         Assert.Equal("YOU WON!", Combat.winLosePopup.titleLabel.text);
-        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any()));
-        EndDungeonRequestProto end = server.Requests.OfType<EndDungeonRequestProto>().Single();
+        Assert.True(WaitFor(() => Sent<EndDungeonRequestProto>().Any()));
+        EndDungeonRequestProto end = Sent<EndDungeonRequestProto>().Single();
         Assert.True(end.UserWon);
         Assert.Equal(5000 + 150, server.Player.Sender.Cash);
         Assert.Contains(server.Player.CompletedTasksList, t => t.TaskId == 1);
@@ -253,8 +253,8 @@ public class CombatTests : GameTest
         Tap("Dungeons/Grub Cave");
         Assert.True(WaitFor(() => Ended, 5000));
         Assert.Equal("YOU LOST", Combat.winLosePopup.titleLabel.text);
-        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any()));
-        Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Single().UserWon);
+        Assert.True(WaitFor(() => Sent<EndDungeonRequestProto>().Any()));
+        Assert.False(Sent<EndDungeonRequestProto>().Single().UserWon);
         Assert.All(server.Player.UsersMonstersList.Where(m => m.TeamSlotNum > 0), m => Assert.Equal(0, m.CurrentHealth));
         Assert.Equal(5000, server.Player.Sender.Cash);
     }
@@ -273,9 +273,9 @@ public class CombatTests : GameTest
         Assert.Equal("80/100", Combat.activePlayer.healthLabel.text);
         Assert.Equal(1, Combat.currTurn);
         Assert.False(popup.activeSelf);
-        Assert.True(WaitFor(() => server.Requests.OfType<DiscardBattleItemRequestProto>().Any()));
+        Assert.True(WaitFor(() => Sent<DiscardBattleItemRequestProto>().Any()));
         EngineHost.RunFrames(10);
-        Assert.Equal(new[] { 1 }, server.Requests.OfType<DiscardBattleItemRequestProto>().SelectMany(r => r.DiscardedBattleItemIdsList));
+        Assert.Equal(new[] { 1 }, Sent<DiscardBattleItemRequestProto>().SelectMany(r => r.DiscardedBattleItemIdsList));
     }
 
     [Fact]
@@ -313,7 +313,7 @@ public class CombatTests : GameTest
         Assert.Equal(35, Combat.activeEnemy.health);
         Assert.Equal(health, Combat.activePlayer.health);
         PlayUntil(() => Ended);
-        Assert.True(WaitFor(() => server.Requests.OfType<EndDungeonRequestProto>().Any(r => r.UserWon)));
+        Assert.True(WaitFor(() => Sent<EndDungeonRequestProto>().Any(r => r.UserWon)));
         Assert.False(server.Player.HasCurTask);
     }
 
@@ -331,17 +331,17 @@ public class CombatTests : GameTest
         Assert.Equal("Blaze", Combat.activeEnemy.nameLabel.text);
         Assert.Equal("ENEMY 1/2", Combat.enemyCountLabel.text);
         Assert.True(EngineHost.FindByPath("Battle/QuitButton").activeSelf);
-        BeginPvpBattleRequestProto begin = server.Requests.OfType<BeginPvpBattleRequestProto>().Single();
+        BeginPvpBattleRequestProto begin = Sent<BeginPvpBattleRequestProto>().Single();
         Assert.True(begin.ExactingRevenge);
         Assert.Equal("rival-1", begin.Enemy.Defender.UserUuid);
 
         PlayUntil(() => Ended);
-        Assert.True(WaitFor(() => server.Requests.OfType<EndPvpBattleRequestProto>().Any()));
-        EndPvpBattleRequestProto end = server.Requests.OfType<EndPvpBattleRequestProto>().Single();
+        Assert.True(WaitFor(() => Sent<EndPvpBattleRequestProto>().Any()));
+        EndPvpBattleRequestProto end = Sent<EndPvpBattleRequestProto>().Single();
         Assert.True(end.UserWon);
         Assert.Equal("rival-1", end.DefenderUuid);
         Assert.Equal(200, end.CashStolenFromStorage);
-        Assert.False(server.Requests.OfType<EndDungeonRequestProto>().Any());
+        Assert.False(Sent<EndDungeonRequestProto>().Any());
     }
 
     [Fact]
@@ -615,8 +615,8 @@ public class CombatTests : GameTest
         MSActionManager.UI.OnLevelUp += () => levelUps++;
         Tap("Dungeons/Sky Tower");
         PlayUntil(() => Ended);
-        Assert.True(WaitFor(() => server.Requests.OfType<LevelUpRequestProto>().Any()));
-        Assert.Equal(4, server.Requests.OfType<LevelUpRequestProto>().Single().NextLevel);
+        Assert.True(WaitFor(() => Sent<LevelUpRequestProto>().Any()));
+        Assert.Equal(4, Sent<LevelUpRequestProto>().Single().NextLevel);
         Assert.True(WaitFor(() => server.Player.Sender.Level == 4));
         Assert.Equal(1, levelUps);
         Assert.Equal(100, MSWhiteboard.localUser.Experience);

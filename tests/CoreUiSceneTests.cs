@@ -165,7 +165,7 @@ public class CoreUiSceneTests : GameTest
         GameObject buy = MSBuildingManager.instance.upgradeScreen.bottomTab.buyButton;
         Assert.True(WaitFor(() => tutorial.currUi == buy && buy.activeInHierarchy));
         UICamera.Tap(buy);
-        Assert.True(WaitFor(() => server.Requests.OfType<com.lorvolin.proto.UpgradeNormStructureRequestProto>().Any()));
+        Assert.True(WaitFor(() => Sent<com.lorvolin.proto.UpgradeNormStructureRequestProto>().Any()));
 
         Assert.True(WaitFor(() => tutorial.currUi == dialogue.clickbox && dialogue.dialogue.text.StartsWith("Keep on upgrading")));
         UICamera.Tap(dialogue.clickbox);

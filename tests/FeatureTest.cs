@@ -49,12 +49,6 @@ public abstract class FeatureTest : GameTest
 
     protected void Shows(string expected, string path) { Shows(expected, () => Text(path)); }
 
-    /// <summary>The requests of that kind that the server got.</summary>
-    protected T[] Sent<T>()
-    {
-        lock (server.Requests) return server.Requests.OfType<T>().ToArray();
-    }
-
     /// <summary>Waits for the n-th request of that kind and gives it.</summary>
     protected T WaitSent<T>(int n = 1)
     {

@@ -17,8 +17,8 @@ public class MonsterTests : GameTest
 
     T Request<T>() where T : class
     {
-        Assert.True(WaitFor(() => server.Requests.OfType<T>().Any()), typeof(T).Name + " not sent");
-        return server.Requests.OfType<T>().Last();
+        Assert.True(WaitFor(() => Sent<T>().Any()), typeof(T).Name + " not sent");
+        return Sent<T>().Last();
     }
 
     static void Tap(string path)

@@ -47,7 +47,7 @@ public class StartupTests : GameTest
     {
         StartCity();
         EngineHost.Quit();
-        Assert.True(WaitFor(() => server.Requests.OfType<LogoutRequestProto>().Any()), "no logout");
-        Assert.Equal(MSWhiteboard.localMup.UserUuid, server.Requests.OfType<LogoutRequestProto>().Single().Sender.UserUuid);
+        Assert.True(WaitFor(() => Sent<LogoutRequestProto>().Any()), "no logout");
+        Assert.Equal(MSWhiteboard.localMup.UserUuid, Sent<LogoutRequestProto>().Single().Sender.UserUuid);
     }
 }

@@ -105,6 +105,12 @@ public abstract class GameTest : EngineTest
         Assert.True(WaitFor(() => inCity, 3000), "the city did not load");
     }
 
+    /// <summary>The requests of that kind that the server got.</summary>
+    protected T[] Sent<T>()
+    {
+        lock (server.Requests) return server.Requests.OfType<T>().ToArray();
+    }
+
     /// <summary>Runs frames until done, giving the socket threads a little real time between frames.</summary>
     protected bool WaitFor(Func<bool> done, int maxFrames = 600)
     {

@@ -54,9 +54,9 @@ public class TownTests : GameTest
         return UWSNetworkManager.GetResponse<T>(tag);
     }
 
-    T Sent<T>() where T : class
+    new T Sent<T>() where T : class
     {
-        lock (server.Requests) return server.Requests.OfType<T>().LastOrDefault();
+        return base.Sent<T>().LastOrDefault();
     }
 
     static GameObject Root(string name)
@@ -317,7 +317,7 @@ public class TownTests : GameTest
         // The one builder is busy now.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Evo Chamber").gameObject);
         EngineHost.RunFrames(5);
-        Assert.Equal(new[] { 100 }, server.Requests.OfType<PurchaseNormStructureRequestProto>().Select(r => r.StructId));
+        Assert.Equal(new[] { 100 }, base.Sent<PurchaseNormStructureRequestProto>().Select(r => r.StructId));
         Assert.Equal(5000 - 300, Cash);
     }
 
