@@ -49,11 +49,6 @@ public abstract class SocialTest : GameTest
             .SetBattleEndTime(Now - 60000).SetCashStolenFromStorage(100).SetOilStolenFromGenerators(50).Build();
     }
 
-    protected T LastRequest<T>() where T : class
-    {
-        lock (server.Requests) return server.Requests.OfType<T>().LastOrDefault();
-    }
-
     protected bool WaitForRequest<T>() where T : class
     {
         return WaitFor(() => LastRequest<T>() != null);

@@ -111,6 +111,12 @@ public abstract class GameTest : EngineTest
         lock (server.Requests) return server.Requests.OfType<T>().ToArray();
     }
 
+    /// <summary>The last request of that kind that the server got, or null.</summary>
+    protected T LastRequest<T>() where T : class
+    {
+        return Sent<T>().LastOrDefault();
+    }
+
     /// <summary>Runs frames until done, giving the socket threads a little real time between frames.</summary>
     protected bool WaitFor(Func<bool> done, int maxFrames = 600)
     {

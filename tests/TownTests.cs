@@ -54,11 +54,6 @@ public class TownTests : GameTest
         return UWSNetworkManager.GetResponse<T>(tag);
     }
 
-    new T Sent<T>() where T : class
-    {
-        return base.Sent<T>().LastOrDefault();
-    }
-
     static GameObject Root(string name)
     {
         return EngineHost.RootObjects().Single(o => o.name == name);
@@ -81,7 +76,7 @@ public class TownTests : GameTest
     [Fact]
     public void TheCityIsTheUsersStructuresFromTheServer()
     {
-        Assert.Equal(server.Player.Sender.UserUuid, Sent<LoadPlayerCityRequestProto>().CityOwnerUuid);
+        Assert.Equal(server.Player.Sender.UserUuid, LastRequest<LoadPlayerCityRequestProto>().CityOwnerUuid);
         Assert.Equal(server.Structures.Count, Town.buildings.Count);
         Assert.Equal("Town Hall", MSBuildingManager.townHall.name);
         Assert.Equal(1, MSBuildingManager.currTownHall.StructInfo.Level);
@@ -118,7 +113,7 @@ public class TownTests : GameTest
         UICamera.Tap(screen.bottomTab.buyButton);
         Assert.Equal(5000 - 2000, Cash);
         Assert.True(Until(() => !townHall.userStructProto.IsComplete));
-        UpgradeNormStructureRequestProto request = Sent<UpgradeNormStructureRequestProto>();
+        UpgradeNormStructureRequestProto request = LastRequest<UpgradeNormStructureRequestProto>();
         Assert.Equal(townHall.structUUID, request.UserStructUuid);
         Assert.Equal(-2000, request.ResourceChange);
         Assert.Equal(2, townHall.combinedProto.structInfo.Level);
@@ -133,7 +128,7 @@ public class TownTests : GameTest
     {
         Town.Upgrade(MSBuildingManager.townHall);
         Assert.Equal("3000/20000", EngineHost.FindByPath("MSUIManager/CASHBar/capacityLabel").GetComponent<UILabel>().text);
-        Assert.True(Until(() => Sent<UpgradeNormStructureRequestProto>() != null && !MSBuildingManager.townHall.userStructProto.IsComplete));
+        Assert.True(Until(() => LastRequest<UpgradeNormStructureRequestProto>() != null && !MSBuildingManager.townHall.userStructProto.IsComplete));
         MSAnalyticsManager.Upload();
         string upgrade = System.IO.File.ReadAllLines(System.IO.Path.Combine(Application.persistentDataPath, "analytics-events.jsonl"))
             .Last(e => e.Contains("\"eventName\":\"upgradeBuilding\""));
@@ -152,7 +147,7 @@ public class TownTests : GameTest
         Assert.True(Until(() => Building("Clan House") != null));
         MSBuilding clanHouse = Building("Clan House");
         Assert.False(clanHouse.userStructProto.IsComplete);
-        Assert.Equal(100, Sent<PurchaseNormStructureRequestProto>().StructId);
+        Assert.Equal(100, LastRequest<PurchaseNormStructureRequestProto>().StructId);
         Assert.Equal(server.Structures.Last().UserStructUuid, clanHouse.structUUID);
         Assert.DoesNotContain(Town.buildings.Values, b => b != clanHouse && (b.groundPos - clanHouse.groundPos).magnitude < 2);
         Assert.Equal(4700, server.Player.Sender.Cash);
@@ -166,7 +161,7 @@ public class TownTests : GameTest
         server.Player.Sender = server.Player.Sender.ToBuilder().SetCash(100).Build();
         Root("MSBuildingMenu").SetActive(true);
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Clan House").gameObject);
-        Assert.Null(Sent<PurchaseNormStructureRequestProto>());
+        Assert.Null(LastRequest<PurchaseNormStructureRequestProto>());
         GameObject popup = EngineHost.FindByPath("MSPopupManager/GenericPopup");
         Assert.Equal("Not Enough Cash", popup.transform.Find("title").GetComponent<UILabel>().text);
 
@@ -175,7 +170,7 @@ public class TownTests : GameTest
         Assert.Equal(0, Cash);
         Assert.Equal(98, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.True(Until(() => Building("Clan House") != null));
-        PurchaseNormStructureRequestProto request = Sent<PurchaseNormStructureRequestProto>();
+        PurchaseNormStructureRequestProto request = LastRequest<PurchaseNormStructureRequestProto>();
         Assert.Equal(-100, request.ResourceChange);
         Assert.Equal(2, request.GemsSpent);
         Assert.Equal(98, server.Player.Sender.Gems);
@@ -189,7 +184,7 @@ public class TownTests : GameTest
         // Full since long ago: its capacity.
         Assert.Equal(5000 + 1000, Cash);
         Assert.True(Until(() => server.Player.Sender.Cash == 6000));
-        Assert.Equal(1000, Sent<RetrieveCurrencyFromNormStructureRequestProto>().StructRetrievalsList[0].AmountCollected);
+        Assert.Equal(1000, LastRequest<RetrieveCurrencyFromNormStructureRequestProto>().StructRetrievalsList[0].AmountCollected);
         Assert.Equal(0, printer.combinedProto.numResourcesAvailable(printer.userStructProto.LastRetrieved));
         Assert.Null(Town.selected);
     }
@@ -242,7 +237,7 @@ public class TownTests : GameTest
         Assert.Equal("Woops!", screen.bottomTab.title.text);
         UICamera.Tap(screen.bottomTab.buyButton);
         EngineHost.RunFrames(5);
-        Assert.Null(Sent<UpgradeNormStructureRequestProto>());
+        Assert.Null(LastRequest<UpgradeNormStructureRequestProto>());
         Assert.Equal(5000, MSResourceManager.resources[ResourceType.OIL]);
 
         UICamera.Tap(requirement.goToRequirementButton);
@@ -267,7 +262,7 @@ public class TownTests : GameTest
         Town.SpeedUpBuilding(townHall.structUUID);
         Assert.Equal(100 - gems, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.True(Until(() => finished));
-        Assert.Equal(gems, Sent<FinishNormStructWaittimeWithDiamondsRequestProto>().GemCostToSpeedup);
+        Assert.Equal(gems, LastRequest<FinishNormStructWaittimeWithDiamondsRequestProto>().GemCostToSpeedup);
         EngineHost.RunFrames(2);
         Assert.Empty(cells());
         Assert.True(townHall.userStructProto.IsComplete);
@@ -285,7 +280,7 @@ public class TownTests : GameTest
         MSBuilding clanHouse = Building("Clan House");
         Town.SpeedUpBuilding(clanHouse.structUUID);
         Assert.True(Until(() => clanHouse.userStructProto.IsComplete));
-        Assert.Contains(clanHouse.structUUID, Sent<NormStructWaitCompleteRequestProto>().UserStructUuidList);
+        Assert.Contains(clanHouse.structUUID, LastRequest<NormStructWaitCompleteRequestProto>().UserStructUuidList);
         Assert.Equal(100, MSResourceManager.resources[ResourceType.GEMS]);
         Assert.Equal(5, MSBuildingManager.currClanHouse.MaxHelpersPerSolicitation);
     }
@@ -317,7 +312,7 @@ public class TownTests : GameTest
         // The one builder is busy now.
         UICamera.Tap(MSBuildingMenu.instance.cards.Single(c => c.name == "Evo Chamber").gameObject);
         EngineHost.RunFrames(5);
-        Assert.Equal(new[] { 100 }, base.Sent<PurchaseNormStructureRequestProto>().Select(r => r.StructId));
+        Assert.Equal(new[] { 100 }, Sent<PurchaseNormStructureRequestProto>().Select(r => r.StructId));
         Assert.Equal(5000 - 300, Cash);
     }
 
@@ -417,7 +412,7 @@ public class TownTests : GameTest
         Assert.True(Until(() => toon.healingMonster == null));
         Assert.Equal(toon.maxHP, toon.currHP);
         Assert.Empty(queue.healQueue);
-        HealMonsterRequestProto request = Sent<HealMonsterRequestProto>();
+        HealMonsterRequestProto request = LastRequest<HealMonsterRequestProto>();
         Assert.True(request.IsSpeedup);
         Assert.Equal(toon.maxHP, request.UmchpList.Single().CurrentHealth);
         // Within the free minutes.
@@ -430,6 +425,6 @@ public class TownTests : GameTest
         UICamera.Tap(MSBuildingManager.townHall.gameObject);
         UICamera.Tap(Root("MSLeaderboard"));
         Assert.Null(Town.selected);
-        Assert.True(Until(() => Sent<RetrieveStrengthLeaderBoardRequestProto>() != null));
+        Assert.True(Until(() => LastRequest<RetrieveStrengthLeaderBoardRequestProto>() != null));
     }
 }
